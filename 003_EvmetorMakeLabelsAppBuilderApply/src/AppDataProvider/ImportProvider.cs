@@ -53,7 +53,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppDataProvider
         private string m_itemMapping = "";//若使用OleDB数据链接，则无此映射
 
         //与主程序通信的窗口名
-        private readonly string _MainWindowName = "登录-思迅天店";
+        private readonly string _MainWindowName = "登录-示例门店";
 
         //商品档案记录数sql
         private string m_itemSQL02 = @"select 
@@ -177,7 +177,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppDataProvider
         /// 到数据表取相关商品清单
         /// </summary>
         /// <param name="_para">导入数据查询条件</param>
-        /// <param name="_pageIndex">页码,0开始</param>
+        /// <param name="_pageIndex">页码,1开始（小于1视为第一页）</param>
         /// <param name="_pageSize">页大小</param>
         /// <returns>所有Items</returns>
         //从【商品档案】选择  
@@ -547,7 +547,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppDataProvider
             strSQL += " Order By Items.Code asc ";
 
             //限制只取一页的数据
-            strSQL += String.Format(" Limit {0} Offset {1} ", _pageSize, _pageIndex * _pageSize);
+            strSQL += String.Format(" Limit {0} Offset {1} ", _pageSize, Math.Max(_pageIndex - 1, 0) * _pageSize);
 
             // 生成查询的SQLStatement，并返回
             SQLStatementData ret = new SQLStatementData();

@@ -45,6 +45,10 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppModel
         public string MeasureFlag { get; set; }
 
         /// <summary>
+        /// 称重货品的价格除数：公斤价按斤报价除以2（半斤4，50G 20）
+        /// </summary>
+        public decimal WeighDivisor { get; set; } = 2;
+        /// <summary>
         /// 销售价
         /// 称重货品如果是按斤报价，则需要除以2
         /// </summary>
@@ -55,7 +59,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppModel
             {
                 if (this.MeasureFlag == "Z")//称重货品
                 {
-                    _weighSalePrice = this.SalePrice / 2;
+                    _weighSalePrice = this.SalePrice / WeighDivisor;
                 }
                 else
                 {
@@ -81,7 +85,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppModel
             {
                 if (this.MeasureFlag == "Z")//称重货品
                 {
-                    _vipprice2 = VipPrice / 2;
+                    _vipprice2 = VipPrice / WeighDivisor;
                 }
                 else
                 {
@@ -102,7 +106,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppModel
             {
                 if (this.MeasureFlag == "Z")//称重货品
                 {
-                    _vipspecialprice2 = VipSpecialPrice / 2;
+                    _vipspecialprice2 = VipSpecialPrice / WeighDivisor;
                 }
                 else
                 {

@@ -13,10 +13,7 @@ using System.Linq;
 using System.Data;
 using Microsoft.Common;
 using Microsoft.WinControls.Designers.CacheDao.Label;
-using Microsoft.WinControls.Designers.Element.PropertyEditor.DefaultFace;
-using Microsoft.WinControls.Designers.Element.PropertyEditor.DefaultFace.Label;
 using Microsoft.WinControls.Designers.Common;
-using Microsoft.WinControls.Paging;
 using Microsoft.AjaxJsonEx;
 using Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.Common;
 using Evmetor.MakeLabels.AppBuilder.Common;
@@ -297,7 +294,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppProxy
             // The mapping above turns operate type 1 into 10, 2 into 11, and anything else,
             // including Insert's 0, into 9. This class only ever passes 0 or 1, so 11 is not
             // reached from here.
-            new UserSendMessage().SendMessage("登录-思迅天店", sendMessageType, data);
+            new UserSendMessage().SendMessage("登录-示例门店", sendMessageType, data);
         }
         /// <summary>
         /// Serializes first, then sends; operateType is used twice, once stored in the request body
@@ -329,7 +326,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppProxy
                 // Tenant and branch come from the cached login data. Only the Success flag of the
                 // reply is used, and the template list itself is read afterwards from
                 // CloudLabelInfo.txt through ImportProvider.ReadLocalTxt.
-                var result=new UserSendMessage().SendMessage("登录-思迅天店", SendMessageType.GetCloudLabel, Newtonsoft.Json.JsonConvert.SerializeObject(request));
+                var result=new UserSendMessage().SendMessage("登录-示例门店", SendMessageType.GetCloudLabel, Newtonsoft.Json.JsonConvert.SerializeObject(request));
                 if (result.Success)
                 {
                     ImportProvider imporProvider = new ImportProvider();

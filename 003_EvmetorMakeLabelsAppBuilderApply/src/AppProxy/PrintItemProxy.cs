@@ -109,6 +109,8 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppProxy
 
                 SQLStatementData sqlStatement = GetSQL(_setDetailQuery, conn);
                 List<PrintSetDetailData> printSetList = ComEntityBase.Select(sqlStatement.SQL, sqlStatement.Parameters, conn, false).Table.ConvertTableToList<PrintSetDetailData>(m_setMapping, null, null);
+                // 称重商品取价：空与市斤取斤价，市半斤、50G 按比例折算
+                foreach (var d in printSetList.Where(d => d.MeasureFlag == "Z")) { d.WeighDivisor = new decimal[] { 2, 2, 4, 20 }[WeighingUnit]; d.WeighSpecialPrice = d.WeighSpecialPrice * 2 / d.WeighDivisor; }
 
                 sqlResult.Data = printSetList.ConvertObjectToList<object>();
             }

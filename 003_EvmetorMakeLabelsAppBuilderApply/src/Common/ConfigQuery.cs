@@ -8,8 +8,6 @@ using WinModules.LabelBuilder.Common;
 using Microsoft.WinControls.AppFace.Environment;
 using Assistor.ModelData;
 using Microsoft.Common.ADOSQLite;
-using Microsoft.Common.Entity;
-using Microsoft.Common.ADO;
 namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.Common
 {
     public class ConfigQuery

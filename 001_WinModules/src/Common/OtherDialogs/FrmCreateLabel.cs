@@ -3,12 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Common;
-using Microsoft.Common.ArrayEx;
 using Microsoft.WinControls.AppFace.Environment;
 using Microsoft.WinControls.Base;
 using Microsoft.WinControls.Designers.CacheDao.Label;
-using Microsoft.WinControls.GridViewEx;
-using Microsoft.WinControls.Utility;
 using WinModules.Common.AssistTool;
 
 namespace WinModules.Common.OtherDialogs

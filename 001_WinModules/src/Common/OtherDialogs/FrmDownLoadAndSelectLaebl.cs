@@ -10,13 +10,8 @@ namespace WinModules.Common.OtherDialogs
     using Microsoft.WinControls.Base;
     using Microsoft.WinControls.Common;
     using Microsoft.WinControls.Default.Buttons;
-    using Microsoft.WinControls.Default.DataBind;
     using Microsoft.WinControls.Default.DataGrid;
-    using Microsoft.WinControls.Default.LayoutPanel;
     using Microsoft.WinControls.Designers.CacheDao;
-    using Microsoft.WinControls.Designers.CacheDao.Client;
-    using Microsoft.WinControls.PageNames;
-    using Microsoft.WinControls.Support;
     using Microsoft.WinControls.Designers.CacheDao.Label;
     using WinModules.LabelBuilder.LabelManage;
     using Microsoft.WinControls.AppFace.Environment;

@@ -6,7 +6,6 @@ using Microsoft.WinControls;
 using Microsoft.WinControls.Common;
 using Microsoft.WinControls.Default;
 using Microsoft.WinControls.Default.DataGrid;
-using Microsoft.WinControls.Default.Edit;
 using Microsoft.WinControls.Default.Algotithm;
 using Microsoft.WinControls.Default.Toolbar;
 using WinModules.Common.SelectDialogs.Base;

@@ -3,8 +3,6 @@ using System;
 using System.Windows.Forms;
 using Microsoft.WinControls.Default.Buttons;
 using Microsoft.WinControls.Default;
-using Microsoft.WinControls.Resources;
-using Microsoft.WinControls.Extension;
 
 namespace WinModules.Common.OtherDialogs
 {

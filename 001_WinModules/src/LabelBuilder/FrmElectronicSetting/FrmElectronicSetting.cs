@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.WinControls.Default;
 using Microsoft.WinControls.AppFace;
-using Microsoft.WinControls.AppFace.MainPage;
 using Microsoft.WinControls.Base;
 using WinModules;
 using WinModules.Common.AssistTool;
@@ -13,13 +12,7 @@ using Microsoft.Common;
 using Microsoft.WinControls.AppFace.Environment;
 using Microsoft.WinControls.Designers.CacheDao.Print;
 using Microsoft.WinControls.Default.Buttons;
-using WinModules.LabelBuilder.AppFace.Print;
-using Microsoft.WinControls.AppFace.PointFlow;
 using System.Drawing.Printing;
-using Microsoft.WinControls.Default.Tables;
-using Microsoft.WinControls.Designers.CacheDao.Config;
-using Microsoft.WinControls.Designers.Configurate;
-using Microsoft.WinControls.Controls;
 
 namespace WinModules.LabelBuilder.FrmElectronicSetting
 {

@@ -208,9 +208,11 @@ namespace WinModules.LabelBuilder.Index
             navigator.AfterSelect = new TreeViewEventHandler(this.navigator_afterSelect);
             this.areaLeft.Controls.Add(navigator);
             // Start type 0 hides the whole left pane and leaves only the toolbar and print list in
-            // use.
+            // use. The navigator is created first, so its OnLoad still loads the set display
+            // settings and its tree still raises AfterSelect while hidden.
             if (this.Type == 0)
             {
+                navigator.CreateControl();
                 this.areaLeft.Visible = false;
             }
 

@@ -30,20 +30,14 @@ using Microsoft.WinControls.Default.SelectControl;
 using Microsoft.WinControls.Default.FlashPanel;
 using Microsoft.WinControls.Base;
 
-using Microsoft.WinControls.Header;
-using Microsoft.WinControls.Body;
 using System.Drawing;
-using Winnovation.Windows.Forms.PopupControl;
 using Microsoft.WinControls.AppFace.Environment;
-using Microsoft.WinControls.Designers.Print;
 using Microsoft.WinControls.Designers.CacheDao.Print;
 using ZXing.Common;
 using ZXing;
-using Microsoft.WinControls.Designers.PrintCom;
 using System.Drawing.Printing;
 using Newtonsoft.Json;
 using WinModules.LabelBuilder.Common;
-using WinModules.LabelBuilder.AppFace.Child.Template;
 
 namespace WinModules.LabelBuilder.Index
 {

@@ -207,7 +207,7 @@ namespace WinModules.LabelBuilder.Index
             this.tbbImport.DropDownButtonWidth = 18;
             this.tbbImport.Font = new System.Drawing.Font("微软雅黑", 11F);
             this.tbbImport.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.tbbImport.Image = global::Microsoft.WinModules.Properties.Resources.docs;
+            this.tbbImport.Image = global::Microsoft.WinModules.Properties.Resources.docs.ToBitmap();
             this.tbbImport.ImageTransparentColor = System.Drawing.Color.White;
             this.tbbImport.Margin = new System.Windows.Forms.Padding(5, 1, 0, 2);
             this.tbbImport.Name = "tbbImport";

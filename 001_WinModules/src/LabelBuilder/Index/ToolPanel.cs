@@ -21,7 +21,7 @@ using System.Drawing;
 using WinModules.Common.SelectDialogs.Default;
 using Microsoft.Common;
 using WinModules.LabelBuilder.LabelManage;
-using WinModules.LabelBuilder.AppFace;
+using Child = WinModules.LabelBuilder.AppFace.Child;
 using WinModules.Common.AssistTool;
 using System.Data;
 using WinModules.LabelBuilder.ImportOptions;
@@ -231,7 +231,8 @@ namespace WinModules.LabelBuilder.Index
                     this.SetProxy.SetLastSetId(0);
                 }
             }
-            tbbSetSelect.DropDownItems[0].Image = Microsoft.WinModules.Properties.Resources.confirm;
+            if (tbbSetSelect.DropDownItems.Count > 0)
+                tbbSetSelect.DropDownItems[0].Image = Microsoft.WinModules.Properties.Resources.confirm;
 
             ToolStripMenuItem itemNew = new ToolStripMenuItem();
             itemNew.Name = "AddSet";
@@ -239,7 +240,9 @@ namespace WinModules.LabelBuilder.Index
             itemNew.Enabled = true;
             itemNew.Click += SetList_click;
             tbbSetSelect.DropDownItems.Add(itemNew);
-            frmIndex.list.LoadData(new TreeNode() { Text = tbbSetSelect.DropDownItems[0].Text, Tag = tbbSetSelect.DropDownItems[0].Tag }, false);
+            // With no set listed, the first item is 新增商品集 itself and there is nothing to load.
+            if (tbbSetSelect.DropDownItems[0] != itemNew)
+                frmIndex.list.LoadData(new TreeNode() { Text = tbbSetSelect.DropDownItems[0].Text, Tag = tbbSetSelect.DropDownItems[0].Tag }, false);
         }
 
         private void SetList_click(object sender, EventArgs e)
@@ -392,7 +395,7 @@ namespace WinModules.LabelBuilder.Index
         /// </summary>
         private void OpenImportDialog_Order(Child.ImportSource.ImportSourceData _sourceData)
         {
-            WinModules.Common.SelectDialogs.Order.FrmSelectOrder dialog = new Common.SelectDialogs.Order.FrmSelectOrder();
+            WinModules.Common.SelectDialogs.Order.FrmSelectOrder dialog = new WinModules.Common.SelectDialogs.Order.FrmSelectOrder();
             dialog.IsHideStatusButtons = true;
             dialog.Text = _sourceData.Text;
             dialog.RequestData = _sourceData;

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
+using Microsoft.AjaxJsonEx;
 using Microsoft.Common;
 using Microsoft.WinControls;
 using Microsoft.WinControls.AppFace.Environment;
@@ -20,9 +21,13 @@ using ZXing;
 using ZXing.QrCode;
 using ZXing.Common;
 using ZXing.Common.ReedSolomon;
+using Newtonsoft.Json.Linq;
 
 namespace WinModules.LabelBuilder.LabelManage
 {
+    /// <summary>
+    /// 标签模板管理类
+    /// </summary>
     [ComVisible(true)]
     public partial class FrmDownLoadLabel : Form
     {
@@ -140,8 +145,12 @@ namespace WinModules.LabelBuilder.LabelManage
             {
                 this.data = this.Proxy.GetLabelDataFromCloud();
                 this.recommendData = this.GetRecommendLabel();
-                this.InitWebBrowser(this.wbPriceTag);
-                this.InitWebBrowser(this.wbLabel);
+                // The browsers belong to the UI thread, so they are set up there.
+                this.Invoke(new MethodInvoker(() =>
+                {
+                    this.InitWebBrowser(this.wbPriceTag);
+                    this.InitWebBrowser(this.wbLabel);
+                }));
                 // MenuStatistic is raised with null sender and args once both pages have been told
                 // to load.
                 this.MenuStatistic?.Invoke(null, null);
@@ -332,8 +341,8 @@ namespace WinModules.LabelBuilder.LabelManage
         /// <returns></returns>
         private List<LabelData> GetRecommendLabel()
         {
-            // The column names and types match LabelData, so ConvertTableToList can map each row
-            // to an object.
+            // The column names match LabelData; ConvertTableToList turns the PaperData JSON into a
+            // PaperData and the times into text.
             var dt = new System.Data.DataTable()
             {
                 Columns =
@@ -358,10 +367,8 @@ namespace WinModules.LabelBuilder.LabelManage
             // conversion. Each id equals the label_id inside its PaperData.
             row["LabelId"] = "99972290000001";
             row["LabelName"] = "价签标签1";
-            // The stored JSON uses single quotes for the outer object. Replacing them gives
-            // standard double-quoted JSON. The inner panels value is already double-quoted through
-            // the doubled quotes of the verbatim string.
-            row["PaperData"] = content1.Replace("'", "\"");
+            // The built-in layout is turned into the JSON of a PaperData.
+            row["PaperData"] = ToPaperData(content1);
             row["CreateTime"] = row["UpdateTime"] = DateTime.Now;
             row["CreatorId"] = row["UpdatorId"] = 1;
             row["CreatorName"] = row["UpdatorName"] = "官方推荐";
@@ -370,7 +377,7 @@ namespace WinModules.LabelBuilder.LabelManage
             row = dt.NewRow();
             row["LabelId"] = "99972290000002";
             row["LabelName"] = "价签标签2";
-            row["PaperData"] = content2.Replace("'", "\"");
+            row["PaperData"] = ToPaperData(content2);
             row["CreateTime"] = row["UpdateTime"] = DateTime.Now;
             row["CreatorId"] = row["UpdatorId"] = 1;
             row["CreatorName"] = row["UpdatorName"] = "官方推荐";
@@ -379,7 +386,7 @@ namespace WinModules.LabelBuilder.LabelManage
             row = dt.NewRow();
             row["LabelId"] = "99972290000003";
             row["LabelName"] = "价签标签3";
-            row["PaperData"] = content3.Replace("'", "\"");
+            row["PaperData"] = ToPaperData(content3);
             row["CreateTime"] = row["UpdateTime"] = DateTime.Now;
             row["CreatorId"] = row["UpdatorId"] = 1;
             row["CreatorName"] = row["UpdatorName"] = "官方推荐";
@@ -390,13 +397,99 @@ namespace WinModules.LabelBuilder.LabelManage
             row = dt.NewRow();
             row["LabelId"] = "99972290000004";
             row["LabelName"] = "条码标签1";
-            row["PaperData"] = content4.Replace("'", "\"");
+            row["PaperData"] = ToPaperData(content4);
             row["CreateTime"] = row["UpdateTime"] = DateTime.Now;
             row["CreatorId"] = row["UpdatorId"] = 1;
             row["CreatorName"] = row["UpdatorName"] = "官方推荐";
             dt.Rows.Add(row);
             #endregion            
             return Table.ConvertTableToList<LabelData>(dt);
+        }
+
+        /// <summary>
+        /// A built-in layout (single-quoted JSON; panels is a JSON text of text, image, qrcode and
+        /// barcode panels in pixels of 96 dpi, size the label size in the same pixels) as the JSON
+        /// of a PaperData. Images come first so that the texts are drawn over them; a text is made
+        /// as large as its fontSize (in pixels) allows while it fits its box when autoAdjust is set.
+        /// The barcode and the QR code show the item's code (商品条码); the barcode keeps its codeType
+        /// when that can encode the layout's own code, else it is CODE_128.
+        /// </summary>
+        private static string ToPaperData(string _content)
+        {
+            JObject layout = JObject.Parse(_content);
+            PaperData paper = new PaperData();
+            float scale = paper.PixelScale * 25.4f / 96f;
+            paper.LabelType = (int)layout["labelType"];
+            paper.mmWidth = (int)Math.Round((float)layout["size"]["width"] * 25.4f / 96f);
+            paper.mmHeight = (int)Math.Round((float)layout["size"]["height"] * 25.4f / 96f);
+            JArray panels = JArray.Parse(((string)layout["panels"]).Replace("\\", "\\\\"));
+            foreach (JObject panel in panels.OrderBy(x => (string)x["panelType"] == "image" ? 0 : 1))
+            {
+                DesignerElementConfig element = new DesignerElementConfig()
+                {
+                    X = (int)Math.Round((float)panel["left"] * scale),
+                    Y = (int)Math.Round((float)panel["top"] * scale),
+                    Width = (int)Math.Round((float)panel["width"] * scale),
+                    Height = (int)Math.Round((float)panel["height"] * scale)
+                };
+                switch ((string)panel["panelType"])
+                {
+                    case "text":
+                        element.ElementType = DesignerElementType.Label;
+                        element.Text = (string)panel["text"];
+                        element.FontName = (string)panel["fontFamily"];
+                        element.FontBold = (bool)panel["bold"];
+                        element.TextAlign = (string)panel["textAlign"] == "center" ? HorizontalAlignment.Center
+                            : (string)panel["textAlign"] == "right" ? HorizontalAlignment.Right : HorizontalAlignment.Left;
+                        element.FontSize = (float)panel["fontSize"] * 72f / 96f;
+                        while ((bool)panel["autoAdjust"] && element.FontSize > 1 && !FitsBox(element, paper.PixelScale))
+                        {
+                            element.FontSize -= 0.5f;
+                        }
+                        break;
+                    case "image":
+                        element.ElementType = DesignerElementType.Picture;
+                        string file = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ((string)panel["path"]).Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                        if (System.IO.File.Exists(file))
+                        {
+                            element.ImageData = Convert.ToBase64String(System.IO.File.ReadAllBytes(file));
+                        }
+                        break;
+                    default:
+                        element.ElementType = DesignerElementType.LabelField;
+                        element.FieldName = "ItemCode";
+                        element.Text = "商品条码";
+                        element.PresentType = (string)panel["panelType"] == "qrcode" ? DesignerElementPresentType.QrCode : DesignerElementPresentType.Barcode;
+                        if (element.PresentType == DesignerElementPresentType.Barcode)
+                        {
+                            BarcodeFormat format;
+                            element.DefaultBarCodeFormat = (int)BarcodeFormat.CODE_128;
+                            if (Enum.TryParse((string)panel["codeType"], out format))
+                            {
+                                try
+                                {
+                                    new MultiFormatWriter().encode((string)panel["code"], format, 0, 0);
+                                    element.DefaultBarCodeFormat = (int)format;
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            }
+                        }
+                        break;
+                }
+                paper.ElementList.Add(element);
+            }
+            return JsonTool.Serialize(paper);
+        }
+
+        /// <summary>
+        /// 文本在其框内放得下（可换行）
+        /// </summary>
+        private static bool FitsBox(DesignerElementConfig _element, int _pixelScale)
+        {
+            Size size = LabelPainter.MeasureText(_element, _pixelScale, null, _element.Width);
+            return size.Height <= _element.Height && size.Width <= _element.Width + 2;
         }
 
         private void FrmDownLoadLabel_KeyUp(object sender, KeyEventArgs e)

@@ -12,7 +12,6 @@ using Microsoft.WinControls.Designers.Common;
 using Microsoft.WinControls.AppFace.Environment;
 using Microsoft.WinControls.AppFace;
 using Microsoft.WinControls;
-using Microsoft.WinControls.Default.FmDescription;
 using Microsoft.WinControls.Designers.CacheDao.Label;
 using Microsoft.WinModules.Properties;
 using WinModules.LabelBuilder.AppFace.Child.CollectItem;

@@ -115,8 +115,9 @@ namespace WinModules.LabelBuilder.LabelManage
             var cbd = tsItem;
             if (cbd != null)
             {
-                // DoDragDrop blocks until the drop completes or is cancelled.
-                cbd.DoDragDrop(cbd, DragDropEffects.Move | DragDropEffects.Copy);
+                // DoDragDrop blocks until the drop completes or is cancelled. It runs on the
+                // button's toolbar: Mono's ToolStripItem.DoDragDrop returns without dragging.
+                cbd.Owner.DoDragDrop(cbd, DragDropEffects.Move | DragDropEffects.Copy);
             }
         }
 

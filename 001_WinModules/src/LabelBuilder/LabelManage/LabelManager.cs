@@ -18,7 +18,6 @@ using Microsoft.WinControls.Default.DataGrid;
 using Microsoft.WinControls.Default.DropDownIcon;
 using Microsoft.WinControls.Designers.CacheDao.Label;
 using WinModules.Common.OtherDialogs;
-using WinModules.LabelBuilder.Common.ExtensionMethod;
 
 namespace WinModules.LabelBuilder.LabelManage
 {

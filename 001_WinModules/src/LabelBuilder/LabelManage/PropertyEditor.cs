@@ -12,24 +12,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WinModules.LabelBuilder.SettingTool;
 using Microsoft.WinControls;
 using Microsoft.WinControls.AppFace.Environment;
 using WinModules.Common.AssistTool;
 using Microsoft.WinControls.AppFace;
-using WinModules.LabelBuilder.Dao.Domain;
-using Microsoft.WinControls.ServiceEngine.ExtendFactory;
-using WinModules.LabelBuilder.DevManage;
-using WinModules.Common.Print;
 using Microsoft.WinControls.Designers.CacheDao.Label;
-using WinModules.Common.AssistTool.Control;
-using Microsoft.WinControls.Designers.CacheDao.Common;
-using WinModules.Common.Business;
-using GuangZhou.YD.LabelManage.PrintBrowser;
-using WinModules.Common.Dao.Domain;
 using Newtonsoft.Json.Linq;
-using Microsoft.WinControls.Designers.CacheDao.Zebra;
-using WinModules.Common.AssistTool.Places;
 
 namespace WinModules.LabelBuilder.LabelManage
 {

@@ -13,7 +13,6 @@ using Microsoft.WinControls.AppFace;
 using Microsoft.WinControls.AppFace.Environment;
 using Microsoft.WinControls.Common;
 using Microsoft.WinControls.Designers.Common;
-using Microsoft.WinControls.ServiceEngine.ExtendFactory;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -21,21 +20,8 @@ using System.Windows.Forms;
 using WinModules.Common;
 
 using System.IO;
-using GuangZhou.YD.LabelManage.PrintBrowser;
 using WinModules.Common.AssistTool;
-using WinModules.Common.AssistTool.Control;
-using WinModules.Common.Business;
-using WinModules.Common.Print;
-using WinModules.LabelBuilder.ApiManage;
-using WinModules.LabelBuilder.DevManage;
-using WinModules.LabelBuilder.PrintManage;
-using WinModules.LabelBuilder.Dao.Domain;
 using Microsoft.WinControls.Designers.CacheDao.Label;
-using Microsoft.WinControls.Designers.CacheDao.Common;
-using Microsoft.WinControls.Designers.CacheDao.TableEditor;
-using WinModules.Common.AssistTool.Places;
-using WinModules.Common.AssistTool.Control.Controls;
-using WinModules.LabelBuilder.SettingTool;
 
 namespace WinModules.LabelBuilder.LabelManage
 {

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Microsoft.Common;
 using Microsoft.WinControls.AppFace.Environment;
 using Microsoft.WinControls.Common;
+using Microsoft.WinControls.Default.DataGrid;
 using Microsoft.WinControls.Designers.CacheDao.Print;
 using Microsoft.WinControls.Designers.Common;
 using WinModules.Common.AssistTool;

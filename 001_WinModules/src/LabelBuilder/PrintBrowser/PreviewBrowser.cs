@@ -11,7 +11,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
-using Microsoft.WinControls.Designers.VisualPraser;
 using Microsoft.WinControls.Designers.PrintPraser;
 
 
@@ -100,9 +99,9 @@ namespace WinModules.LabelBuilder.PrintBrowser
             PageSettings pageSettings = _doc.DefaultPageSettings;
             pageSettings.PaperSize = ps;
             pageSettings.PrinterSettings.DefaultPageSettings.PaperSize = ps;
-            // Landscape is set only when Direction equals "Vertical" exactly; any other value
-            // gives portrait.
-            pageSettings.Landscape = cfg.PaperSetupData.Direction == "Vertical";
+            // Landscape is set when Direction is "vertical", the value PrintSetup writes; any
+            // other value gives portrait.
+            pageSettings.Landscape = cfg.PaperSetupData.Direction == "vertical";
             pageSettings.PrinterSettings.DefaultPageSettings.Landscape = pageSettings.Landscape;
             pageSettings.Margins = new Margins(0, 0, 0, 0);
             _doc.Config = Config;

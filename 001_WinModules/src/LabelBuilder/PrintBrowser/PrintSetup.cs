@@ -16,8 +16,6 @@ using Microsoft.WinControls.Designers;
 using Microsoft.WinControls.Designers.CacheDao.Print;
 using Microsoft.WinControls.Designers.CacheDao.Label;
 using Microsoft.WinControls.Designers.Common;
-using Microsoft.WinControls.Designers.Element;
-using Microsoft.WinControls.Designers.Element.PropertyEditor.DefaultFace;
 using Microsoft.WinControls.Designers.PrintPraser;
 
 using Microsoft.Common;
@@ -27,7 +25,6 @@ using Microsoft.Common.Extensoin;
 using WinModules.Common;
 using WinModules.Common.AssistTool;
 using WinModules.Common.OtherDialogs;
-using WinModules.Common.UserOption;
 
 using WinModules.LabelBuilder.LabelManage;
 using WinModules.LabelBuilder.FrmPrintSetting;
@@ -184,6 +181,8 @@ namespace WinModules.LabelBuilder.PrintBrowser
         public PrintSetupData GetData()
         {
             PrintSetupData data = new PrintSetupData();
+            // Setups of this window belong to the "label" module, the code FrmSetupList lists.
+            data.ModuleCode = "label";
             // The view's 90/270 swap and the stored ReverseAngle below both read this same combo;
             // while a label preview is open (PreviewLabelId > 0), rotation is forced to 0 in both
             // places.
@@ -1001,6 +1000,10 @@ namespace WinModules.LabelBuilder.PrintBrowser
             }
             if (_printData != null)
             {
+                this.txtLabelRowCount.Value = _printData.Content.RowCount;
+                this.txtLabelRowSpace.Value = _printData.Content.RowSpace;
+                this.txtLabelColCount.Value = _printData.Content.ColCount;
+                this.txtLabelColSpace.Value = _printData.Content.ColSpace;
                 this.txtPaperWidth.Value = label.PaperData.mmWidth * this._printData.Content.ColCount +
                     (_printData.Content.ColCount - 1 >= 0 ? _printData.Content.ColCount - 1 : 0) * _printData.Content.ColSpace +
                     label.PaperData.PaperMargin.Left / label.PaperData.PixelScale +

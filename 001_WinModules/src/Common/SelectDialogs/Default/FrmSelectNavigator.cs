@@ -9,7 +9,6 @@ using Microsoft.WinControls.ComModel;
 using Microsoft.WinControls.Base;
 using Microsoft.WinControls.Common;
 using Microsoft.WinControls.Default.DataGrid;
-using Microsoft.WinControls.Composite.Base;
 using Microsoft.WinControls.Composite.BaseBlock;
 using Microsoft.WinControls.Composite.Common;
 using Microsoft.WinControls.Composite.Navigate;

@@ -1,7 +1,6 @@
 using Microsoft.WinControls.ComModel;
 using Microsoft.WinControls.Default;
 using Microsoft.WinControls.Default.DataGrid;
-using Microsoft.WinControls.Styles;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

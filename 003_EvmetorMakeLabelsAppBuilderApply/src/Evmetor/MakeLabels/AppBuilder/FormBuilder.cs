@@ -72,7 +72,7 @@ namespace Evmetor.MakeLabels.AppBuilder
                     // Upload errors are caught and logged inside the method, so a failed upload
                     // still lets the designer open.
                     UpdateLabelToCloud();
-                    var main = new FrmIndex();
+                    var main = new FrmIndex(0, -1);
                     var config = main.Config;
                     // The proxies are assigned before ShowDialog so the designer has them from its
                     // first load.

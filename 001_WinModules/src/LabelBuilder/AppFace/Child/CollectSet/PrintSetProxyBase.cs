@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using Microsoft.Common;
 using Microsoft.WinControls.ComModel;
 using Microsoft.WinControls.Designers.CacheDao;
 using Microsoft.WinControls.Designers.CacheDao.Label;
@@ -30,5 +32,39 @@ namespace WinModules.LabelBuilder.AppFace.Child.CollectSet
         /// 单选数据内容
         /// </summary>
         public PrintSetPresentData IndexPage_SingleSelectItem { get; set; }
+        /// <summary>
+        /// 上次使用的打印集
+        /// </summary>
+        public long LastSetId { get; private set; }
+
+        public virtual SQLResult<PrintSetPresentData> GetPresent()
+        {
+            return new SQLResult<PrintSetPresentData>();
+        }
+
+        public virtual SQLResult<List<object>> Select()
+        {
+            return new SQLResult<List<object>>();
+        }
+
+        public virtual SQLResult<object> Create(string _setName)
+        {
+            return new SQLResult<object>();
+        }
+
+        public virtual SQLResult<object> Update(object _setData, object _detail = null)
+        {
+            return new SQLResult<object>();
+        }
+
+        public virtual SQLResult<object> Delete(object _setData)
+        {
+            return new SQLResult<object>();
+        }
+
+        public void SetLastSetId(long _setId)
+        {
+            this.LastSetId = _setId;
+        }
     }
 }

@@ -1,20 +1,9 @@
-using Microsoft.WinControls.AppFace.Session;
 using Microsoft.WinControls.AppFace.Environment;
 using Microsoft.Common;
-using WinModules.Common.Interface.Grid;
-using WinModules.Common.AssistTool.ImageSet;
-using Microsoft.WinControls.AppFace;
-using Microsoft.WinControls.Print;
-using Microsoft.WinControls.Component;
-using Microsoft.WinControls.Default.Tables;
 using Microsoft.WinControls.Default;
 using Microsoft.WinControls;
 using Microsoft.WinControls.Base;
-using Microsoft.WinControls.Default.Columns;
 using System.Windows.Forms;
-using Microsoft.WinControls.AppFace.PointFlow;
-using WinModules.LabelBuilder.AppFace.Print;
-using Microsoft.WinControls.Designers.CacheDao.Config;
 using Newtonsoft.Json;
 using System.Drawing.Text;
 using WinModules.Common.AssistTool;
@@ -47,6 +36,30 @@ namespace WinModules.LabelBuilder.AppFace.Child.Grid
         /// 导入订单行
         /// </summary>
         Import_Order = 4,
+        /// <summary>
+        /// 查询列表（同 SearchingList）
+        /// </summary>
+        Searching = SearchingList,
+        /// <summary>
+        /// 待选列表（同 Import_Archive_UnCheckedList）
+        /// </summary>
+        MultPick = Import_Archive_UnCheckedList,
+        /// <summary>
+        /// 已选列表（同 Import_Archive_CheckedList）
+        /// </summary>
+        Single = Import_Archive_CheckedList,
+        /// <summary>
+        /// 导入业务列表（同 Import_Archive_UnCheckedList）
+        /// </summary>
+        BusningImportList = Import_Archive_UnCheckedList,
+        /// <summary>
+        /// 导入归档列表（同 Import_Archive_CheckedList）
+        /// </summary>
+        ArchiveImportList = Import_Archive_CheckedList,
+        /// <summary>
+        /// 导入订单列表（同 Import_Order）
+        /// </summary>
+        OrderImportList = Import_Order,
     }
 
 }

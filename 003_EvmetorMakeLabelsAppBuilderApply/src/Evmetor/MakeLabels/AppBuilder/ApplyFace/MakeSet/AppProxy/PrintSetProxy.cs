@@ -10,11 +10,8 @@ using System.Text;
 using System.Windows.Forms;
 using WinModules.LabelBuilder.AppFace.Child.CollectSet;
 using WinModules.LabelBuilder.Common;
-using Microsoft.Common.Docomposite;
-using WinModules.LabelBuilder.AppFace.Child.Module;
 using System.Data.SQLite;
 using Microsoft.WinControls.AppFace.Environment;
-using Microsoft.Common.ADO;
 using Microsoft.Common.ADOSQLite;
 
 namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeSet.AppProxy
@@ -23,7 +20,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeSet.AppProxy
     {
         #region 业务
 
-        string m_setMapping = @"TenandId as TenantId,
+        string m_setMapping = @"TenantId as TenantId,
         SetId as SetId,
         SetName as SetName,
 
@@ -78,7 +75,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeSet.AppProxy
         /// <summary>
         /// 校验是否存在相同打印集
         /// </summary>
-        private Tuple<bool, SQLResult<object>> CheckExist(string _setName)
+        private Tuple<bool, SQLResult<object>> CheckExist(string _setName, long _exceptSetId = 0)
         {
             var result = new SQLResult<object>();            
             // 校验数据存在否
@@ -88,7 +85,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeSet.AppProxy
             //读取数据
             List<PrintSetData> setDataList = Table.ConvertTableToList<PrintSetData>(
                 ComEntityBase.Select(sqlData.SQL, sqlData.Parameters, conn, false).Table, m_setMapping);
-            if (setDataList.Select(s => s.SetName).Contains(_setName))
+            if (setDataList.Where(s => s.SetId != _exceptSetId).Select(s => s.SetName).Contains(_setName))
             {
                 result.ErrKey = "validate";
                 result.ErrMessage = string.Format("【{0}】已经存在！", setData.SetName);
@@ -142,7 +139,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeSet.AppProxy
             PrintSetData data = _setData as PrintSetData;
             if (data != null)
             {
-                var existChk = CheckExist(data.SetName);
+                var existChk = CheckExist(data.SetName, data.SetId);
                 if (existChk.Item1)
                 {
                     return existChk.Item2;
@@ -284,6 +281,11 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeSet.AppProxy
 
             long tmpId = NumericTool.GetId(10000000, AppCache.LoginData.UserId);
             setData.SetId = tmpId + ComEntityBase.GetRecNum("select Count(SetId) from PrintSets", SystemConnection.GetSQLiteConnectionSQL()) + 1;
+            using (DbConnection conn = SystemConnection.GetSQLiteConnectionSQL())
+            {
+                // 删除过商品集后，计数得出的编号可能已被占用：占用时顺延
+                while (ComEntityBase.Select("select SetId from PrintSets where SetId = @SetId", new List<DbParameter>() { new SQLiteParameter("@SetId", setData.SetId) }, conn).Table.Rows.Count > 0) setData.SetId++;
+            }
 
             setData.CreatorId = AppCache.LoginData.UserId;
             setData.CreatorName = AppCache.LoginData.UserName;
