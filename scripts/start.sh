@@ -11,7 +11,14 @@ if [ ! -f "$db" ]; then
     "$db" "$app/schema.sql" "$app/sample.sql"
   echo "created $db"
 fi
+# the point-of-sale host stand-in answers the window 登录-示例门店 (orders, cloud templates)
+host=stubs/PosHost/bin/Release/net48/PosHost.exe
+if ! pgrep -f "PosHost.exe --ini" >/dev/null; then
+  mono "$host" --ini "$app/Label_UserInfo.ini" --store "$app/PosHostTemplates.json" > "$app/PosHost.log" 2>&1 &
+  until grep -q "PosHost: window" "$app/PosHost.log"; do sleep 0.2; done
+fi
 export MONO_IOMAP=all
 run=()
 [ -n "${DISPLAY:-}" ] || run=(xvfb-run -a -s "-screen 0 1600x1000x24")
-exec "${run[@]}" mono "$app/Evmetor.MakeLabels.AppBuilder.exe"
+cd "$app"   # TxtPath and DbUrl are read relative to the program's folder
+exec "${run[@]}" mono Evmetor.MakeLabels.AppBuilder.exe

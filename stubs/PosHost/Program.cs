@@ -7,10 +7,10 @@ using System.Text;
 namespace PosHost
 {
     /// <summary>
-    /// mono PosHost.exe (--ini Label_UserInfo.ini | --txt TxtPath) [--orders orders.json]
-    ///     [--store templates.json] [--title 登录-示例门店] [--idle seconds]
-    /// Stops on Ctrl+C / SIGINT, on SIGTERM (leaving a socket file that no longer accepts),
-    /// or after --idle seconds without a message.
+    /// mono PosHost.exe (--ini Label_UserInfo.ini | --txt TxtPath) [--store templates.json] [--idle seconds]
+    /// Orders come from orders.json beside the exe; templates are kept in --store (default
+    /// templates.json beside the exe). Stops on Ctrl+C, on kill (leaving a socket file that no
+    /// longer accepts, which the next start replaces) or after --idle seconds without a message.
     /// </summary>
     public static class Program
     {
@@ -25,18 +25,17 @@ namespace PosHost
             }
             if (args.Length % 2 != 0 || (!options.ContainsKey("--ini") && !options.ContainsKey("--txt")))
             {
-                Console.Error.WriteLine("usage: mono PosHost.exe (--ini Label_UserInfo.ini | --txt TxtPath) [--orders orders.json] [--store templates.json] [--title 登录-示例门店] [--idle seconds]");
+                Console.Error.WriteLine("usage: mono PosHost.exe (--ini Label_UserInfo.ini | --txt TxtPath) [--store templates.json] [--idle seconds]");
                 return 2;
             }
             string home = AppDomain.CurrentDomain.BaseDirectory;
             string txtPath = options.ContainsKey("--txt") ? options["--txt"] : ReadTxtPath(options["--ini"]);
-            string ordersFile = options.ContainsKey("--orders") ? options["--orders"] : Path.Combine(home, "orders.json");
             string storeFile = options.ContainsKey("--store") ? options["--store"] : Path.Combine(home, "templates.json");
-            string title = options.ContainsKey("--title") ? options["--title"] : "登录-示例门店";
+            string title = "登录-示例门店";
             int idle = options.ContainsKey("--idle") ? int.Parse(options["--idle"]) : 0;
 
             Directory.CreateDirectory(txtPath);
-            MessageHandler handler = new MessageHandler(txtPath, new OrderBook(ordersFile), new TemplateStore(storeFile));
+            MessageHandler handler = new MessageHandler(txtPath, new OrderBook(Path.Combine(home, "orders.json")), new TemplateStore(storeFile));
             Console.CancelKeyPress += (sender, e) =>
             {
                 e.Cancel = true;

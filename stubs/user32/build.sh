@@ -1,4 +1,3 @@
-#!/bin/sh
 # Stand-in for Win32 User32.dll: builds libuser32.so from user32.c with cc into each folder given.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
