@@ -14,6 +14,7 @@ fi
 # the point-of-sale host stand-in answers the window 登录-示例门店 (orders, cloud templates)
 host=stubs/PosHost/bin/Release/net48/PosHost.exe
 if ! pgrep -f "PosHost.exe --ini" >/dev/null; then
+  : > "$app/PosHost.log"
   mono "$host" --ini "$app/Label_UserInfo.ini" --store "$app/PosHostTemplates.json" > "$app/PosHost.log" 2>&1 &
   until grep -q "PosHost: window" "$app/PosHost.log"; do sleep 0.2; done
 fi

@@ -163,7 +163,7 @@ namespace MakeLabels.Tests
                 LabelData imported = JsonTool.Deserialize<LabelData>(Microsoft.Common.IO.ReadStrFromFile(file), typeof(LabelData), false);
 
                 Assert.Equal(JsonTool.Serialize(label.PaperData), JsonTool.Serialize(imported.PaperData));
-                Assert.Equal(new[] { DesignerElementType.Label, DesignerElementType.LabelField, DesignerElementType.Picture }, imported.PaperData.ElementList.Select(x => x.ElementType));
+                Assert.Equal(new[] { DesignerElementType.Label, DesignerElementType.LabelField, DesignerElementType.Picture }, imported.PaperData.ElementList.Select(x => x.ElementType).ToArray());
                 Assert.Equal(8, imported.PaperData.ElementList[2].Picture.Width);
             }
             finally
@@ -198,6 +198,7 @@ namespace MakeLabels.Tests
             List<string> changes = new List<string>();
             LabelDesigner designer = Designer(new PaperData(), changes);
             DesignerElementBase first = DropLabel(designer, 10, 20);
+            first.Config.AutoSize = false;
             first.Config.Width = 80;
             first.Config.Height = 30;
             DesignerElementBase second = DropLabel(designer, 50, 70);
@@ -331,21 +332,25 @@ namespace MakeLabels.Tests
         }
 
         /// <summary>
-        /// Answers the next message box: the timer runs inside the box's modal loop.
+        /// Runs _action and answers its message boxes: the first with _answer, any later one with OK
+        /// (the timer ticks inside the boxes' modal loops).
         /// </summary>
-        private static void AnswerBox(DialogResult _answer)
+        private static void AnswerBoxes(DialogResult _answer, Action _action)
         {
-            Timer timer = new Timer() { Interval = 200 };
-            timer.Tick += (s, e) =>
+            int answered = 0;
+            using (Timer timer = new Timer() { Interval = 200 })
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
-                if (box != null)
+                timer.Tick += (s, e) =>
                 {
-                    timer.Stop();
-                    box.DialogResult = _answer;
-                }
-            };
-            timer.Start();
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                    if (box != null)
+                    {
+                        box.DialogResult = answered++ == 0 ? _answer : DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                _action();
+            }
         }
 
         [Fact]
@@ -357,17 +362,14 @@ namespace MakeLabels.Tests
                 form.Proxy = new LabelProxy();
                 Recommended(form);
 
-                AnswerBox(DialogResult.OK);
-                form.Download(99972290000002);
+                AnswerBoxes(DialogResult.OK, () => form.Download(99972290000002));
                 Assert.Equal(1L, db.Scalar("select count(*) from Print_Label where LabelId = 99972290000002 and TenantId = 1 and BranchId = 1"));
 
                 db.Execute("update Print_Label set LabelName = 'x' where LabelId = 99972290000002");
-                AnswerBox(DialogResult.Yes);
-                form.Download(99972290000002);
+                AnswerBoxes(DialogResult.Yes, () => form.Download(99972290000002));
                 Assert.Equal("价签标签2", db.Query("select LabelName from Print_Label").Rows.Cast<DataRow>().Single()[0]);
 
-                AnswerBox(DialogResult.No);
-                form.Download(99972290000002);
+                AnswerBoxes(DialogResult.No, () => form.Download(99972290000002));
                 Assert.Equal(2L, db.Scalar("select count(*) from Print_Label where LabelName = '价签标签2'"));
             }
         }

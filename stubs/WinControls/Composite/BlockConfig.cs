@@ -1,5 +1,4 @@
 // Stand-in for the maker's WinControls framework: the block configuration of the composite controls (BlockConfig, BlockType).
-using System;
 using System.ComponentModel;
 using System.Drawing;
 

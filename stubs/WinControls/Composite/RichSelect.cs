@@ -1,6 +1,5 @@
 // Stand-in for the maker's WinControls framework: RichSelect, the pick-from-a-paged-list control with a navigator and a checked list.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;

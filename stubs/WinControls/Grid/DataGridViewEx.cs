@@ -1,6 +1,5 @@
 // Stand-in for the maker's WinControls framework: DataGridViewEx, the grid with style columns, list binding and a check column.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -20,15 +19,6 @@ namespace Microsoft.WinControls.Default.DataGrid
         List<DataGridViewColumn> m_crossColumns = new List<DataGridViewColumn>();
 
         HashSet<object> m_disabledItems = new HashSet<object>();
-
-        public DataGridViewEx()
-        {
-            CellBorderColor = Color.Silver;
-            DisableForeColor = Color.Gray;
-            DisableBackColor = Color.WhiteSmoke;
-            ListViewItemParameters = new GridListViewItemParameters();
-            TreeConfig = new ListTreeViewConfig();
-        }
 
         #region columns
 
@@ -87,8 +77,16 @@ namespace Microsoft.WinControls.Default.DataGrid
         {
             BindingSource _source = new BindingSource();
             _source.DataSource = _list;
-            m_disabledItems.Clear();
             DataSource = _source;
+        }
+
+        /// <summary>
+        /// New data starts with every row enabled.
+        /// </summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            m_disabledItems.Clear();
+            base.OnDataSourceChanged(e);
         }
 
         /// <summary>
@@ -201,12 +199,11 @@ namespace Microsoft.WinControls.Default.DataGrid
         }
 
         /// <summary>
-        /// Toggles the tick of a row; a disabled row keeps its tick unless DisableMode is None.
+        /// Toggles the tick of a row; a disabled row keeps its tick.
         /// </summary>
         public void SwitchCellCheckStatus(int _rowIndex)
         {
-            if (_rowIndex < 0 || _rowIndex >= Rows.Count) { return; }
-            if (!IsRowEnabled(_rowIndex) && DisableMode != CellDisableMode.None) { return; }
+            if (_rowIndex < 0 || _rowIndex >= Rows.Count || !IsRowEnabled(_rowIndex)) { return; }
             SetRowChecked(_rowIndex, !IsRowChecked(_rowIndex));
         }
 
@@ -304,7 +301,7 @@ namespace Microsoft.WinControls.Default.DataGrid
 
         /// <summary>
         /// Marks a row's object as disabled or enabled; disabled rows are drawn with the Disable
-        /// colours and, unless DisableMode is None, keep their tick.
+        /// colours and keep their tick.
         /// </summary>
         public void SetRowEnable(int _rowIndex, bool _isEnabled)
         {
@@ -329,7 +326,7 @@ namespace Microsoft.WinControls.Default.DataGrid
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             base.OnCellFormatting(e);
-            if (e.RowIndex >= 0 && DisableMode != CellDisableMode.None && m_disabledItems.Count > 0 && !IsRowEnabled(e.RowIndex))
+            if (e.RowIndex >= 0 && m_disabledItems.Count > 0 && !IsRowEnabled(e.RowIndex))
             {
                 e.CellStyle.ForeColor = e.CellStyle.SelectionForeColor = DisableForeColor;
                 e.CellStyle.BackColor = e.CellStyle.SelectionBackColor = DisableBackColor;

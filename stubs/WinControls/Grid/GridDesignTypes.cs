@@ -1,5 +1,4 @@
 // Stand-in for the maker's WinControls framework: the designer-only types of DataGridViewEx (view mode, disabled-cell mode, list-view item sizes).
-using System;
 using System.ComponentModel;
 
 namespace Microsoft.WinControls.Default.DataGrid

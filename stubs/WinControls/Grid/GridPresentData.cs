@@ -17,7 +17,6 @@ namespace Microsoft.WinControls.ComModel
     /// <summary>
     /// Layout of a grid: its columns, the key and check property names and the row type.
     /// </summary>
-    [Serializable]
     public class GridPresentData
     {
         public GridPresentData()
@@ -39,7 +38,6 @@ namespace Microsoft.WinControls.ComModel
     /// <summary>
     /// One column of a GridPresentData.
     /// </summary>
-    [Serializable]
     public class GridColumnData
     {
         public GridColumnData()

@@ -106,11 +106,42 @@ namespace Microsoft.WinControls.Designers.PrintPraser
         {
             base.OnPrintPage(e);
 
+            if (Mode != DocumentDisplayMode.Print)
+            {
+                e.HasMorePages = DrawPage(e.Graphics);
+                return;
+            }
+            // Mono's printer graphics set text lower than the preview does, so a printed sheet is
+            // drawn on a 300 dpi bitmap first and the printer gets that picture.
+            Rectangle page = e.PageBounds;
+            using (Bitmap bmp = new Bitmap(Math.Max(1, page.Width * 3), Math.Max(1, page.Height * 3)))
+            {
+                bmp.SetResolution(300, 300);
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.White);
+                    g.ScaleTransform(3, 3);
+                    e.HasMorePages = DrawPage(g);
+                }
+                e.Graphics.DrawImage(bmp, new RectangleF(0, 0, page.Width, page.Height));
+            }
+        }
+
+        /// <summary>
+        /// 画一页（g 以百分之一英寸为单位），返回是否还有下一页
+        /// </summary>
+        private bool DrawPage(Graphics g)
+        {
             PrintSetupData cfg = Config;
             LabelData label = cfg.LabelSetupData.LabelData;
-            Graphics g = e.Graphics;
-            g.PageUnit = GraphicsUnit.Millimeter;
-            g.SmoothingMode = SmoothingMode.AntiAlias;
+            if (label == null || label.PaperData == null)
+            {
+                // No template chosen yet: one empty sheet.
+                return false;
+            }
+            GraphicsState state = g.Save();
+            // The page is in hundredths of an inch (the unit of PaperSize); everything below is in mm.
+            g.ScaleTransform(100f / 25.4f, 100f / 25.4f);
 
             float pageWidth = (float)cfg.PaperSetupData.Width;
             float pageHeight = (float)cfg.PaperSetupData.Height;
@@ -118,8 +149,8 @@ namespace Microsoft.WinControls.Designers.PrintPraser
 
             int rows = Math.Max(1, cfg.LabelSetupData.RowCount);
             int cols = Math.Max(1, cfg.LabelSetupData.ColCount);
-            float labelWidth = (float)label.PaperData.mmWidth;
-            float labelHeight = (float)label.PaperData.mmHeight;
+            float labelWidth = label.PaperData.mmWidth;
+            float labelHeight = label.PaperData.mmHeight;
             float left = (float)(cfg.PaperSetupData.Margin.Left + cfg.LabelSetupData.OffsetX);
             float top = (float)(cfg.PaperSetupData.Margin.Top + cfg.LabelSetupData.OffsetY);
 
@@ -139,7 +170,8 @@ namespace Microsoft.WinControls.Designers.PrintPraser
                 }
             }
 
-            e.HasMorePages = m_index < total;
+            g.Restore(state);
+            return m_index < total;
         }
 
         /// <summary>

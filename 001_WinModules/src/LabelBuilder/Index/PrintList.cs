@@ -335,6 +335,8 @@ namespace WinModules.LabelBuilder.Index
             // A row is kept when isGetOriginal is off, when the node is that literal, or when its
             // key is not in the grid. Example: one new hit plus two stored rows already shown
             // gives source 3 and inserts 3, and only the new row gets its parent id set.
+            // The stored rows already in inserts are not new, so the message counts past them.
+            int originalCount = inserts.Count;
             foreach (object row in source)
             {
                 string id = Entity.GetValue<string>(row, dg.PrimaryKeyField);
@@ -353,13 +355,13 @@ namespace WinModules.LabelBuilder.Index
             {
                 string mess = "";
                 int time = 3000;
-                if (inserts.Count == 0)
+                if (inserts.Count == originalCount)
                 {
                     mess = "数据已在列表中！";
                 }
                 else
                 {
-                    mess = string.Format("新加【{1}】条数据，【{0}】条数据已存在！", inserts.Count, (source.Count - inserts.Count));
+                    mess = string.Format("新加【{0}】条数据，【{1}】条数据已存在！", inserts.Count - originalCount, (source.Count - inserts.Count));
                     time = 5000;
                 }
                 flashMessage.ShowMessage(mess, FlashMessageIconType.Error, time);

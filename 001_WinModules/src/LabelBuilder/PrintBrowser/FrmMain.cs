@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.WinControls.Base;
 using Microsoft.WinControls.Designers.CacheDao.Label;
+using WinModules.LabelBuilder.LabelManage;
 
 namespace WinModules.LabelBuilder.PrintBrowser
 {
@@ -62,9 +63,40 @@ namespace WinModules.LabelBuilder.PrintBrowser
             InitFace();
         }
 
+        /// <summary>
+        /// A template preview starts on its template; otherwise the preview is generated for the
+        /// current setup until the user picks a template.
+        /// </summary>
         private void frm_shown(object sender, EventArgs e)
         {
+            LabelModelControl card = PreviewLabelId > 0 ? FindCard(setup, PreviewLabelId) : null;
+            if (card != null)
+            {
+                card.Select_Click(card, EventArgs.Empty);
+                return;
+            }
             setup.InitPaper();
+        }
+
+        /// <summary>
+        /// 查找标签模板卡片
+        /// </summary>
+        private static LabelModelControl FindCard(Control _parent, long _labelId)
+        {
+            foreach (Control control in _parent.Controls)
+            {
+                LabelModelControl card = control as LabelModelControl;
+                if (card != null && card.LabelId == _labelId)
+                {
+                    return card;
+                }
+                card = FindCard(control, _labelId);
+                if (card != null)
+                {
+                    return card;
+                }
+            }
+            return null;
         }
 
         #endregion

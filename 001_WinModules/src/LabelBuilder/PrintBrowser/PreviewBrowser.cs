@@ -129,12 +129,26 @@ namespace WinModules.LabelBuilder.PrintBrowser
                     this.toolbar = item as ToolStrip;
                     break;
                 }
+                // Mono builds the dialog with a ToolBar instead: its first button prints and its
+                // Button child closes, and they are hidden the same way.
+                if (item is ToolBar)
+                {
+                    (item as ToolBar).Buttons[0].Visible = false;
+                    foreach (Control child in item.Controls)
+                    {
+                        if (child is Button)
+                        {
+                            child.Visible = false;
+                        }
+                    }
+                }
             }
 
-            // If no ToolStrip was found, toolbar keeps its earlier value, which is null on the
-            // first call.
-            toolbar.Items["printToolStripButton"].Visible = false;
-            toolbar.Items["closeToolStripButton"].Visible = false;
+            if (toolbar != null)
+            {
+                toolbar.Items["printToolStripButton"].Visible = false;
+                toolbar.Items["closeToolStripButton"].Visible = false;
+            }
             bannerWork.Visible = true;
         }
 

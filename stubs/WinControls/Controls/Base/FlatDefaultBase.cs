@@ -10,6 +10,8 @@ namespace Microsoft.WinControls.Base
     /// TitleFont/TitleForeColor at TitleAlign; dragging it moves the window unless IsDisabledMove),
     /// buttonsPanel at its right holds minimise, maximise and close (only close with
     /// IsOnlyShowCloseButton, none with IsHideStatusButtons), and baseBodyPanel takes the rest.
+    /// baseBodyPanel is placed by hand, not docked: derived forms dock their own banners on the
+    /// form after it, which a docked body would squeeze out.
     /// Close cancels the window. KeyPreview is on, so the window's key handlers see every key.
     /// </summary>
     public class FlatDefaultBase : Form
@@ -40,21 +42,16 @@ namespace Microsoft.WinControls.Base
             this.baseHeadPanel.Size = new Size(560, 35);
             this.baseHeadPanel.Controls.Add(this.buttonsPanel);
             this.baseHeadPanel.Paint += new PaintEventHandler(this.baseHeadPanel_Paint);
-            this.baseHeadPanel.DoubleClick += (s, e) =>
-            {
-                if (this.buttonsPanel.Visible) this.buttonsPanel.ToggleMaximized();
-            };
             FormMover.Attach(this.baseHeadPanel, () => !this.IsDisabledMove);
 
             this.baseBodyPanel.BackColor = Color.White;
-            this.baseBodyPanel.Dock = DockStyle.Fill;
             this.baseBodyPanel.Name = "baseBodyPanel";
 
             this.BackColor = Color.FromArgb(70, 106, 154);
             this.FormBorderStyle = FormBorderStyle.None;
             this.KeyPreview = true;
             this.Padding = new Padding(1);
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Controls.Add(this.baseBodyPanel);
             this.Controls.Add(this.baseHeadPanel);
             this.buttonsPanel.ResumeLayout(false);
@@ -101,6 +98,16 @@ namespace Microsoft.WinControls.Base
         public bool IsDisabledMove { get; set; }
 
         public bool IsCustomBackground { get; set; }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            Rectangle area = this.ClientRectangle;
+            area = new Rectangle(area.Left + this.Padding.Left, area.Top + this.Padding.Top,
+                area.Width - this.Padding.Horizontal, area.Height - this.Padding.Vertical);
+            int top = this.baseHeadPanel.Bottom;
+            this.baseBodyPanel.SetBounds(area.Left, top, area.Width, Math.Max(0, area.Bottom - top));
+        }
 
         protected override void OnTextChanged(EventArgs e)
         {

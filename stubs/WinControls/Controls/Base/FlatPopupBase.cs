@@ -8,14 +8,16 @@ namespace Microsoft.WinControls.Base
 {
     /// <summary>
     /// A borderless drop-down window whose controls sit on contentPanel; it hides itself when
-    /// it loses the focus, as a drop-down does.
+    /// it loses the focus or the mouse is pressed outside it, as a drop-down does.
     /// </summary>
     public class FlatPopupBase : Form
     {
         protected PanelEx contentPanel;
+        private readonly OutsideClickFilter m_filter;
 
         public FlatPopupBase()
         {
+            this.m_filter = new OutsideClickFilter(this, null);
             this.contentPanel = new PanelEx();
             this.contentPanel.SuspendLayout();
             this.SuspendLayout();
@@ -30,6 +32,19 @@ namespace Microsoft.WinControls.Base
             this.Controls.Add(this.contentPanel);
             this.contentPanel.ResumeLayout(false);
             this.ResumeLayout(false);
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (this.Visible && !this.Modal)
+            {
+                Application.AddMessageFilter(m_filter);
+            }
+            else
+            {
+                Application.RemoveMessageFilter(m_filter);
+            }
         }
 
         protected override void OnDeactivate(EventArgs e)

@@ -1,6 +1,7 @@
-// Stand-in for the maker's WinControls framework: the rounded-rectangle path the controls paint with.
+// Stand-in for the maker's WinControls framework: the rounded frame the controls paint themselves with.
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Windows.Forms;
 
 namespace Microsoft.WinControls.Base
 {
@@ -24,6 +25,32 @@ namespace Microsoft.WinControls.Base
             path.AddArc(_rect.X, _rect.Bottom - d, d, d, 90, 90);
             path.CloseFigure();
             return path;
+        }
+
+        /// <summary>
+        /// Paints the control as a rounded box: the corners outside it in its parent's colour,
+        /// the inside in _back and, unless _border is empty, the outline in _border.
+        /// </summary>
+        public static void PaintRoundFrame(Control _control, Graphics g, int _radius, Color _back, Color _border)
+        {
+            Color outside = _control.Parent != null ? _control.Parent.BackColor : SystemColors.Control;
+            g.Clear(outside.A == 255 ? outside : SystemColors.Control);
+            g.SmoothingMode = SmoothingMode.AntiAlias;
+            using (GraphicsPath path = RoundRect(new Rectangle(0, 0, _control.Width - 1, _control.Height - 1), _radius))
+            {
+                using (SolidBrush brush = new SolidBrush(_back))
+                {
+                    g.FillPath(brush, path);
+                }
+                if (_border != Color.Empty)
+                {
+                    using (Pen pen = new Pen(_border))
+                    {
+                        g.DrawPath(pen, path);
+                    }
+                }
+            }
+            g.SmoothingMode = SmoothingMode.Default;
         }
     }
 }

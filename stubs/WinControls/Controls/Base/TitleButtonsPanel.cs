@@ -26,7 +26,11 @@ namespace Microsoft.WinControls.Base
                 Form form = this.FindForm();
                 if (form != null) form.WindowState = FormWindowState.Minimized;
             };
-            this.btnMax.Click += (s, e) => this.ToggleMaximized();
+            this.btnMax.Click += (s, e) =>
+            {
+                Form form = this.FindForm();
+                if (form != null) form.WindowState = form.WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
+            };
             this.btnClose.Click += new EventHandler(this.btnClose_Click);
             this.BackColor = Color.Transparent;
             this.Controls.Add(this.btnMin);
@@ -43,16 +47,6 @@ namespace Microsoft.WinControls.Base
                 this.btnMin.Visible = this.btnMax.Visible = !value;
                 this.PerformLayout();
             }
-        }
-
-        /// <summary>
-        /// Maximises or restores the form, when the maximise button is shown.
-        /// </summary>
-        internal void ToggleMaximized()
-        {
-            Form form = this.FindForm();
-            if (form == null || _isOnlyShowCloseButton) return;
-            form.WindowState = form.WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -72,9 +66,9 @@ namespace Microsoft.WinControls.Base
         {
             base.OnLayout(levent);
             int x = this.Width;
-            foreach (TitleButton btn in new[] { this.btnClose, this.btnMax, this.btnMin })
+            TitleButton[] shown = _isOnlyShowCloseButton ? new[] { this.btnClose } : new[] { this.btnClose, this.btnMax, this.btnMin };
+            foreach (TitleButton btn in shown)
             {
-                if (!btn.Visible) continue;
                 x -= btn.Width + 2;
                 btn.Location = new Point(x, (this.Height - btn.Height) / 2);
             }

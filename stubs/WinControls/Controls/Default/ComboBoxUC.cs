@@ -1,6 +1,5 @@
 // Stand-in for the maker's WinControls framework: ComboBoxUC, a combo box inside a rounded frame.
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Microsoft.WinControls.Base;
 
@@ -56,17 +55,7 @@ namespace Microsoft.WinControls.Default
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            Graphics g = e.Graphics;
-            Color outside = this.Parent != null ? this.Parent.BackColor : SystemColors.Control;
-            g.Clear(outside.A == 255 ? outside : SystemColors.Control);
-            g.SmoothingMode = SmoothingMode.AntiAlias;
-            using (GraphicsPath path = Shapes.RoundRect(new Rectangle(0, 0, this.Width - 1, this.Height - 1), this.Radius))
-            using (SolidBrush brush = new SolidBrush(this.BackColor))
-            using (Pen pen = new Pen(_borderColor))
-            {
-                g.FillPath(brush, path);
-                g.DrawPath(pen, path);
-            }
+            Shapes.PaintRoundFrame(this, e.Graphics, this.Radius, this.BackColor, _borderColor);
         }
     }
 }

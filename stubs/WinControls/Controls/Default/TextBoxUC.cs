@@ -1,7 +1,6 @@
 // Stand-in for the maker's WinControls framework: TextBoxUC, a rounded text box around an inner TextBoxEx.
 using System;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Microsoft.WinControls.Base;
 
@@ -174,17 +173,7 @@ namespace Microsoft.WinControls.Default
         {
             base.OnPaint(e);
             Graphics g = e.Graphics;
-            Color outside = this.Parent != null ? this.Parent.BackColor : SystemColors.Control;
-            g.Clear(outside.A == 255 ? outside : SystemColors.Control);
-            g.SmoothingMode = SmoothingMode.AntiAlias;
-            using (GraphicsPath path = Shapes.RoundRect(new Rectangle(0, 0, this.Width - 1, this.Height - 1), this.Radius))
-            using (SolidBrush brush = new SolidBrush(this.BackColor))
-            using (Pen pen = new Pen(_borderColor))
-            {
-                g.FillPath(brush, path);
-                g.DrawPath(pen, path);
-            }
-            g.SmoothingMode = SmoothingMode.Default;
+            Shapes.PaintRoundFrame(this, g, this.Radius, this.BackColor, _borderColor);
             if (!string.IsNullOrEmpty(_tail))
             {
                 Size size = TextRenderer.MeasureText(_tail, this.Font);

@@ -103,25 +103,7 @@ namespace Microsoft.WinControls.Default.Buttons
                 fore = Pick(this.FocusForeColor, fore);
             }
 
-            Color outside = this.Parent != null ? this.Parent.BackColor : SystemColors.Control;
-            g.Clear(outside.A == 255 ? outside : SystemColors.Control);
-            g.SmoothingMode = SmoothingMode.AntiAlias;
-            Rectangle rect = new Rectangle(0, 0, this.Width - 1, this.Height - 1);
-            using (GraphicsPath path = Shapes.RoundRect(rect, this.Radius))
-            {
-                using (SolidBrush brush = new SolidBrush(back))
-                {
-                    g.FillPath(brush, path);
-                }
-                if (!this.IsIgnoreBrushBorder && border != Color.Empty)
-                {
-                    using (Pen pen = new Pen(border))
-                    {
-                        g.DrawPath(pen, path);
-                    }
-                }
-            }
-            g.SmoothingMode = SmoothingMode.Default;
+            Shapes.PaintRoundFrame(this, g, this.Radius, back, this.IsIgnoreBrushBorder ? Color.Empty : border);
             g.TextRenderingHint = this.TextRenderingHint;
 
             Rectangle textRect = new Rectangle(this.TextOffsetX, this.TextOffsetY, this.Width, this.Height);

@@ -3,23 +3,27 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using Microsoft.WinControls.Base;
 using Microsoft.WinControls.Default.DataGrid;
 
 namespace Microsoft.WinControls.Default.SelectControl
 {
     /// <summary>
     /// The borderless drop-down of a WinSelect: a grid of hits (dg) and, when a search finds
-    /// nothing, the WinSelect's NoFoundPrompt. A double click or Enter on a row picks it.
+    /// nothing, the WinSelect's NoFoundPrompt. A double click or Enter on a row picks it; a
+    /// mouse press outside the list and its search box closes it.
     /// </summary>
     public class FrmDropDownListOne : Form
     {
         public DataGridViewEx dg;
         private readonly Label lblNoFound;
         private readonly WinSelect owner;
+        private readonly OutsideClickFilter m_filter;
 
         public FrmDropDownListOne(WinSelect _owner)
         {
             this.owner = _owner;
+            this.m_filter = new OutsideClickFilter(this, _owner);
             this.dg = new DataGridViewEx();
             this.lblNoFound = new Label();
             this.SuspendLayout();
@@ -67,6 +71,19 @@ namespace Microsoft.WinControls.Default.SelectControl
             this.Controls.Add(this.dg);
             this.Controls.Add(this.lblNoFound);
             this.ResumeLayout(false);
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (this.Visible)
+            {
+                Application.AddMessageFilter(m_filter);
+            }
+            else
+            {
+                Application.RemoveMessageFilter(m_filter);
+            }
         }
 
         protected override bool ShowWithoutActivation
