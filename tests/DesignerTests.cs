@@ -84,6 +84,32 @@ namespace MakeLabels.Tests
         }
 
         [Fact]
+        public void DesignerWindow_NewTemplateWithADroppedElementIsSavedAndLeavesPendingMode()
+        {
+            using (TestDb db = TestDb.Create())
+            using (FrmMain frm = new FrmMain() { Proxy = new LabelProxy(), itemProxy = new PrintItemProxy(), IsOnlyShowCloseButton = true })
+            {
+                frm.Show();
+                Application.DoEvents();
+                // what FrmCreateLabel hands back for 新建模板 ▸ 价格标签模板
+                LabelData label = new LabelData() { LabelName = "新价签", IsNew = true };
+                label.PaperData.LabelType = 1;
+                frm.toolPanel.manager.ShowLabel(label);
+                frm.labelEditor.designer.paper.DropElement(new DesignerElementConfig() { ElementType = DesignerElementType.Label, AutoSize = true }, new Point(10, 10));
+                Assert.True(frm.labelEditor.designer.IsModify);
+
+                frm.toolPanel.manager.Save();
+
+                DataTable rows = db.Query("select LabelName, Content from Print_Label");
+                Assert.Equal("新价签", rows.Rows[0]["LabelName"]);
+                Assert.Equal("固定文本", JsonTool.Deserialize<PaperData>((string)rows.Rows[0]["Content"]).ElementList.Single().Text);
+                Assert.False(frm.GetData().IsNew);
+                Assert.False(frm.labelEditor.designer.IsModify);
+                frm.Close();
+            }
+        }
+
+        [Fact]
         public void Rename_KeepsTheIdAndTheDuplicateCheckExcludesItself()
         {
             using (TestDb db = TestDb.Create())
@@ -178,6 +204,7 @@ namespace MakeLabels.Tests
             List<string> changes = new List<string>();
             PaperData paper = new PaperData();
             LabelDesigner designer = Designer(paper, changes);
+            changes.Clear();
 
             // LabelEditor.tbbItem_mouseDown puts this config in the dragged button's Tag
             ToolStripButton button = new ToolStripButton() { Tag = new DesignerElementConfig() { ElementType = DesignerElementType.CurrentTime, AutoSize = true } };
@@ -375,6 +402,38 @@ namespace MakeLabels.Tests
         }
 
         [Fact]
+        public void Preview_OpensThePrintWindowWithTheRecommendedTemplate()
+        {
+            using (TestDb db = TestDb.Create(true))
+            using (FrmDownLoadLabel form = new FrmDownLoadLabel(-1))
+            {
+                form.Proxy = new LabelProxy();
+                form.ItemProxy = new PrintItemProxy();
+                Recommended(form);
+                WinModules.LabelBuilder.PrintBrowser.FrmMain preview = null;
+                using (Timer timer = new Timer() { Interval = 300 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        preview = Application.OpenForms.OfType<WinModules.LabelBuilder.PrintBrowser.FrmMain>().FirstOrDefault();
+                        if (preview != null)
+                        {
+                            timer.Stop();
+                            preview.DialogResult = DialogResult.Cancel;
+                        }
+                    };
+                    timer.Start();
+                    form.Preview(99972290000004);
+                }
+
+                Assert.NotNull(preview);
+                Assert.Equal(0, preview.LabelType);
+                Assert.Equal(99972290000004, preview.PreviewLabelId);
+                Assert.Equal("条码标签1", preview.DataList.Single().LabelName);
+            }
+        }
+
+        [Fact]
         public void SavedTemplates_ReachTheHostAndComeBackNewestFirst()
         {
             using (TestDb db = TestDb.Create())
@@ -395,6 +454,28 @@ namespace MakeLabels.Tests
 
                 List<LabelData> cloud = (List<LabelData>)proxy.GetLabelDataFromCloud();
                 Assert.Equal(new[] { a.LabelId, b.LabelId }, cloud.Select(x => x.LabelId));
+            }
+        }
+
+        [Fact]
+        public void StartUpUpload_SendsTheStoredBuiltInTemplatesToTheHost()
+        {
+            using (TestDb db = TestDb.Create())
+            using (HostSandbox sandbox = new HostSandbox())
+            using (FrmDownLoadLabel form = new FrmDownLoadLabel(-1))
+            using (Evmetor.MakeLabels.AppBuilder.FormBuilder builder = new Evmetor.MakeLabels.AppBuilder.FormBuilder())
+            {
+                sandbox.StartHost(db.TxtPath);
+                foreach (LabelData label in Recommended(form).Take(2))
+                {
+                    new LabelDao().CloudLabelInsert(label, true, false);
+                }
+
+                typeof(Evmetor.MakeLabels.AppBuilder.FormBuilder).GetMethod("UpdateLabelToCloud", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(builder, null);
+
+                JArray store = JArray.Parse(File.ReadAllText(sandbox.StoreFile));
+                Assert.Equal(new long[] { 99972290000001, 99972290000002 }, store.Select(x => (long)x["LabelId"]).OrderBy(x => x));
+                Assert.Equal(1, JsonTool.Deserialize<PaperData>((string)store[0]["Content"]).LabelType);
             }
         }
 

@@ -20,10 +20,9 @@ namespace MakeLabels.Tests
     public class ElectronicTests
     {
         /// <summary>
-        /// An HTTP server on a free port of 127.0.0.1 that answers one request with _status and _answer;
-        /// the task gives the body it received.
+        /// An HTTP listener on a free port of 127.0.0.1 (stopped by the caller once the answer was read).
         /// </summary>
-        private static Task<string> ServeOnce(out string _url, HttpStatusCode _status, string _answer)
+        private static HttpListener Listen(out string _url)
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -33,16 +32,23 @@ namespace MakeLabels.Tests
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(_url);
             listener.Start();
+            return listener;
+        }
+
+        /// <summary>
+        /// Answers one request with _status and _answer; the task gives the body it received.
+        /// </summary>
+        private static Task<string> AnswerOnce(HttpListener _listener, HttpStatusCode _status, string _answer)
+        {
             return Task.Run(() =>
             {
-                HttpListenerContext ctx = listener.GetContext();
+                HttpListenerContext ctx = _listener.GetContext();
                 string body = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
                 byte[] answer = Encoding.UTF8.GetBytes(_answer);
                 ctx.Response.StatusCode = (int)_status;
                 ctx.Response.ContentLength64 = answer.Length;
                 ctx.Response.OutputStream.Write(answer, 0, answer.Length);
                 ctx.Response.Close();
-                listener.Stop();
                 return body;
             });
         }
@@ -79,33 +85,53 @@ namespace MakeLabels.Tests
         public void SyncPostsTheTickedGoodsWithTheCodesAndReportsTheAnswer()
         {
             string url;
-            Task<string> received = ServeOnce(out url, HttpStatusCode.OK, "已接收2条");
-            var goods = new List<object>()
+            using (HttpListener listener = Listen(out url))
             {
-                new PrintSetDetailData() { ItemCode = "10001", ItemName = "原味薯片", SalePrice = 6.5m, UnitName = "袋", Specification = "70g" },
-                new PrintSetDetailData() { ItemCode = "10006", ItemName = "纯牛奶", SalePrice = 3.2m, UnitName = "盒", Specification = "250ml" }
-            };
-            string message;
-            Assert.True(new ImportSourceProxyBase().SendElectronicData(goods, Settings(url), out message), message);
-            Assert.Equal("已接收2条", message);
+                Task<string> received = AnswerOnce(listener, HttpStatusCode.OK, "已接收2条");
+                var goods = new List<object>()
+                {
+                    new PrintSetDetailData() { ItemCode = "10001", ItemName = "原味薯片", SalePrice = 6.5m, UnitName = "袋", Specification = "70g" },
+                    new PrintSetDetailData() { ItemCode = "10006", ItemName = "纯牛奶", SalePrice = 3.2m, UnitName = "盒", Specification = "250ml" }
+                };
+                string message;
+                Assert.True(new ImportSourceProxyBase().SendElectronicData(goods, Settings(url), out message), message);
+                Assert.Equal("已接收2条", message);
 
-            JObject body = JObject.Parse(received.Result);
-            Assert.Equal("M001", (string)body["CustomerCode"]);
-            Assert.Equal("S002", (string)body["StoreCode"]);
-            Assert.Equal(new[] { "10001", "10006" }, body["Items"].Select(i => (string)i["ItemCode"]).ToArray());
-            Assert.Equal(6.5m, (decimal)body["Items"][0]["SalePrice"]);
-            Assert.Equal("盒", (string)body["Items"][1]["UnitName"]);
+                JObject body = JObject.Parse(received.Result);
+                Assert.Equal("M001", (string)body["CustomerCode"]);
+                Assert.Equal("S002", (string)body["StoreCode"]);
+                Assert.Equal(new[] { "10001", "10006" }, body["Items"].Select(i => (string)i["ItemCode"]).ToArray());
+                Assert.Equal(6.5m, (decimal)body["Items"][0]["SalePrice"]);
+                Assert.Equal("盒", (string)body["Items"][1]["UnitName"]);
+            }
+        }
+
+        [Fact]
+        public void SyncAnsweredWithSuccessFalseFailsWithTheServersMessage()
+        {
+            string url;
+            using (HttpListener listener = Listen(out url))
+            {
+                Task<string> received = AnswerOnce(listener, HttpStatusCode.OK, "{\"success\":false,\"message\":\"商户号无效\"}");
+                string message;
+                Assert.False(new ImportSourceProxyBase().SendElectronicData(new List<object>() { new PrintSetDetailData() { ItemCode = "1" } }, Settings(url), out message));
+                Assert.Equal("商户号无效", message);
+                received.Wait();
+            }
         }
 
         [Fact]
         public void SyncRefusedByTheServerReportsItsText()
         {
             string url;
-            Task<string> received = ServeOnce(out url, HttpStatusCode.BadRequest, "门店编号不存在");
-            string message;
-            Assert.False(new ImportSourceProxyBase().SendElectronicData(new List<object>() { new PrintSetDetailData() { ItemCode = "1" } }, Settings(url), out message));
-            Assert.Equal("门店编号不存在", message);
-            received.Wait();
+            using (HttpListener listener = Listen(out url))
+            {
+                Task<string> received = AnswerOnce(listener, HttpStatusCode.BadRequest, "门店编号不存在");
+                string message;
+                Assert.False(new ImportSourceProxyBase().SendElectronicData(new List<object>() { new PrintSetDetailData() { ItemCode = "1" } }, Settings(url), out message));
+                Assert.Equal("门店编号不存在", message);
+                received.Wait();
+            }
         }
     }
 }

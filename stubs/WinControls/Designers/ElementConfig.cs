@@ -1,6 +1,8 @@
 // Stand-in for the maker's WinControls framework: the label element configs and their kinds.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -48,10 +50,11 @@ namespace Microsoft.WinControls.Designers.CacheDao.Label
     }
 
     /// <summary>
-    /// 标签上的一个元素：位置与尺寸以纸面像素计（PaperData.PixelScale 像素/毫米），字号以磅计
+    /// 标签上的一个元素：位置与尺寸以纸面像素计（PaperData.PixelScale 像素/毫米），字号以磅计。
+    /// 属性表只列出其类别与展现方式用得到的属性
     /// </summary>
     [Serializable]
-    public class DesignerElementConfig
+    public class DesignerElementConfig : ICustomTypeDescriptor
     {
         public DesignerElementConfig()
         {
@@ -66,7 +69,7 @@ namespace Microsoft.WinControls.Designers.CacheDao.Label
         [Category("元素"), DisplayName("类别"), ReadOnly(true)]
         public DesignerElementType ElementType { get; set; }
 
-        [Category("元素"), DisplayName("展现方式")]
+        [Category("元素"), DisplayName("展现方式"), RefreshProperties(RefreshProperties.All)]
         public DesignerElementPresentType PresentType { get; set; }
 
         [Category("元素"), DisplayName("文本"), Description("固定文本、固定条码内容；数据字段为设计时显示的名称")]
@@ -111,8 +114,18 @@ namespace Microsoft.WinControls.Designers.CacheDao.Label
         /// <summary>
         /// 条码格式（ZXing BarcodeFormat 的值）
         /// </summary>
-        [Category("条码"), DisplayName("条码格式")]
+        [Browsable(false)]
         public int DefaultBarCodeFormat { get; set; }
+
+        /// <summary>
+        /// 属性表中的条码格式
+        /// </summary>
+        [JsonIgnore, Category("条码"), DisplayName("条码格式")]
+        public ZXing.BarcodeFormat BarCodeFormat
+        {
+            get { return (ZXing.BarcodeFormat)DefaultBarCodeFormat; }
+            set { DefaultBarCodeFormat = (int)value; }
+        }
 
         /// <summary>
         /// 打印时指定的条码格式（ZXing BarcodeFormat 的值），0 为不指定
@@ -157,6 +170,96 @@ namespace Microsoft.WinControls.Designers.CacheDao.Label
                 m_image = null;
             }
         }
+
+        #region 属性表
+
+        /// <summary>
+        /// 各类别用不到的属性
+        /// </summary>
+        private IEnumerable<string> HiddenProperties()
+        {
+            switch (ElementType)
+            {
+                case DesignerElementType.Picture:
+                    return new[] { "PresentType", "Text", "FieldName", "DateFormat", "AutoSize", "FontName", "FontSize", "FontBold", "ForeColor", "TextAlign", "BarCodeFormat" };
+                case DesignerElementType.CurrentTime:
+                    return new[] { "PresentType", "Text", "FieldName", "Picture", "BarCodeFormat" };
+                default:
+                    List<string> hidden = new List<string>() { "Picture", "DateFormat" };
+                    if (ElementType == DesignerElementType.Label)
+                    {
+                        hidden.Add("FieldName");
+                    }
+                    if (PresentType != DesignerElementPresentType.Barcode)
+                    {
+                        hidden.Add("BarCodeFormat");
+                    }
+                    return hidden;
+            }
+        }
+
+        PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties(Attribute[] attributes)
+        {
+            IEnumerable<string> hidden = HiddenProperties();
+            return new PropertyDescriptorCollection(TypeDescriptor.GetProperties(this, attributes, true).Cast<PropertyDescriptor>().Where(x => !hidden.Contains(x.Name)).ToArray());
+        }
+
+        PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties()
+        {
+            return ((ICustomTypeDescriptor)this).GetProperties(null);
+        }
+
+        AttributeCollection ICustomTypeDescriptor.GetAttributes()
+        {
+            return TypeDescriptor.GetAttributes(this, true);
+        }
+
+        string ICustomTypeDescriptor.GetClassName()
+        {
+            return TypeDescriptor.GetClassName(this, true);
+        }
+
+        string ICustomTypeDescriptor.GetComponentName()
+        {
+            return TypeDescriptor.GetComponentName(this, true);
+        }
+
+        TypeConverter ICustomTypeDescriptor.GetConverter()
+        {
+            return TypeDescriptor.GetConverter(this, true);
+        }
+
+        EventDescriptor ICustomTypeDescriptor.GetDefaultEvent()
+        {
+            return TypeDescriptor.GetDefaultEvent(this, true);
+        }
+
+        PropertyDescriptor ICustomTypeDescriptor.GetDefaultProperty()
+        {
+            return TypeDescriptor.GetDefaultProperty(this, true);
+        }
+
+        object ICustomTypeDescriptor.GetEditor(Type editorBaseType)
+        {
+            return TypeDescriptor.GetEditor(this, editorBaseType, true);
+        }
+
+        EventDescriptorCollection ICustomTypeDescriptor.GetEvents()
+        {
+            return TypeDescriptor.GetEvents(this, true);
+        }
+
+        EventDescriptorCollection ICustomTypeDescriptor.GetEvents(Attribute[] attributes)
+        {
+            return TypeDescriptor.GetEvents(this, attributes, true);
+        }
+
+        object ICustomTypeDescriptor.GetPropertyOwner(PropertyDescriptor pd)
+        {
+            return this;
+        }
+
+        #endregion
 
         /// <summary>
         /// 图像转 Base64（PNG）

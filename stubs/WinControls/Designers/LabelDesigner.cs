@@ -70,6 +70,7 @@ namespace Microsoft.WinControls.Designers
             if (_paperData != null)
             {
                 paper.Visible = true;
+                Changed();
             }
         }
 

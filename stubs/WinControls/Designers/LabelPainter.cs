@@ -156,6 +156,7 @@ namespace Microsoft.WinControls.Designers
             using (SolidBrush brush = new SolidBrush(color))
             using (StringFormat sf = new StringFormat(StringFormat.GenericTypographic))
             {
+                sf.FormatFlags &= ~StringFormatFlags.LineLimit;
                 sf.Alignment = element.TextAlign == HorizontalAlignment.Center ? StringAlignment.Center
                     : element.TextAlign == HorizontalAlignment.Right ? StringAlignment.Far : StringAlignment.Near;
                 if (element.AutoSize)
@@ -240,7 +241,7 @@ namespace Microsoft.WinControls.Designers
                     }
                     using (StringFormat sf = new StringFormat(StringFormat.GenericTypographic) { Alignment = StringAlignment.Center })
                     {
-                        sf.FormatFlags |= StringFormatFlags.NoWrap | StringFormatFlags.NoClip;
+                        sf.FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.NoClip;
                         g.DrawString(code, font, brush, new RectangleF(rect.X, rect.Y + barHeight, rect.Width, textHeight), sf);
                     }
                 }

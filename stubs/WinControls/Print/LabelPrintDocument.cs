@@ -69,7 +69,7 @@ namespace Microsoft.WinControls.Designers.PrintPraser
         /// <summary>
         /// 每行商品按 PrintCount 重复（没有该字段时打印一份）
         /// </summary>
-        public static List<object> ExpandCopies(object _data)
+        private static List<object> ExpandCopies(object _data)
         {
             List<object> result = new List<object>();
             IEnumerable rows = _data as IEnumerable;
@@ -177,7 +177,7 @@ namespace Microsoft.WinControls.Designers.PrintPraser
         /// <summary>
         /// 纸张已按旋转角度交换了宽高，这里把未旋转的版面转到纸张上
         /// </summary>
-        public static void ApplyRotation(Graphics _g, int _angle, float _pageWidth, float _pageHeight)
+        private static void ApplyRotation(Graphics _g, int _angle, float _pageWidth, float _pageHeight)
         {
             switch (_angle)
             {

@@ -136,7 +136,8 @@ namespace WinModules
             Bitmap shot = new Bitmap(Math.Max(1, _area.Width), Math.Max(1, _area.Height));
             using (Graphics g = Graphics.FromImage(shot))
             {
-                g.CopyFromScreen(_area.Location, Point.Empty, _area.Size);
+                Rectangle visible = Rectangle.Intersect(_area, SystemInformation.VirtualScreen);
+                g.CopyFromScreen(visible.Location, new Point(visible.X - _area.X, visible.Y - _area.Y), visible.Size);
                 using (SolidBrush brush = new SolidBrush(Color.FromArgb(120, 0, 0, 0)))
                 {
                     g.FillRectangle(brush, 0, 0, shot.Width, shot.Height);

@@ -213,7 +213,7 @@ namespace WinModules.LabelBuilder.Index
                 // Both sides are compared as strings, so a boxed bool and its string form match.
                 // Example: TrueValue true gives "True" on both sides.
                 bool rowIsChecked = Entity.GetValue<string>(row, dg.CheckColumnName) == checkCol.TrueValue.ToString();
-                cell.Style.ForeColor = rowIsChecked ? Color.Red : SystemColors.Highlight;
+                e.CellStyle.ForeColor = rowIsChecked ? Color.Red : SystemColors.Highlight;
             }
             else
             {

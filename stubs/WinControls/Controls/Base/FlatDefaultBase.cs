@@ -7,7 +7,7 @@ namespace Microsoft.WinControls.Base
 {
     /// <summary>
     /// A borderless window with a one-pixel frame: baseHeadPanel is the title bar (Text drawn in
-    /// TitleFont/TitleForeColor at TitleAlign; dragging it moves the window unless IsDisabledMove),
+    /// TitleFont/TitleForeColor, at the left or centred by TitleAlign; dragging it moves the window unless IsDisabledMove),
     /// buttonsPanel at its right holds minimise, maximise and close (only close with
     /// IsOnlyShowCloseButton, none with IsHideStatusButtons), and baseBodyPanel takes the rest.
     /// baseBodyPanel is placed by hand, not docked: derived forms dock their own banners on the
@@ -22,6 +22,7 @@ namespace Microsoft.WinControls.Base
         private Font _titleFont = new Font("微软雅黑", 10.5F, FontStyle.Bold);
         private Color _titleForeColor = Color.White;
         private ContentAlignment _titleAlign = ContentAlignment.MiddleLeft;
+        private bool _isHideStatusButtons;
 
         public FlatDefaultBase()
         {
@@ -91,8 +92,8 @@ namespace Microsoft.WinControls.Base
 
         public bool IsHideStatusButtons
         {
-            get { return !this.buttonsPanel.Visible; }
-            set { this.buttonsPanel.Visible = !value; }
+            get { return _isHideStatusButtons; }
+            set { _isHideStatusButtons = value; this.buttonsPanel.Visible = !value; }
         }
 
         public bool IsDisabledMove { get; set; }
@@ -118,18 +119,9 @@ namespace Microsoft.WinControls.Base
         private void baseHeadPanel_Paint(object sender, PaintEventArgs e)
         {
             TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis;
-            switch (_titleAlign)
+            if (_titleAlign == ContentAlignment.TopCenter || _titleAlign == ContentAlignment.MiddleCenter || _titleAlign == ContentAlignment.BottomCenter)
             {
-                case ContentAlignment.TopCenter:
-                case ContentAlignment.MiddleCenter:
-                case ContentAlignment.BottomCenter:
-                    flags |= TextFormatFlags.HorizontalCenter;
-                    break;
-                case ContentAlignment.TopRight:
-                case ContentAlignment.MiddleRight:
-                case ContentAlignment.BottomRight:
-                    flags |= TextFormatFlags.Right;
-                    break;
+                flags |= TextFormatFlags.HorizontalCenter;
             }
             Rectangle rect = new Rectangle(10, 0, this.baseHeadPanel.Width - 20, this.baseHeadPanel.Height);
             TextRenderer.DrawText(e.Graphics, this.Text, _titleFont, rect, _titleForeColor, flags);

@@ -15,6 +15,7 @@ namespace Microsoft.WinControls.Base
     {
         protected PanelEx contentPanel;
         private readonly TitleButton btnClose;
+        private bool _isShowCloseButton;
 
         public FlatMaskBase()
         {
@@ -47,8 +48,8 @@ namespace Microsoft.WinControls.Base
 
         public bool IsShowCloseButton
         {
-            get { return this.btnClose.Visible; }
-            set { this.btnClose.Visible = value; }
+            get { return _isShowCloseButton; }
+            set { _isShowCloseButton = value; this.btnClose.Visible = value; }
         }
 
         protected override void OnLayout(LayoutEventArgs levent)

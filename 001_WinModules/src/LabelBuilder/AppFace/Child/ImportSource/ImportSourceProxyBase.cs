@@ -106,6 +106,14 @@ namespace WinModules.LabelBuilder.AppFace.Child.ImportSource
                 try
                 {
                     message = client.UploadString(settings["ElectronicUrl"], "POST", body.ToString(Newtonsoft.Json.Formatting.None));
+                    // An answer like {"success":false,"message":"..."} decides by itself; any other
+                    // answer with a success status counts as accepted.
+                    Newtonsoft.Json.Linq.JObject answer = message.TrimStart().StartsWith("{") ? Newtonsoft.Json.Linq.JObject.Parse(message) : null;
+                    if (answer != null && answer["success"] != null && answer["success"].Type == Newtonsoft.Json.Linq.JTokenType.Boolean)
+                    {
+                        message = answer["message"] != null ? (string)answer["message"] : message;
+                        return (bool)answer["success"];
+                    }
                     return true;
                 }
                 catch (System.Net.WebException ex)
