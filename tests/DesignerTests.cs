@@ -84,6 +84,25 @@ namespace MakeLabels.Tests
         }
 
         [Fact]
+        public void SaveOfAnImportedTemplateWithAnExistingName_IsRefusedAsValidation()
+        {
+            using (TestDb db = TestDb.Create())
+            {
+                LabelProxy proxy = new LabelProxy();
+                proxy.Insert(NewLabel("价签A"));
+                List<string> pushed = new List<string>();
+                proxy.SaveLabelChangeClound += (d, op) => pushed.Add(op);
+
+                SQLResult<LabelData> res = proxy.Insert(NewLabel("价签A"));
+
+                Assert.Equal("validate", res.ErrKey);
+                Assert.Equal("【价签A】已存在！", res.ErrMessage);
+                Assert.Equal(1L, db.Scalar("select count(*) from Print_Label"));
+                Assert.Empty(pushed);
+            }
+        }
+
+        [Fact]
         public void DesignerWindow_NewTemplateWithADroppedElementIsSavedAndLeavesPendingMode()
         {
             using (TestDb db = TestDb.Create())
@@ -348,6 +367,7 @@ namespace MakeLabels.Tests
 
                 Assert.Equal(new long[] { 99972290000001, 99972290000002, 99972290000003, 99972290000004 }, list.Select(x => x.LabelId));
                 Assert.Equal(new[] { 1, 1, 1, 0 }, list.Select(x => x.PaperData.LabelType));
+                Assert.Matches(@"^\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2}$", list[0].UpdateTime);
                 Assert.Equal(new[] { 34, 26 }, new[] { list[3].PaperData.mmWidth, list[3].PaperData.mmHeight });
                 Assert.Contains(list[1].PaperData.ElementList, x => x.PresentType == DesignerElementPresentType.QrCode && x.FieldName == "ItemCode");
                 DesignerElementConfig barcode = list[3].PaperData.ElementList.Single(x => x.PresentType == DesignerElementPresentType.Barcode);
@@ -359,25 +379,28 @@ namespace MakeLabels.Tests
         }
 
         /// <summary>
-        /// Runs _action and answers its message boxes: the first with _answer, any later one with OK
-        /// (the timer ticks inside the boxes' modal loops).
+        /// Runs _action, which shows modal windows (the page's Download and Preview do), and closes each
+        /// one from a timer that ticks inside its modal loop: the first gets _answer, any later one Cancel.
+        /// Returns the windows closed.
         /// </summary>
-        private static void AnswerBoxes(DialogResult _answer, Action _action)
+        private static List<Form> CloseModals(DialogResult _answer, Action _action)
         {
-            int answered = 0;
+            List<Form> closed = new List<Form>();
             using (Timer timer = new Timer() { Interval = 200 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
-                    if (box != null)
+                    Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !closed.Contains(f));
+                    if (modal != null)
                     {
-                        box.DialogResult = answered++ == 0 ? _answer : DialogResult.OK;
+                        modal.DialogResult = closed.Count == 0 ? _answer : DialogResult.Cancel;
+                        closed.Add(modal);
                     }
                 };
                 timer.Start();
                 _action();
             }
+            return closed;
         }
 
         [Fact]
@@ -389,14 +412,14 @@ namespace MakeLabels.Tests
                 form.Proxy = new LabelProxy();
                 Recommended(form);
 
-                AnswerBoxes(DialogResult.OK, () => form.Download(99972290000002));
+                CloseModals(DialogResult.OK, () => form.Download(99972290000002));
                 Assert.Equal(1L, db.Scalar("select count(*) from Print_Label where LabelId = 99972290000002 and TenantId = 1 and BranchId = 1"));
 
                 db.Execute("update Print_Label set LabelName = 'x' where LabelId = 99972290000002");
-                AnswerBoxes(DialogResult.Yes, () => form.Download(99972290000002));
+                CloseModals(DialogResult.Yes, () => form.Download(99972290000002));
                 Assert.Equal("价签标签2", db.Query("select LabelName from Print_Label").Rows.Cast<DataRow>().Single()[0]);
 
-                AnswerBoxes(DialogResult.No, () => form.Download(99972290000002));
+                CloseModals(DialogResult.No, () => form.Download(99972290000002));
                 Assert.Equal(2L, db.Scalar("select count(*) from Print_Label where LabelName = '价签标签2'"));
             }
         }
@@ -410,21 +433,8 @@ namespace MakeLabels.Tests
                 form.Proxy = new LabelProxy();
                 form.ItemProxy = new PrintItemProxy();
                 Recommended(form);
-                WinModules.LabelBuilder.PrintBrowser.FrmMain preview = null;
-                using (Timer timer = new Timer() { Interval = 300 })
-                {
-                    timer.Tick += (s, e) =>
-                    {
-                        preview = Application.OpenForms.OfType<WinModules.LabelBuilder.PrintBrowser.FrmMain>().FirstOrDefault();
-                        if (preview != null)
-                        {
-                            timer.Stop();
-                            preview.DialogResult = DialogResult.Cancel;
-                        }
-                    };
-                    timer.Start();
-                    form.Preview(99972290000004);
-                }
+                WinModules.LabelBuilder.PrintBrowser.FrmMain preview = CloseModals(DialogResult.Cancel, () => form.Preview(99972290000004))
+                    .OfType<WinModules.LabelBuilder.PrintBrowser.FrmMain>().SingleOrDefault();
 
                 Assert.NotNull(preview);
                 Assert.Equal(0, preview.LabelType);

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.Common;
+using Microsoft.WinControls.AppFace.Environment;
 
 namespace Microsoft.WinControls.Designers.CacheDao.Label
 {
@@ -60,11 +61,15 @@ namespace Microsoft.WinControls.Designers.CacheDao.Label
         }
 
         /// <summary>
-        /// 新增：总是分配新的 LabelId
+        /// 新增：总是分配新的 LabelId；同一门店已有同名模板时不保存（ErrKey "validate"）
         /// </summary>
         public virtual SQLResult<LabelData> Insert(LabelData _data)
         {
-            SQLResult<LabelData> result = new LabelDao().Insert(_data);
+            SQLResult<LabelData> result = CheckName(_data, 0);
+            if (result == null)
+            {
+                result = new LabelDao().Insert(_data);
+            }
             if (string.IsNullOrEmpty(result.ErrMessage) && SaveLabelChangeClound != null)
             {
                 SaveLabelChangeClound(result.Data, "Insert");
@@ -72,9 +77,16 @@ namespace Microsoft.WinControls.Designers.CacheDao.Label
             return result;
         }
 
+        /// <summary>
+        /// 修改；同一门店的其他模板已用此名称时不保存（ErrKey "validate"）
+        /// </summary>
         public virtual SQLResult<LabelData> Update(LabelData _data)
         {
-            SQLResult<LabelData> result = new LabelDao().Update(_data, true);
+            SQLResult<LabelData> result = CheckName(_data, _data.LabelId);
+            if (result == null)
+            {
+                result = new LabelDao().Update(_data, true);
+            }
             if (string.IsNullOrEmpty(result.ErrMessage) && SaveLabelChangeClound != null)
             {
                 SaveLabelChangeClound(result.Data, "Update");
@@ -85,6 +97,30 @@ namespace Microsoft.WinControls.Designers.CacheDao.Label
         public virtual SQLResult<LabelData> Delete(LabelData _data)
         {
             return new LabelDao().Delete(_data);
+        }
+
+        /// <summary>
+        /// 重名时的结果（查询出错时为其错误），名称可用时为 null
+        /// </summary>
+        private SQLResult<LabelData> CheckName(LabelData _data, long _exceptId)
+        {
+            LabelQuery query = new LabelQuery()
+            {
+                TenantId = AppCache.LoginData.TenantId,
+                BranchId = AppCache.LoginData.BranchId,
+                LabelName = _data.LabelName,
+                ExceptId = _exceptId
+            };
+            SQLResult<LabelData> same = SelectById(query);
+            if (!string.IsNullOrEmpty(same.ErrMessage))
+            {
+                return same;
+            }
+            if (same.Data != null)
+            {
+                return new SQLResult<LabelData>() { ErrKey = "validate", ErrMessage = string.Format("【{0}】已存在！", _data.LabelName) };
+            }
+            return null;
         }
     }
 }

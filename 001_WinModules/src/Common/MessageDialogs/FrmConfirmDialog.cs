@@ -1,343 +1,41 @@
-using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.WinControls.Base;
 using Microsoft.WinControls.Default.Buttons;
 
 namespace WinModules.Common.MessageDialogs
 {
     /// <summary>
-    /// 确认对话框：确定（Y/Enter）返回 OK，取消（N/Esc）返回 Cancel
+    /// 确认对话框：提示框加一个确定按钮；确定（Y/Enter）返回 OK，取消（N/Esc）返回 Cancel
     /// </summary>
-    public class FrmConfirmDialog : FlatMaskBase
+    public class FrmConfirmDialog : FrmPromptDialog
     {
-        private int m_indent;
-        private int m_offsetTop;
-        private ContentAlignment m_textAlign = ContentAlignment.MiddleCenter;
-        private ContentAlignment m_tipAlign = ContentAlignment.MiddleCenter;
-        private IContainer components;
-        private Panel pnlWork;
+        public ButtonEx btnConfirm;
 
         public FrmConfirmDialog()
         {
-            this.InitializeComponent();
-        }
+            // The prompt's button row gets 确定 in its left half and 取消 in its right half.
+            TableLayoutPanel buttons = (TableLayoutPanel)this.btnCancel.Parent;
+            buttons.ColumnStyles[0] = new ColumnStyle(SizeType.Percent, 50F);
+            buttons.ColumnStyles[1] = new ColumnStyle(SizeType.Percent, 50F);
+            buttons.ColumnStyles[2] = new ColumnStyle(SizeType.Absolute, 0F);
 
-        public int Indent
-        {
-            get { return this.m_indent; }
-            set { this.m_indent = value; }
-        }
-
-        public int OffsetTop
-        {
-            set { this.m_offsetTop = value; }
-        }
-
-        public ContentAlignment TextAlign
-        {
-            get { return this.m_textAlign; }
-            set { this.m_textAlign = value; this.lblPrompt.TextAlign = this.m_textAlign; }
-        }
-        public ContentAlignment TipAlign
-        {
-            get { return this.m_tipAlign; }
-            set { this.m_tipAlign = value; this.lblNote.TextAlign = value; }
-        }
-
-        public string Prompt
-        {
-            get { return this.lblPrompt.Text; }
-            set { this.lblPrompt.Text = value; }
-        }
-        public string Note
-        {
-            get { return this.lblNote.Text; }
-            set { this.lblNote.Text = value; }
-        }
-
-        protected override void OnLoad(EventArgs e)
-        {
-            base.OnLoad(e);
-            this.SetHeight();
-        }
-
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            base.OnKeyDown(e);
-            switch (e.KeyCode)
-            {
-                case Keys.N:
-                case Keys.Escape:
-                    this.DialogResult = DialogResult.Cancel;
-                    break;
-                case Keys.Y:
-                case Keys.Return:
-                    this.DialogResult = DialogResult.OK;
-                    break;
-            }
-        }
-
-        private void buttons_click(object sender, EventArgs e)
-        {
-            switch ((sender as Control).Name)
-            {
-                case "btnConfirm":
-                    this.DialogResult = DialogResult.OK;
-                    break;
-                case "btnCancel":
-                    this.DialogResult = DialogResult.Cancel;
-                    break;
-            }
-        }
-
-        /// <summary>
-        /// 按文字量调整标签高度并垂直居中；缩进和上偏移加在居中位置上
-        /// </summary>
-        private void SetHeight()
-        {
-            int width = this.pnlWork.Width - this.m_indent;
-            using (Graphics g = this.CreateGraphics())
-            {
-                SizeF sizef = g.MeasureString(this.lblPrompt.Text, this.lblPrompt.Font, width);
-                this.lblPrompt.Height = (int)sizef.Height + 10;
-
-                sizef = g.MeasureString(this.lblNote.Text, this.lblNote.Font, width);
-                this.lblNote.Height = (int)sizef.Height + 10;
-            }
-            this.lblNote.Visible = !string.IsNullOrEmpty(this.Note);
-            int noteHeight = this.lblNote.Visible ? this.lblNote.Height : 0;
-            int top = (this.pnlWork.Height - this.lblPrompt.Height - noteHeight) / 2;
-            if (top < 0) { top = 0; }
-
-            this.pnlWork.Padding = new Padding(this.m_indent, top + this.m_offsetTop, 0, 0);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && this.components != null) this.components.Dispose();
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
-        {
-            this.pnlWork = new System.Windows.Forms.Panel();
-            this.lblNote = new System.Windows.Forms.Label();
-            this.lblPrompt = new System.Windows.Forms.Label();
-            this.tblBottom = new System.Windows.Forms.TableLayoutPanel();
-            this.btnConfirm = new Microsoft.WinControls.Default.Buttons.ButtonEx();
-            this.btnCancel = new Microsoft.WinControls.Default.Buttons.ButtonEx();
-            this.contentPanel.SuspendLayout();
-            this.pnlWork.SuspendLayout();
-            this.tblBottom.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // contentPanel
-            // 
-            this.contentPanel.BorderColor = System.Drawing.Color.Empty;
-            this.contentPanel.Controls.Add(this.tblBottom);
-            this.contentPanel.Controls.Add(this.pnlWork);
-            this.contentPanel.Size = new System.Drawing.Size(473, 298);
-            this.contentPanel.Controls.SetChildIndex(this.pnlWork, 0);
-            this.contentPanel.Controls.SetChildIndex(this.tblBottom, 0);
-            // 
-            // pnlWork
-            // 
-            this.pnlWork.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-            | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.pnlWork.Controls.Add(this.lblNote);
-            this.pnlWork.Controls.Add(this.lblPrompt);
-            this.pnlWork.Location = new System.Drawing.Point(23, 47);
-            this.pnlWork.Name = "pnlWork";
-            this.pnlWork.Size = new System.Drawing.Size(431, 139);
-            this.pnlWork.TabIndex = 82;
-            // 
-            // lblNote
-            // 
-            this.lblNote.Dock = System.Windows.Forms.DockStyle.Top;
-            this.lblNote.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.lblNote.ForeColor = System.Drawing.Color.Red;
-            this.lblNote.Location = new System.Drawing.Point(0, 70);
-            this.lblNote.Name = "lblNote";
-            this.lblNote.Padding = new System.Windows.Forms.Padding(0, 5, 0, 0);
-            this.lblNote.Size = new System.Drawing.Size(431, 43);
-            this.lblNote.TabIndex = 80;
-            this.lblNote.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            // 
-            // lblPrompt
-            // 
-            this.lblPrompt.Dock = System.Windows.Forms.DockStyle.Top;
-            this.lblPrompt.Font = new System.Drawing.Font("微软雅黑", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.lblPrompt.Location = new System.Drawing.Point(0, 0);
-            this.lblPrompt.Name = "lblPrompt";
-            this.lblPrompt.Size = new System.Drawing.Size(431, 70);
-            this.lblPrompt.TabIndex = 78;
-            this.lblPrompt.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // tblBottom
-            // 
-            this.tblBottom.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.tblBottom.ColumnCount = 2;
-            this.tblBottom.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tblBottom.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tblBottom.Controls.Add(this.btnConfirm, 0, 0);
-            this.tblBottom.Controls.Add(this.btnCancel, 1, 0);
-            this.tblBottom.Location = new System.Drawing.Point(40, 197);
-            this.tblBottom.Name = "tblBottom";
-            this.tblBottom.RowCount = 1;
-            this.tblBottom.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tblBottom.Size = new System.Drawing.Size(396, 60);
-            this.tblBottom.TabIndex = 83;
-            // 
-            // btnConfirm
-            // 
-            this.btnConfirm.ArcAnchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-            | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right));
-            this.btnConfirm.BorderColor = System.Drawing.Color.Silver;
-            this.btnConfirm.CornerTip.BackColor = System.Drawing.Color.FromArgb(203, 72, 72);
-            this.btnConfirm.CornerTip.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold);
-            this.btnConfirm.CornerTip.ForeColor = System.Drawing.Color.White;
-            this.btnConfirm.CornerTip.Height = 20;
-            this.btnConfirm.CornerTip.MinValue = 99;
-            this.btnConfirm.CornerTip.OffsetY = 0;
-            this.btnConfirm.CornerTip.OffseX = 0;
-            this.btnConfirm.CornerTip.Value = 0;
-            this.btnConfirm.CornerTip.Width = 25;
-            this.btnConfirm.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnConfirm.DisabledBackColor = System.Drawing.SystemColors.Control;
-            this.btnConfirm.DisabledBorderColor = System.Drawing.Color.Silver;
-            this.btnConfirm.DisableForeColor = System.Drawing.Color.DarkGray;
-            this.btnConfirm.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.btnConfirm.FaltStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnConfirm.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnConfirm.FocusBackColor = System.Drawing.Color.FromArgb(108, 139, 211);
-            this.btnConfirm.FocusBorderColor = System.Drawing.Color.FromArgb(108, 139, 211);
-            this.btnConfirm.FocusForeColor = System.Drawing.Color.White;
-            this.btnConfirm.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnConfirm.IgnoreFocused = false;
-            this.btnConfirm.IgnoreMouseOver = true;
-            this.btnConfirm.IgnoreMouseOverOffset = false;
-            this.btnConfirm.Image = null;
-            this.btnConfirm.ImageGrayLevelWhenDisable = 100;
-            this.btnConfirm.ImageOffsetX = 0;
-            this.btnConfirm.ImageOffsetY = 0;
-            this.btnConfirm.IsAloneLayoutImage = false;
-            this.btnConfirm.IsCallMouseDownWhenEnter = true;
-            this.btnConfirm.IsHideVriticalBorder = false;
-            this.btnConfirm.IsIgnoreBrushBorder = false;
-            this.btnConfirm.IsIgnoreEnter = false;
-            this.btnConfirm.IsProcessImageWhenDisable = true;
-            this.btnConfirm.IsProcessTransparentBackground = true;
-            this.btnConfirm.Location = new System.Drawing.Point(3, 3);
-            this.btnConfirm.MouseOverBackColor = System.Drawing.Color.FromArgb(108, 139, 211);
-            this.btnConfirm.MouseOverBorderColor = System.Drawing.Color.FromArgb(108, 139, 211);
-            this.btnConfirm.MouseOverForeColor = System.Drawing.Color.White;
+            this.btnConfirm = new ButtonEx();
+            this.btnConfirm.BorderColor = this.btnCancel.BorderColor;
+            this.btnConfirm.Cursor = Cursors.Hand;
+            this.btnConfirm.Dock = DockStyle.Fill;
+            this.btnConfirm.FocusBackColor = this.btnConfirm.MouseOverBackColor = this.btnCancel.FocusBackColor;
+            this.btnConfirm.FocusBorderColor = this.btnConfirm.MouseOverBorderColor = this.btnCancel.FocusBorderColor;
+            this.btnConfirm.FocusForeColor = this.btnConfirm.MouseOverForeColor = Color.White;
+            this.btnConfirm.Font = this.btnCancel.Font;
             this.btnConfirm.Name = "btnConfirm";
-            this.btnConfirm.Radius = 8;
-            this.btnConfirm.Size = new System.Drawing.Size(182, 54);
+            this.btnConfirm.Radius = this.btnCancel.Radius;
             this.btnConfirm.TabIndex = 19;
             this.btnConfirm.Text = "确定Y";
-            this.btnConfirm.TextOffsetX = 0;
-            this.btnConfirm.TextOffsetY = 0;
-            this.btnConfirm.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-            this.btnConfirm.Tip.BackColor = System.Drawing.Color.FromArgb(203, 72, 72);
-            this.btnConfirm.Tip.Count = 0;
-            this.btnConfirm.Tip.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.btnConfirm.Tip.ForeColor = System.Drawing.Color.White;
-            this.btnConfirm.Tip.OffsetY = 0;
-            this.btnConfirm.Tip.OffseX = 0;
-            this.btnConfirm.Tip.Radius = 8;
-            this.btnConfirm.UseVisualStyleBackColor = false;
-            this.btnConfirm.Click += new System.EventHandler(this.buttons_click);
-            // 
-            // btnCancel
-            // 
-            this.btnCancel.ArcAnchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-            | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right));
-            this.btnCancel.BorderColor = System.Drawing.Color.Silver;
-            this.btnCancel.CornerTip.BackColor = System.Drawing.Color.FromArgb(203, 72, 72);
-            this.btnCancel.CornerTip.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold);
-            this.btnCancel.CornerTip.ForeColor = System.Drawing.Color.White;
-            this.btnCancel.CornerTip.Height = 20;
-            this.btnCancel.CornerTip.MinValue = 99;
-            this.btnCancel.CornerTip.OffsetY = 0;
-            this.btnCancel.CornerTip.OffseX = 0;
-            this.btnCancel.CornerTip.Value = 0;
-            this.btnCancel.CornerTip.Width = 25;
-            this.btnCancel.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnCancel.DisabledBackColor = System.Drawing.SystemColors.Control;
-            this.btnCancel.DisabledBorderColor = System.Drawing.Color.Silver;
-            this.btnCancel.DisableForeColor = System.Drawing.Color.DarkGray;
-            this.btnCancel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.btnCancel.FaltStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnCancel.FocusBackColor = System.Drawing.Color.FromArgb(108, 139, 211);
-            this.btnCancel.FocusBorderColor = System.Drawing.Color.FromArgb(108, 139, 211);
-            this.btnCancel.FocusForeColor = System.Drawing.Color.White;
-            this.btnCancel.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnCancel.IgnoreFocused = false;
-            this.btnCancel.IgnoreMouseOver = true;
-            this.btnCancel.IgnoreMouseOverOffset = false;
-            this.btnCancel.Image = null;
-            this.btnCancel.ImageGrayLevelWhenDisable = 100;
-            this.btnCancel.ImageOffsetX = 0;
-            this.btnCancel.ImageOffsetY = 0;
-            this.btnCancel.IsAloneLayoutImage = false;
-            this.btnCancel.IsCallMouseDownWhenEnter = true;
-            this.btnCancel.IsHideVriticalBorder = false;
-            this.btnCancel.IsIgnoreBrushBorder = false;
-            this.btnCancel.IsIgnoreEnter = false;
-            this.btnCancel.IsProcessImageWhenDisable = true;
-            this.btnCancel.IsProcessTransparentBackground = true;
-            this.btnCancel.Location = new System.Drawing.Point(201, 3);
-            this.btnCancel.MouseOverBackColor = System.Drawing.Color.FromArgb(108, 139, 211);
-            this.btnCancel.MouseOverBorderColor = System.Drawing.Color.FromArgb(108, 139, 211);
-            this.btnCancel.MouseOverForeColor = System.Drawing.Color.White;
-            this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Radius = 8;
-            this.btnCancel.Size = new System.Drawing.Size(182, 54);
-            this.btnCancel.TabIndex = 20;
+            this.btnConfirm.DialogResult = DialogResult.OK;
+            buttons.Controls.Add(this.btnConfirm, 0, 0);
+
             this.btnCancel.Text = "取消N";
-            this.btnCancel.TextOffsetX = 0;
-            this.btnCancel.TextOffsetY = 0;
-            this.btnCancel.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-            this.btnCancel.Tip.BackColor = System.Drawing.Color.FromArgb(203, 72, 72);
-            this.btnCancel.Tip.Count = 0;
-            this.btnCancel.Tip.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.btnCancel.Tip.ForeColor = System.Drawing.Color.White;
-            this.btnCancel.Tip.OffsetY = 0;
-            this.btnCancel.Tip.OffseX = 0;
-            this.btnCancel.Tip.Radius = 8;
-            this.btnCancel.UseVisualStyleBackColor = false;
-            this.btnCancel.Click += new System.EventHandler(this.buttons_click);
-            // 
-            // FrmConfirmDialog
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(475, 300);
-            this.IsShowCloseButton = true;
-            this.KeyPreview = true;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "FrmConfirmDialog";
             this.Text = "系统提示";
-            this.contentPanel.ResumeLayout(false);
-            this.pnlWork.ResumeLayout(false);
-            this.tblBottom.ResumeLayout(false);
-            this.ResumeLayout(false);
-
         }
-
-        public Label lblPrompt;
-        private Label lblNote;
-        private TableLayoutPanel tblBottom;
-        public ButtonEx btnConfirm;
-        public ButtonEx btnCancel;
     }
 }

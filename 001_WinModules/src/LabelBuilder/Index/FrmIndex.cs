@@ -208,11 +208,9 @@ namespace WinModules.LabelBuilder.Index
             navigator.AfterSelect = new TreeViewEventHandler(this.navigator_afterSelect);
             this.areaLeft.Controls.Add(navigator);
             // Start type 0 hides the whole left pane and leaves only the toolbar and print list in
-            // use. The navigator is created first, so its OnLoad still loads the set display
-            // settings and its tree still raises AfterSelect while hidden.
+            // use.
             if (this.Type == 0)
             {
-                navigator.CreateControl();
                 this.areaLeft.Visible = false;
             }
 

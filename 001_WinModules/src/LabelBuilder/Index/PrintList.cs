@@ -375,11 +375,12 @@ namespace WinModules.LabelBuilder.Index
                 UIAssistorEx.ShowError(res1);
                 return;
             }
-            // For form Type 0 the list reloads from the tree's first root node; otherwise a null
-            // node makes LoadData fall back to the remembered node.
+            // For form Type 0 the list reloads from the tree's selected node, the set picked in the
+            // set picker, which the rows were added to; otherwise a null node makes LoadData fall
+            // back to the remembered node.
             TreeNode node = null;
             if (frmIndex.Type == 0)
-                node = frmIndex.navigator.tree.Nodes[0];
+                node = frmIndex.navigator.tree.SelectedNode;
             LoadData(node,isSearchAdd);
             SetEnabled();
         }
@@ -402,7 +403,7 @@ namespace WinModules.LabelBuilder.Index
             TreeNode node = null;
             if (frmIndex.Type == 0)
             {
-                node = frmIndex.navigator.tree.Nodes[0];
+                node = frmIndex.navigator.tree.SelectedNode;
             }
             LoadData(node);
             SetEnabled();

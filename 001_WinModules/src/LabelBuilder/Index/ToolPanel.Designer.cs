@@ -162,7 +162,7 @@ namespace WinModules.LabelBuilder.Index
             this.tbbEditSet.Name = "tbbEditSet";
             this.tbbEditSet.Size = new System.Drawing.Size(62, 30);
             this.tbbEditSet.Text = "修改";
-            this.tbbEditSet.ToolTipText = "删除商品集";
+            this.tbbEditSet.ToolTipText = "修改商品集";
             // 
             // tbbDeleteSet
             // 

@@ -341,8 +341,8 @@ namespace WinModules.LabelBuilder.LabelManage
         /// <returns></returns>
         private List<LabelData> GetRecommendLabel()
         {
-            // The column names match LabelData; ConvertTableToList turns the PaperData JSON into a
-            // PaperData and the times into text.
+            // The column names and types match LabelData, so ConvertTableToList can map each row
+            // to an object; it turns the PaperData JSON into a PaperData.
             var dt = new System.Data.DataTable()
             {
                 Columns =
@@ -354,11 +354,11 @@ namespace WinModules.LabelBuilder.LabelManage
 
                 {"CreatorId",typeof(long)},
                 {"CreatorName",typeof(string)},
-                {"CreateTime",typeof(DateTime)},
+                {"CreateTime",typeof(string)},
 
                 {"UpdatorId",typeof(long)},
                 {"UpdatorName",typeof(string)},
-                {"UpdateTime",typeof(DateTime)},
+                {"UpdateTime",typeof(string)},
                 }
             };
             #region
@@ -369,7 +369,7 @@ namespace WinModules.LabelBuilder.LabelManage
             row["LabelName"] = "价签标签1";
             // The built-in layout is turned into the JSON of a PaperData.
             row["PaperData"] = ToPaperData(content1);
-            row["CreateTime"] = row["UpdateTime"] = DateTime.Now;
+            row["CreateTime"] = row["UpdateTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             row["CreatorId"] = row["UpdatorId"] = 1;
             row["CreatorName"] = row["UpdatorName"] = "官方推荐";
             dt.Rows.Add(row);
@@ -378,7 +378,7 @@ namespace WinModules.LabelBuilder.LabelManage
             row["LabelId"] = "99972290000002";
             row["LabelName"] = "价签标签2";
             row["PaperData"] = ToPaperData(content2);
-            row["CreateTime"] = row["UpdateTime"] = DateTime.Now;
+            row["CreateTime"] = row["UpdateTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             row["CreatorId"] = row["UpdatorId"] = 1;
             row["CreatorName"] = row["UpdatorName"] = "官方推荐";
             dt.Rows.Add(row);
@@ -387,7 +387,7 @@ namespace WinModules.LabelBuilder.LabelManage
             row["LabelId"] = "99972290000003";
             row["LabelName"] = "价签标签3";
             row["PaperData"] = ToPaperData(content3);
-            row["CreateTime"] = row["UpdateTime"] = DateTime.Now;
+            row["CreateTime"] = row["UpdateTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             row["CreatorId"] = row["UpdatorId"] = 1;
             row["CreatorName"] = row["UpdatorName"] = "官方推荐";
             dt.Rows.Add(row);
@@ -398,7 +398,7 @@ namespace WinModules.LabelBuilder.LabelManage
             row["LabelId"] = "99972290000004";
             row["LabelName"] = "条码标签1";
             row["PaperData"] = ToPaperData(content4);
-            row["CreateTime"] = row["UpdateTime"] = DateTime.Now;
+            row["CreateTime"] = row["UpdateTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             row["CreatorId"] = row["UpdatorId"] = 1;
             row["CreatorName"] = row["UpdatorName"] = "官方推荐";
             dt.Rows.Add(row);
