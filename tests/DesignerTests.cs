@@ -383,7 +383,7 @@ namespace MakeLabels.Tests
         /// one from a timer that ticks inside its modal loop: the first gets _answer, any later one Cancel.
         /// Returns the windows closed.
         /// </summary>
-        private static List<Form> CloseModals(DialogResult _answer, Action _action)
+        internal static List<Form> CloseModals(DialogResult _answer, Action _action)
         {
             List<Form> closed = new List<Form>();
             using (Timer timer = new Timer() { Interval = 200 })

@@ -22,7 +22,7 @@ namespace MakeLabels.Tests
         /// <summary>
         /// An HTTP listener on a free port of 127.0.0.1 (stopped by the caller once the answer was read).
         /// </summary>
-        private static HttpListener Listen(out string _url)
+        internal static HttpListener Listen(out string _url)
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -38,7 +38,7 @@ namespace MakeLabels.Tests
         /// <summary>
         /// Answers one request with _status and _answer; the task gives the body it received.
         /// </summary>
-        private static Task<string> AnswerOnce(HttpListener _listener, HttpStatusCode _status, string _answer)
+        internal static Task<string> AnswerOnce(HttpListener _listener, HttpStatusCode _status, string _answer)
         {
             return Task.Run(() =>
             {

@@ -21,7 +21,7 @@ namespace MakeLabels.Tests
     /// </summary>
     public class IndexTests
     {
-        private static object Field(object _obj, string _name)
+        internal static object Field(object _obj, string _name)
         {
             return _obj.GetType().GetField(_name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(_obj);
         }
@@ -60,9 +60,9 @@ namespace MakeLabels.Tests
         /// <summary>
         /// Shows the window as FormBuilder configures it and waits until its delayed InitData has filled the status bar.
         /// </summary>
-        private static FrmIndex Open(int _type)
+        internal static FrmIndex Open(int _type, bool _electronic = false)
         {
-            FrmIndex index = new FrmIndex(_type, -1);
+            FrmIndex index = new FrmIndex(_type, -1, _electronic);
             index.Config.ImportSourceProxy = new ImportProxy();
             index.Config.PrintSetProxy = new PrintSetProxy();
             index.Config.PrintItemProxy = new PrintItemProxy();

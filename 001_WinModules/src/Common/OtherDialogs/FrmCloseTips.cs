@@ -11,6 +11,7 @@ namespace WinModules.Common.OtherDialogs
         public FrmCloseTips()
         {
             this.Prompt = "确定要关闭窗口吗？";
+            this.Note = "";
             // Shown without an owner, so it is centred on the screen.
             this.StartPosition = FormStartPosition.CenterScreen;
         }

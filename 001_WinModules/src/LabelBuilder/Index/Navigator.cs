@@ -371,7 +371,6 @@ namespace WinModules.LabelBuilder.Index
             this.lblEmpty.Size = new System.Drawing.Size(280, 116);
             this.lblEmpty.TabIndex = 7;
             this.lblEmpty.Text = "还未创建[商品集]，请先创建【商品集】！";
-            this.lblEmpty.Visible = false;
             // 
             // Navigator
             // 
