@@ -247,6 +247,28 @@ namespace Microsoft.WinControls.Composite.RichSelect
             PropertyDescriptor prop = TypeDescriptor.GetProperties(_item).Find(_keyField, false);
             return prop == null ? null : Convert.ToString(prop.GetValue(_item));
         }
+
+        /// <summary>
+        /// A read-only grid filling its panel: a double click on a row gives the row index to _rowDoubleClick,
+        /// data errors are dropped.
+        /// </summary>
+        internal static DataGridViewEx CreateGrid(string _name, Action<int> _rowDoubleClick)
+        {
+            DataGridViewEx grid = new DataGridViewEx();
+            grid.Name = _name;
+            grid.Dock = DockStyle.Fill;
+            grid.BackgroundColor = Color.White;
+            grid.ReadOnly = true;
+            grid.CellDoubleClick += (sender, e) =>
+            {
+                if (e.RowIndex >= 0)
+                {
+                    _rowDoubleClick(e.RowIndex);
+                }
+            };
+            grid.DataError += (sender, e) => e.Cancel = true;
+            return grid;
+        }
     }
 
     /// <summary>
@@ -265,14 +287,8 @@ namespace Microsoft.WinControls.Composite.RichSelect
         {
             m_owner = _owner;
 
-            Grid = new DataGridViewEx();
-            Grid.Name = "dgList";
-            Grid.Dock = DockStyle.Fill;
-            Grid.BackgroundColor = Color.White;
-            Grid.ReadOnly = true;
-            Grid.CellDoubleClick += new DataGridViewCellEventHandler(grid_cellDoubleClick);
+            Grid = RichSelect.CreateGrid("dgList", _owner.CheckRow);
             Grid.CellContentClick += new DataGridViewCellEventHandler(grid_cellContentClick);
-            Grid.DataError += new DataGridViewDataErrorEventHandler(grid_dataError);
 
             PageBar = new PageBar();
             PageBar.Dock = DockStyle.Bottom;
@@ -337,14 +353,6 @@ namespace Microsoft.WinControls.Composite.RichSelect
             }
         }
 
-        void grid_cellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            if (e.RowIndex >= 0)
-            {
-                m_owner.CheckRow(e.RowIndex);
-            }
-        }
-
         /// <summary>
         /// A click on the check box of the grid's check column toggles it and calls CheckClick.
         /// </summary>
@@ -366,11 +374,6 @@ namespace Microsoft.WinControls.Composite.RichSelect
                 PageChanged(this, EventArgs.Empty);
             }
         }
-
-        void grid_dataError(object sender, DataGridViewDataErrorEventArgs e)
-        {
-            e.Cancel = true;
-        }
     }
 
     /// <summary>
@@ -378,21 +381,12 @@ namespace Microsoft.WinControls.Composite.RichSelect
     /// </summary>
     public class RichCheckedList : Panel
     {
-        RichSelect m_owner;
         List<object> m_items = new List<object>();
         BindingSource m_source = new BindingSource();
 
         internal RichCheckedList(RichSelect _owner)
         {
-            m_owner = _owner;
-
-            Grid = new DataGridViewEx();
-            Grid.Name = "dgChecked";
-            Grid.Dock = DockStyle.Fill;
-            Grid.BackgroundColor = Color.White;
-            Grid.ReadOnly = true;
-            Grid.CellDoubleClick += new DataGridViewCellEventHandler(grid_cellDoubleClick);
-            Grid.DataError += new DataGridViewDataErrorEventHandler(grid_dataError);
+            Grid = RichSelect.CreateGrid("dgChecked", _owner.UncheckRow);
             Controls.Add(Grid);
         }
 
@@ -446,19 +440,6 @@ namespace Microsoft.WinControls.Composite.RichSelect
             {
                 Grid.FirstDisplayedScrollingRowIndex = Grid.Rows.Count - 1;
             }
-        }
-
-        void grid_cellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            if (e.RowIndex >= 0)
-            {
-                m_owner.UncheckRow(e.RowIndex);
-            }
-        }
-
-        void grid_dataError(object sender, DataGridViewDataErrorEventArgs e)
-        {
-            e.Cancel = true;
         }
     }
 }

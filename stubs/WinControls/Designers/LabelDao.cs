@@ -7,13 +7,14 @@ using Microsoft.AjaxJsonEx;
 using Microsoft.Common;
 using Microsoft.WinControls.AppFace.Environment;
 using Microsoft.WinControls.ComModel;
+using Microsoft.WinControls.Designers.CacheDao.Print;
 
 namespace Microsoft.WinControls.Designers.CacheDao.Label
 {
     /// <summary>
     /// 模板数据访问（Print_Label，Content 存 PaperData 的 JSON）
     /// </summary>
-    public class LabelDao
+    public class LabelDao : PrintDaoBase
     {
         private const string m_fields = "TenantId,BranchId,LabelId,LabelName,Content,CreateTime,CreatorId,CreatorName,UpdateTime,UpdatorId,UpdatorName";
 
@@ -50,19 +51,7 @@ namespace Microsoft.WinControls.Designers.CacheDao.Label
         /// </summary>
         public SQLResult<List<LabelData>> Select(LabelQuery _query)
         {
-            SQLResult<List<LabelData>> result = new SQLResult<List<LabelData>>();
-            try
-            {
-                using (DbConnection conn = LocalDbHelper.Open())
-                {
-                    result.Data = Query(conn, _query, false);
-                }
-            }
-            catch (Exception ex)
-            {
-                result.ErrMessage = "error from LabelDao.Select():" + ex.Message;
-            }
-            return result;
+            return Run("LabelDao.Select", conn => Query(conn, _query, false));
         }
 
         /// <summary>
@@ -70,20 +59,11 @@ namespace Microsoft.WinControls.Designers.CacheDao.Label
         /// </summary>
         public SQLResult<LabelData> SelectById(LabelQuery _query)
         {
-            SQLResult<LabelData> result = new SQLResult<LabelData>();
-            try
+            return Run("LabelDao.SelectById", conn =>
             {
-                using (DbConnection conn = LocalDbHelper.Open())
-                {
-                    List<LabelData> list = Query(conn, _query, true);
-                    result.Data = list.Count > 0 ? list[0] : null;
-                }
-            }
-            catch (Exception ex)
-            {
-                result.ErrMessage = "error from LabelDao.SelectById():" + ex.Message;
-            }
-            return result;
+                List<LabelData> list = Query(conn, _query, true);
+                return list.Count > 0 ? list[0] : null;
+            });
         }
 
         /// <summary>
@@ -104,8 +84,7 @@ namespace Microsoft.WinControls.Designers.CacheDao.Label
 
         private SQLResult<LabelData> CloudLabelInsert(LabelData _data, bool _isLoginScope, bool _isNewId, bool _isStamp)
         {
-            SQLResult<LabelData> result = new SQLResult<LabelData>();
-            try
+            return Run("LabelDao.Insert", conn =>
             {
                 LabelData data = (LabelData)Serial.Copy(_data);
                 LoginData login = AppCache.LoginData;
@@ -121,21 +100,13 @@ namespace Microsoft.WinControls.Designers.CacheDao.Label
                     data.CreateTime = data.UpdateTime = Now();
                 }
                 data.IsNew = false;
-                using (DbConnection conn = LocalDbHelper.Open())
+                if (_isNewId)
                 {
-                    if (_isNewId)
-                    {
-                        data.LabelId = Convert.ToInt64(Scalar(conn, "select ifnull(max(LabelId),0)+1 from Print_Label")) ;
-                    }
-                    Execute(conn, "insert into Print_Label(" + m_fields + ") values(@TenantId,@BranchId,@LabelId,@LabelName,@Content,@CreateTime,@CreatorId,@CreatorName,@UpdateTime,@UpdatorId,@UpdatorName)", data);
+                    data.LabelId = ToLong(Query(conn, "select ifnull(max(LabelId),0)+1 from Print_Label").Rows[0][0]);
                 }
-                result.Data = data;
-            }
-            catch (Exception ex)
-            {
-                result.ErrMessage = "error from LabelDao.Insert():" + ex.Message;
-            }
-            return result;
+                Execute(conn, "insert into Print_Label(" + m_fields + ") values(@TenantId,@BranchId,@LabelId,@LabelName,@Content,@CreateTime,@CreatorId,@CreatorName,@UpdateTime,@UpdatorId,@UpdatorName)", Parameters(data));
+                return data;
+            });
         }
 
         /// <summary>
@@ -143,8 +114,7 @@ namespace Microsoft.WinControls.Designers.CacheDao.Label
         /// </summary>
         public SQLResult<LabelData> Update(LabelData _data, bool _isStamp)
         {
-            SQLResult<LabelData> result = new SQLResult<LabelData>();
-            try
+            return Run("LabelDao.Update", conn =>
             {
                 LabelData data = (LabelData)Serial.Copy(_data);
                 if (_isStamp)
@@ -154,35 +124,18 @@ namespace Microsoft.WinControls.Designers.CacheDao.Label
                     data.UpdatorName = login.UserName;
                     data.UpdateTime = Now();
                 }
-                using (DbConnection conn = LocalDbHelper.Open())
-                {
-                    Execute(conn, "update Print_Label set LabelName=@LabelName,Content=@Content,UpdateTime=@UpdateTime,UpdatorId=@UpdatorId,UpdatorName=@UpdatorName where LabelId=@LabelId", data);
-                }
-                result.Data = data;
-            }
-            catch (Exception ex)
-            {
-                result.ErrMessage = "error from LabelDao.Update():" + ex.Message;
-            }
-            return result;
+                Execute(conn, "update Print_Label set LabelName=@LabelName,Content=@Content,UpdateTime=@UpdateTime,UpdatorId=@UpdatorId,UpdatorName=@UpdatorName where LabelId=@LabelId", Parameters(data));
+                return data;
+            });
         }
 
         public SQLResult<LabelData> Delete(LabelData _data)
         {
-            SQLResult<LabelData> result = new SQLResult<LabelData>();
-            try
+            return Run("LabelDao.Delete", conn =>
             {
-                using (DbConnection conn = LocalDbHelper.Open())
-                {
-                    Execute(conn, "delete from Print_Label where LabelId=@LabelId", _data);
-                }
-                result.Data = _data;
-            }
-            catch (Exception ex)
-            {
-                result.ErrMessage = "error from LabelDao.Delete():" + ex.Message;
-            }
-            return result;
+                Execute(conn, "delete from Print_Label where LabelId=@LabelId", Parameters(_data));
+                return _data;
+            });
         }
 
         #region 工具函数
@@ -192,27 +145,16 @@ namespace Microsoft.WinControls.Designers.CacheDao.Label
             return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         }
 
+        /// <summary>
+        /// 按租户、门店、模板号（非 0 时）查询；_byName 时只取名称为 LabelName 且不是 ExceptId（非 0 时）的模板
+        /// </summary>
         private static List<LabelData> Query(DbConnection _conn, LabelQuery _query, bool _byName)
         {
-            List<string> where = new List<string>();
-            List<DbParameter> parameters = new List<DbParameter>();
-            using (DbCommand cmd = _conn.CreateCommand())
-            {
-                if (_query.TenantId != 0) AddFilter(cmd, where, parameters, "TenantId", _query.TenantId);
-                if (_query.BranchId != 0) AddFilter(cmd, where, parameters, "BranchId", _query.BranchId);
-                if (_query.LabelId != 0) AddFilter(cmd, where, parameters, "LabelId", _query.LabelId);
-                if (_byName)
-                {
-                    AddFilter(cmd, where, parameters, "LabelName", _query.LabelName ?? "");
-                    if (_query.ExceptId != 0)
-                    {
-                        where.Add("LabelId<>@ExceptId");
-                        parameters.Add(CreateParameter(cmd, "@ExceptId", _query.ExceptId));
-                    }
-                }
-            }
-            string sql = "select " + m_fields + " from Print_Label" + (where.Count > 0 ? " where " + string.Join(" and ", where) : "") + " order by LabelId";
-            DataTable table = ComEntityBase.Select(sql, parameters, _conn, false).Table;
+            DataTable table = Query(_conn, "select " + m_fields + @" from Print_Label
+                where (@TenantId = 0 or TenantId = @TenantId) and (@BranchId = 0 or BranchId = @BranchId) and (@LabelId = 0 or LabelId = @LabelId)"
+                + (_byName ? " and LabelName = @LabelName and (@ExceptId = 0 or LabelId <> @ExceptId)" : "") + " order by LabelId",
+                "@TenantId", _query.TenantId, "@BranchId", _query.BranchId, "@LabelId", _query.LabelId,
+                "@LabelName", _query.LabelName ?? "", "@ExceptId", _query.ExceptId);
             List<LabelData> list = new List<LabelData>();
             foreach (DataRow row in table.Rows)
             {
@@ -234,55 +176,17 @@ namespace Microsoft.WinControls.Designers.CacheDao.Label
             return list;
         }
 
-        private static void AddFilter(DbCommand _cmd, List<string> _where, List<DbParameter> _parameters, string _field, object _value)
-        {
-            _where.Add(_field + "=@" + _field);
-            _parameters.Add(CreateParameter(_cmd, "@" + _field, _value));
-        }
-
-        private static DbParameter CreateParameter(DbCommand _cmd, string _name, object _value)
-        {
-            DbParameter p = _cmd.CreateParameter();
-            p.ParameterName = _name;
-            p.Value = _value ?? DBNull.Value;
-            return p;
-        }
-
-        private static long ToLong(object _value)
-        {
-            return _value == null || _value == DBNull.Value || Convert.ToString(_value) == "" ? 0 : Convert.ToInt64(_value);
-        }
-
-        private static object Scalar(DbConnection _conn, string _sql)
-        {
-            using (DbCommand cmd = _conn.CreateCommand())
-            {
-                cmd.CommandText = _sql;
-                return cmd.ExecuteScalar();
-            }
-        }
-
         /// <summary>
-        /// 以模板的各字段为参数执行语句（Content 为 PaperData 的 JSON）
+        /// 模板的各字段作语句参数（Content 为 PaperData 的 JSON）
         /// </summary>
-        private static int Execute(DbConnection _conn, string _sql, LabelData _data)
+        private static object[] Parameters(LabelData _data)
         {
-            using (DbCommand cmd = _conn.CreateCommand())
+            return new object[]
             {
-                cmd.CommandText = _sql;
-                cmd.Parameters.Add(CreateParameter(cmd, "@TenantId", _data.TenantId));
-                cmd.Parameters.Add(CreateParameter(cmd, "@BranchId", _data.BranchId));
-                cmd.Parameters.Add(CreateParameter(cmd, "@LabelId", _data.LabelId));
-                cmd.Parameters.Add(CreateParameter(cmd, "@LabelName", _data.LabelName));
-                cmd.Parameters.Add(CreateParameter(cmd, "@Content", JsonTool.Serialize(_data.PaperData)));
-                cmd.Parameters.Add(CreateParameter(cmd, "@CreateTime", _data.CreateTime));
-                cmd.Parameters.Add(CreateParameter(cmd, "@CreatorId", _data.CreatorId));
-                cmd.Parameters.Add(CreateParameter(cmd, "@CreatorName", _data.CreatorName));
-                cmd.Parameters.Add(CreateParameter(cmd, "@UpdateTime", _data.UpdateTime));
-                cmd.Parameters.Add(CreateParameter(cmd, "@UpdatorId", _data.UpdatorId));
-                cmd.Parameters.Add(CreateParameter(cmd, "@UpdatorName", _data.UpdatorName));
-                return cmd.ExecuteNonQuery();
-            }
+                "@TenantId", _data.TenantId, "@BranchId", _data.BranchId, "@LabelId", _data.LabelId, "@LabelName", _data.LabelName,
+                "@Content", JsonTool.Serialize(_data.PaperData), "@CreateTime", _data.CreateTime, "@CreatorId", _data.CreatorId,
+                "@CreatorName", _data.CreatorName, "@UpdateTime", _data.UpdateTime, "@UpdatorId", _data.UpdatorId, "@UpdatorName", _data.UpdatorName
+            };
         }
 
         #endregion

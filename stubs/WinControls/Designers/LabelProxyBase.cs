@@ -1,5 +1,4 @@
 // Stand-in for the maker's WinControls framework: the template proxy base that the application's LabelProxy extends.
-using System;
 using System.Collections.Generic;
 using Microsoft.Common;
 using Microsoft.WinControls.AppFace.Environment;

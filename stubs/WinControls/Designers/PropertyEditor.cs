@@ -1,7 +1,6 @@
 // Stand-in for the maker's WinControls framework: the property panel of the label designer.
 using System;
 using System.Collections.Generic;
-using Microsoft.WinControls.Designers;
 using System.Windows.Forms;
 
 namespace Microsoft.WinControls.Designers.Common

@@ -1,4 +1,4 @@
-// Stand-in for the maker's WinControls framework: the SQL plumbing shared by the print DAOs.
+// Stand-in for the maker's WinControls framework: the SQL plumbing shared by the print DAOs and LabelDao.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,13 +9,29 @@ using Microsoft.Common;
 namespace Microsoft.WinControls.Designers.CacheDao.Print
 {
     /// <summary>
-    /// 打印数据访问的公共部分：连接与参数化执行（参数按 名称,值,名称,值… 传入）
+    /// 打印与模板数据访问的公共部分：连接与参数化执行（参数按 名称,值,名称,值… 传入）
     /// </summary>
     public abstract class PrintDaoBase
     {
-        protected static DbConnection Open()
+        /// <summary>
+        /// Runs _work on a new connection and returns what it gives; an exception becomes the ErrMessage
+        /// "error from _name():...".
+        /// </summary>
+        protected static SQLResult<T> Run<T>(string _name, Func<DbConnection, T> _work)
         {
-            return LocalDbHelper.Open();
+            SQLResult<T> result = new SQLResult<T>();
+            try
+            {
+                using (DbConnection conn = LocalDbHelper.Open())
+                {
+                    result.Data = _work(conn);
+                }
+            }
+            catch (Exception ex)
+            {
+                result.ErrMessage = "error from " + _name + "():" + ex.Message;
+            }
+            return result;
         }
 
         protected static DataTable Query(DbConnection _conn, string _sql, params object[] _nameValues)
@@ -50,7 +66,7 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
 
         protected static long ToLong(object _value)
         {
-            return _value == null || _value == DBNull.Value ? 0 : Convert.ToInt64(_value);
+            return _value == null || _value == DBNull.Value || Convert.ToString(_value) == "" ? 0 : Convert.ToInt64(_value);
         }
 
         protected static int ToInt(object _value)

@@ -1,7 +1,5 @@
 // Stand-in for the maker's WinControls framework: the user's papers and the predefined standard papers.
-using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Data.Common;
 using Microsoft.Common;
 using Microsoft.WinControls.AppFace.Environment;
@@ -18,33 +16,18 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
         /// </summary>
         public SQLResult<List<PrintPaperData>> Select(PrintPaperQuery _query)
         {
-            SQLResult<List<PrintPaperData>> result = new SQLResult<List<PrintPaperData>>();
-            try
-            {
-                using (DbConnection conn = Open())
-                {
-                    DataTable table = Query(conn,
-                        @"select PaperId, TenantId, BranchId, ModuleCode, PaperName, Width, Height, IsStandard from Print_Paper
-                          where TenantId = @TenantId and (@BranchId = 0 or BranchId = @BranchId)
-                            and (@ModuleCode is null or ModuleCode = @ModuleCode)
-                          order by PaperId",
-                        "@TenantId", _query.TenantId, "@BranchId", _query.BranchId, "@ModuleCode", _query.ModuleCode);
-                    result.Data = table.ConvertTableToList<PrintPaperData>();
-                }
-            }
-            catch (Exception ex)
-            {
-                result.ErrMessage = "error from PrintPaperDao.Select():" + ex.Message;
-            }
-            return result;
+            return Run("PrintPaperDao.Select", conn => Query(conn,
+                @"select PaperId, TenantId, BranchId, ModuleCode, PaperName, Width, Height, IsStandard from Print_Paper
+                  where TenantId = @TenantId and (@BranchId = 0 or BranchId = @BranchId)
+                    and (@ModuleCode is null or ModuleCode = @ModuleCode)
+                  order by PaperId",
+                "@TenantId", _query.TenantId, "@BranchId", _query.BranchId, "@ModuleCode", _query.ModuleCode).ConvertTableToList<PrintPaperData>());
         }
 
         public SQLResult<List<PrintPaperData>> InsertBatch(List<PrintPaperData> _list)
         {
-            SQLResult<List<PrintPaperData>> result = new SQLResult<List<PrintPaperData>>();
-            try
+            return Run("PrintPaperDao.InsertBatch", conn =>
             {
-                using (DbConnection conn = Open())
                 using (DbTransaction tran = conn.BeginTransaction())
                 {
                     foreach (PrintPaperData item in _list)
@@ -53,31 +36,17 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
                     }
                     tran.Commit();
                 }
-                result.Data = _list;
-            }
-            catch (Exception ex)
-            {
-                result.ErrMessage = "error from PrintPaperDao.InsertBatch():" + ex.Message;
-            }
-            return result;
+                return _list;
+            });
         }
 
         public SQLResult<PrintPaperData> Delete(PrintPaperData _item)
         {
-            SQLResult<PrintPaperData> result = new SQLResult<PrintPaperData>();
-            try
+            return Run("PrintPaperDao.Delete", conn =>
             {
-                using (DbConnection conn = Open())
-                {
-                    Execute(conn, "delete from Print_Paper where PaperId = @PaperId", "@PaperId", _item.PaperId);
-                }
-                result.Data = _item;
-            }
-            catch (Exception ex)
-            {
-                result.ErrMessage = "error from PrintPaperDao.Delete():" + ex.Message;
-            }
-            return result;
+                Execute(conn, "delete from Print_Paper where PaperId = @PaperId", "@PaperId", _item.PaperId);
+                return _item;
+            });
         }
 
         /// <summary>
@@ -85,10 +54,8 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
         /// </summary>
         public SQLResult<List<PrintPaperData>> Save(List<PrintPaperData> _list)
         {
-            SQLResult<List<PrintPaperData>> result = new SQLResult<List<PrintPaperData>>();
-            try
+            return Run("PrintPaperDao.Save", conn =>
             {
-                using (DbConnection conn = Open())
                 using (DbTransaction tran = conn.BeginTransaction())
                 {
                     foreach (PrintPaperData item in _list)
@@ -108,13 +75,8 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
                     }
                     tran.Commit();
                 }
-                result.Data = _list;
-            }
-            catch (Exception ex)
-            {
-                result.ErrMessage = "error from PrintPaperDao.Save():" + ex.Message;
-            }
-            return result;
+                return _list;
+            });
         }
 
         /// <summary>
@@ -143,23 +105,10 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
     {
         public SQLResult<List<StandardPaperData>> Select(StandardPaperQuery _query)
         {
-            SQLResult<List<StandardPaperData>> result = new SQLResult<List<StandardPaperData>>();
-            try
-            {
-                using (DbConnection conn = Open())
-                {
-                    DataTable table = Query(conn,
-                        @"select PaperId, ModuleCode, PaperName, Width, Height from Print_StandardPaper
-                          where (@ModuleCode is null or ModuleCode = @ModuleCode) order by PaperId",
-                        "@ModuleCode", _query.ModuleCode);
-                    result.Data = table.ConvertTableToList<StandardPaperData>();
-                }
-            }
-            catch (Exception ex)
-            {
-                result.ErrMessage = "error from StandardPaperDao.Select():" + ex.Message;
-            }
-            return result;
+            return Run("StandardPaperDao.Select", conn => Query(conn,
+                @"select PaperId, ModuleCode, PaperName, Width, Height from Print_StandardPaper
+                  where (@ModuleCode is null or ModuleCode = @ModuleCode) order by PaperId",
+                "@ModuleCode", _query.ModuleCode).ConvertTableToList<StandardPaperData>());
         }
     }
 }

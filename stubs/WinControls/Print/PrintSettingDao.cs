@@ -1,8 +1,6 @@
 // Stand-in for the maker's WinControls framework: the printer settings, one per tenant, branch and label type.
-using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.Common;
 using Microsoft.Common;
 
 namespace Microsoft.WinControls.Designers.CacheDao.Print
@@ -17,39 +15,31 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
         /// </summary>
         public SQLResult<List<PrintSettingData>> Select(PrintSettingQuery _query)
         {
-            SQLResult<List<PrintSettingData>> result = new SQLResult<List<PrintSettingData>>();
-            try
+            return Run("PrintSettingDao.Select", conn =>
             {
-                using (DbConnection conn = Open())
+                DataTable table = Query(conn,
+                    @"select TenantId, BranchId, LabelType, PrintName, LabelModel, RowCount, ColCount, RowSpace, ColSpace
+                      from Print_Setting
+                      where TenantId = @TenantId and BranchId = @BranchId and (@LabelType = -1 or LabelType = @LabelType)
+                      order by LabelType",
+                    "@TenantId", _query.TenantId, "@BranchId", _query.BranchId, "@LabelType", _query.LabelType);
+                List<PrintSettingData> list = new List<PrintSettingData>();
+                foreach (DataRow row in table.Rows)
                 {
-                    DataTable table = Query(conn,
-                        @"select TenantId, BranchId, LabelType, PrintName, LabelModel, RowCount, ColCount, RowSpace, ColSpace
-                          from Print_Setting
-                          where TenantId = @TenantId and BranchId = @BranchId and (@LabelType = -1 or LabelType = @LabelType)
-                          order by LabelType",
-                        "@TenantId", _query.TenantId, "@BranchId", _query.BranchId, "@LabelType", _query.LabelType);
-                    result.Data = new List<PrintSettingData>();
-                    foreach (DataRow row in table.Rows)
-                    {
-                        PrintSettingData data = new PrintSettingData();
-                        data.TenantId = ToLong(row["TenantId"]);
-                        data.BranchId = ToLong(row["BranchId"]);
-                        data.LabelType = ToInt(row["LabelType"]);
-                        data.Content.PrintName = ToText(row["PrintName"]);
-                        data.Content.LabelModel = ToLong(row["LabelModel"]);
-                        data.Content.RowCount = ToInt(row["RowCount"]);
-                        data.Content.ColCount = ToInt(row["ColCount"]);
-                        data.Content.RowSpace = ToInt(row["RowSpace"]);
-                        data.Content.ColSpace = ToInt(row["ColSpace"]);
-                        result.Data.Add(data);
-                    }
+                    PrintSettingData data = new PrintSettingData();
+                    data.TenantId = ToLong(row["TenantId"]);
+                    data.BranchId = ToLong(row["BranchId"]);
+                    data.LabelType = ToInt(row["LabelType"]);
+                    data.Content.PrintName = ToText(row["PrintName"]);
+                    data.Content.LabelModel = ToLong(row["LabelModel"]);
+                    data.Content.RowCount = ToInt(row["RowCount"]);
+                    data.Content.ColCount = ToInt(row["ColCount"]);
+                    data.Content.RowSpace = ToInt(row["RowSpace"]);
+                    data.Content.ColSpace = ToInt(row["ColSpace"]);
+                    list.Add(data);
                 }
-            }
-            catch (Exception ex)
-            {
-                result.ErrMessage = "error from PrintSettingDao.Select():" + ex.Message;
-            }
-            return result;
+                return list;
+            });
         }
 
         public SQLResult<PrintSettingData> Insert(PrintSettingData _data)
@@ -74,24 +64,15 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
 
         private SQLResult<PrintSettingData> Write(PrintSettingData _data, string _sql, string _action)
         {
-            SQLResult<PrintSettingData> result = new SQLResult<PrintSettingData>();
-            try
+            return Run("PrintSettingDao." + _action, conn =>
             {
-                using (DbConnection conn = Open())
-                {
-                    Execute(conn, _sql,
-                        "@TenantId", _data.TenantId, "@BranchId", _data.BranchId, "@LabelType", _data.LabelType,
-                        "@PrintName", _data.Content.PrintName, "@LabelModel", _data.Content.LabelModel,
-                        "@RowCount", _data.Content.RowCount, "@ColCount", _data.Content.ColCount,
-                        "@RowSpace", _data.Content.RowSpace, "@ColSpace", _data.Content.ColSpace);
-                }
-                result.Data = _data;
-            }
-            catch (Exception ex)
-            {
-                result.ErrMessage = "error from PrintSettingDao." + _action + "():" + ex.Message;
-            }
-            return result;
+                Execute(conn, _sql,
+                    "@TenantId", _data.TenantId, "@BranchId", _data.BranchId, "@LabelType", _data.LabelType,
+                    "@PrintName", _data.Content.PrintName, "@LabelModel", _data.Content.LabelModel,
+                    "@RowCount", _data.Content.RowCount, "@ColCount", _data.Content.ColCount,
+                    "@RowSpace", _data.Content.RowSpace, "@ColSpace", _data.Content.ColSpace);
+                return _data;
+            });
         }
     }
 }

@@ -1,5 +1,4 @@
 // Stand-in for the maker's WinControls framework: the saved print setups.
-using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
@@ -24,24 +23,11 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
         /// </summary>
         public SQLResult<List<PrintSetupData>> Select(PrintSetupQuery _query)
         {
-            SQLResult<List<PrintSetupData>> result = new SQLResult<List<PrintSetupData>>();
-            try
-            {
-                using (DbConnection conn = Open())
-                {
-                    DataTable table = Query(conn, SelectSQL +
-                        @"where TenantId = @TenantId and (@BranchId = 0 or BranchId = @BranchId)
-                            and (@ModuleCode is null or ModuleCode = @ModuleCode)
-                          order by SetupId",
-                        "@TenantId", _query.TenantId, "@BranchId", _query.BranchId, "@ModuleCode", _query.ModuleCode);
-                    result.Data = ToList(table);
-                }
-            }
-            catch (Exception ex)
-            {
-                result.ErrMessage = "error from PrintSetupDao.Select():" + ex.Message;
-            }
-            return result;
+            return Run("PrintSetupDao.Select", conn => ToList(Query(conn, SelectSQL +
+                @"where TenantId = @TenantId and (@BranchId = 0 or BranchId = @BranchId)
+                    and (@ModuleCode is null or ModuleCode = @ModuleCode)
+                  order by SetupId",
+                "@TenantId", _query.TenantId, "@BranchId", _query.BranchId, "@ModuleCode", _query.ModuleCode)));
         }
 
         /// <summary>
@@ -49,51 +35,32 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
         /// </summary>
         public SQLResult<PrintSetupData> SelectById(PrintSetupQuery _query)
         {
-            SQLResult<PrintSetupData> result = new SQLResult<PrintSetupData>();
-            try
+            return Run("PrintSetupDao.SelectById", conn =>
             {
-                using (DbConnection conn = Open())
-                {
-                    DataTable table = Query(conn, SelectSQL +
-                        @"where TenantId = @TenantId and BranchId = @BranchId and SetupName = @SetupName and SetupId <> @ExceptId
-                          order by SetupId limit 1",
-                        "@TenantId", _query.TenantId, "@BranchId", _query.BranchId,
-                        "@SetupName", _query.SetupName, "@ExceptId", _query.ExceptId);
-                    List<PrintSetupData> list = ToList(table);
-                    result.Data = list.Count > 0 ? list[0] : null;
-                }
-            }
-            catch (Exception ex)
-            {
-                result.ErrMessage = "error from PrintSetupDao.SelectById():" + ex.Message;
-            }
-            return result;
+                List<PrintSetupData> list = ToList(Query(conn, SelectSQL +
+                    @"where TenantId = @TenantId and BranchId = @BranchId and SetupName = @SetupName and SetupId <> @ExceptId
+                      order by SetupId limit 1",
+                    "@TenantId", _query.TenantId, "@BranchId", _query.BranchId,
+                    "@SetupName", _query.SetupName, "@ExceptId", _query.ExceptId));
+                return list.Count > 0 ? list[0] : null;
+            });
         }
 
         public SQLResult<PrintSetupData> Insert(PrintSetupData _data)
         {
-            SQLResult<PrintSetupData> result = new SQLResult<PrintSetupData>();
-            try
+            return Run("PrintSetupDao.Insert", conn =>
             {
-                using (DbConnection conn = Open())
-                {
-                    Execute(conn,
-                        @"insert into Print_Setup(TenantId, BranchId, ModuleCode, SetupName, PaperWidth, PaperHeight, Direction,
-                              MarginTop, MarginLeft, MarginRight, MarginBottom, LabelId, RowCount, RowSpace, ColCount, ColSpace,
-                              OffsetX, OffsetY, ReverseAngle, ApplyBarCodeFormat)
-                          values(@TenantId, @BranchId, @ModuleCode, @SetupName, @PaperWidth, @PaperHeight, @Direction,
-                              @MarginTop, @MarginLeft, @MarginRight, @MarginBottom, @LabelId, @RowCount, @RowSpace, @ColCount, @ColSpace,
-                              @OffsetX, @OffsetY, @ReverseAngle, @ApplyBarCodeFormat)",
-                        Parameters(_data));
-                    _data.SetupId = LastId(conn);
-                }
-                result.Data = _data;
-            }
-            catch (Exception ex)
-            {
-                result.ErrMessage = "error from PrintSetupDao.Insert():" + ex.Message;
-            }
-            return result;
+                Execute(conn,
+                    @"insert into Print_Setup(TenantId, BranchId, ModuleCode, SetupName, PaperWidth, PaperHeight, Direction,
+                          MarginTop, MarginLeft, MarginRight, MarginBottom, LabelId, RowCount, RowSpace, ColCount, ColSpace,
+                          OffsetX, OffsetY, ReverseAngle, ApplyBarCodeFormat)
+                      values(@TenantId, @BranchId, @ModuleCode, @SetupName, @PaperWidth, @PaperHeight, @Direction,
+                          @MarginTop, @MarginLeft, @MarginRight, @MarginBottom, @LabelId, @RowCount, @RowSpace, @ColCount, @ColSpace,
+                          @OffsetX, @OffsetY, @ReverseAngle, @ApplyBarCodeFormat)",
+                    Parameters(_data));
+                _data.SetupId = LastId(conn);
+                return _data;
+            });
         }
 
         /// <summary>
@@ -101,38 +68,20 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
         /// </summary>
         public SQLResult<PrintSetupData> Update(PrintSetupData _data)
         {
-            SQLResult<PrintSetupData> result = new SQLResult<PrintSetupData>();
-            try
+            return Run("PrintSetupDao.Update", conn =>
             {
-                using (DbConnection conn = Open())
-                {
-                    Update(conn, _data);
-                }
-                result.Data = _data;
-            }
-            catch (Exception ex)
-            {
-                result.ErrMessage = "error from PrintSetupDao.Update():" + ex.Message;
-            }
-            return result;
+                Update(conn, _data);
+                return _data;
+            });
         }
 
         public SQLResult<PrintSetupData> Delete(PrintSetupData _data)
         {
-            SQLResult<PrintSetupData> result = new SQLResult<PrintSetupData>();
-            try
+            return Run("PrintSetupDao.Delete", conn =>
             {
-                using (DbConnection conn = Open())
-                {
-                    Execute(conn, "delete from Print_Setup where SetupId = @SetupId", "@SetupId", _data.SetupId);
-                }
-                result.Data = _data;
-            }
-            catch (Exception ex)
-            {
-                result.ErrMessage = "error from PrintSetupDao.Delete():" + ex.Message;
-            }
-            return result;
+                Execute(conn, "delete from Print_Setup where SetupId = @SetupId", "@SetupId", _data.SetupId);
+                return _data;
+            });
         }
 
         /// <summary>
@@ -140,10 +89,8 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
         /// </summary>
         public SQLResult<List<PrintSetupData>> Save(List<PrintSetupData> _list)
         {
-            SQLResult<List<PrintSetupData>> result = new SQLResult<List<PrintSetupData>>();
-            try
+            return Run("PrintSetupDao.Save", conn =>
             {
-                using (DbConnection conn = Open())
                 using (DbTransaction tran = conn.BeginTransaction())
                 {
                     foreach (PrintSetupData data in _list)
@@ -152,13 +99,8 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
                     }
                     tran.Commit();
                 }
-                result.Data = _list;
-            }
-            catch (Exception ex)
-            {
-                result.ErrMessage = "error from PrintSetupDao.Save():" + ex.Message;
-            }
-            return result;
+                return _list;
+            });
         }
 
         private static void Update(DbConnection _conn, PrintSetupData _data)

@@ -1,8 +1,5 @@
 // Stand-in for the maker's WinControls framework: system parameters stored per tenant, branch and key.
-using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Data.Common;
 using Microsoft.Common;
 
 namespace Microsoft.WinControls.Designers.CacheDao.Print
@@ -14,23 +11,10 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
     {
         public SQLResult<List<PrintSysParmsData>> Select(PrintSysParmsQuery _query)
         {
-            SQLResult<List<PrintSysParmsData>> result = new SQLResult<List<PrintSysParmsData>>();
-            try
-            {
-                using (DbConnection conn = Open())
-                {
-                    DataTable table = Query(conn,
-                        @"select TenantId, BranchId, KeyId, KeyValue, Type from Print_SysParms
-                          where TenantId = @TenantId and BranchId = @BranchId and KeyId = @KeyId",
-                        "@TenantId", _query.TenantId, "@BranchId", _query.BranchId, "@KeyId", _query.KeyId);
-                    result.Data = table.ConvertTableToList<PrintSysParmsData>();
-                }
-            }
-            catch (Exception ex)
-            {
-                result.ErrMessage = "error from PrintSysParmsDao.Select():" + ex.Message;
-            }
-            return result;
+            return Run("PrintSysParmsDao.Select", conn => Query(conn,
+                @"select TenantId, BranchId, KeyId, KeyValue, Type from Print_SysParms
+                  where TenantId = @TenantId and BranchId = @BranchId and KeyId = @KeyId",
+                "@TenantId", _query.TenantId, "@BranchId", _query.BranchId, "@KeyId", _query.KeyId).ConvertTableToList<PrintSysParmsData>());
         }
 
         public SQLResult<PrintSysParmsData> Insert(PrintSysParmsData _data)
@@ -54,22 +38,13 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
 
         private SQLResult<PrintSysParmsData> Write(PrintSysParmsData _data, string _sql, string _action)
         {
-            SQLResult<PrintSysParmsData> result = new SQLResult<PrintSysParmsData>();
-            try
+            return Run("PrintSysParmsDao." + _action, conn =>
             {
-                using (DbConnection conn = Open())
-                {
-                    Execute(conn, _sql,
-                        "@TenantId", _data.TenantId, "@BranchId", _data.BranchId, "@KeyId", _data.KeyId,
-                        "@KeyValue", _data.KeyValue, "@Type", _data.Type);
-                }
-                result.Data = _data;
-            }
-            catch (Exception ex)
-            {
-                result.ErrMessage = "error from PrintSysParmsDao." + _action + "():" + ex.Message;
-            }
-            return result;
+                Execute(conn, _sql,
+                    "@TenantId", _data.TenantId, "@BranchId", _data.BranchId, "@KeyId", _data.KeyId,
+                    "@KeyValue", _data.KeyValue, "@Type", _data.Type);
+                return _data;
+            });
         }
     }
 }

@@ -4,7 +4,6 @@
  * After the list has loaded, the row of CurrentLabel is made current.
  */
 using System;
-using Microsoft.Common;
 using Microsoft.WinControls.Designers.CacheDao.Label;
 
 namespace WinModules.LabelBuilder.LabelManage
