@@ -298,5 +298,32 @@ namespace MakeLabels.Tests
                 Assert.Equal(3, listed.LabelSetupData.RowCount);
             }
         }
+
+        [Fact]
+        public void SetupRenamedInTheListIsStoredUnderItsNewName()
+        {
+            using (TestDb db = TestDb.Create())
+            {
+                PrintSetupData setup = new PrintSetupData() { TenantId = 1, BranchId = 1, ModuleCode = "label", SetupName = "货架 3×2" };
+                setup.LabelSetupData.LabelId = SaveTemplate(1).LabelId;
+                new PrintSetupDao().Insert(setup);
+
+                using (var frm = new WinModules.LabelBuilder.PrintBrowser.FrmSetupList())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    // edit the name cell and press Enter, which ends the edit through the grid's own EndEdit
+                    frm.dg.CurrentCell = frm.dg.Rows[0].Cells["SetupName"];
+                    Assert.True(frm.dg.BeginEdit(true));
+                    frm.dg.EditingControl.Text = "端架 2×2";
+                    ((DataGridView)frm.dg).EndEdit();
+                    // 保存, as a click on the toolbar raises it (Mono's PerformClick raises only the item's Click)
+                    typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(frm.toolbar, new object[] { new ToolStripItemClickedEventArgs(frm.toolbar.Items["tbbSave"]) });
+                }
+
+                Assert.Equal("端架 2×2", new PrintSetupDao().Select(new PrintSetupQuery() { TenantId = 1, ModuleCode = "label" }).Data.Single().SetupName);
+            }
+        }
     }
 }

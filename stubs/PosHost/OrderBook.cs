@@ -10,7 +10,8 @@ namespace PosHost
     /// <summary>
     /// orders.json: "Items" (the shop's goods, named as PrintSetDetailData names them) and one list
     /// of orders per kind; each order holds the fields the tool shows and "Lines" (ItemCode plus
-    /// the line's own values, e.g. PrintCount, Qty, SpecialPrice).
+    /// the line's own values, e.g. PrintCount, Qty, SpecialPrice; a line's WeighSpecialPrice follows
+    /// from its SpecialPrice).
     /// </summary>
     public class OrderBook
     {
@@ -96,6 +97,12 @@ namespace PosHost
                 row["Checked"] = "1";
                 row["PrintCount"] = 1;
                 row.Merge(line);
+                if (line["SpecialPrice"] != null)
+                {
+                    // as the tool's own SQL computes it for archive rows: per 斤 for weighed goods
+                    decimal special = (decimal)line["SpecialPrice"];
+                    row["WeighSpecialPrice"] = (string)row["MeasureFlag"] == "Z" ? special / 2 : special;
+                }
                 rows.Add(row);
             }
             return rows;

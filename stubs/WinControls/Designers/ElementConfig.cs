@@ -96,7 +96,7 @@ namespace Microsoft.WinControls.Designers.CacheDao.Label
         [Category("位置"), DisplayName("自动大小")]
         public bool AutoSize { get; set; }
 
-        [Category("字体"), DisplayName("字体")]
+        [Category("字体"), DisplayName("字体名称")]
         public string FontName { get; set; }
 
         [Category("字体"), DisplayName("字号(磅)")]

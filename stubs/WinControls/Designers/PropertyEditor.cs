@@ -40,13 +40,15 @@ namespace Microsoft.WinControls.Designers.Common
         public void RefreshData(object _object, bool _isNew)
         {
             IList<DesignerElementBase> list = _object as IList<DesignerElementBase>;
-            if (list != null)
+            object selected = list != null ? (list.Count == 1 ? list[0].Config : null) : _object;
+            if (selected == property.SelectedObject)
             {
-                property.SelectedObject = list.Count == 1 ? list[0].Config : null;
+                // the same object moved or resized: Mono's grid does not re-read it when it is assigned again
+                property.Refresh();
             }
             else
             {
-                property.SelectedObject = _object;
+                property.SelectedObject = selected;
             }
         }
 

@@ -377,6 +377,51 @@ namespace Microsoft.WinControls.Default.DataGrid
 
         #endregion
 
+        #region ending an edit
+
+        /// <summary>
+        /// Set while an end-edit, or the commit of the cell being edited, is under way.
+        /// </summary>
+        bool m_isEndingEdit;
+
+        /// <summary>
+        /// Ends the edit of the current cell. Asked for again while an end-edit or a commit is under
+        /// way (e.g. from a CellValueChanged handler), it returns at once, as on Windows; Mono would
+        /// commit again and raise CellValueChanged again.
+        /// </summary>
+        public new bool EndEdit()
+        {
+            if (m_isEndingEdit) { return true; }
+            m_isEndingEdit = true;
+            try
+            {
+                return base.EndEdit();
+            }
+            finally
+            {
+                m_isEndingEdit = false;
+            }
+        }
+
+        /// <summary>
+        /// A value that changes while the current cell is still in edit mode is that edit's commit.
+        /// </summary>
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            bool wasEnding = m_isEndingEdit;
+            m_isEndingEdit = wasEnding || IsCurrentCellInEditMode;
+            try
+            {
+                base.OnCellValueChanged(e);
+            }
+            finally
+            {
+                m_isEndingEdit = wasEnding;
+            }
+        }
+
+        #endregion
+
         #region helpers
 
         int FirstVisibleColumnIndex()
