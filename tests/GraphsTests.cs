@@ -59,5 +59,20 @@ namespace MakeLabels.Tests
             Assert.Equal(new Size(620, 30), month.Image.Size);
             Assert.Equal(new Size(60, 200), numeric.Image.Size);
         }
+
+        [Fact]
+        public void ChartAreaShowsOverAnOpaqueBackground()
+        {
+            var parameters = new ChartLinesParameters { Width = 100, Height = 100, BackColor = Color.White };
+            parameters.Areas.Add(new AreaConfig { From = 20, To = 80, Color = Color.Red });
+            Assert.Equal(Color.Red.ToArgb(), ChartLines.DrawLines(parameters).Image.GetPixel(50, 50).ToArgb());
+        }
+
+        [Fact]
+        public void RectangleBottomEdgeIsSolidWithSeveralRows()
+        {
+            var cfg = new RectangleConfig { ShapeType = "rectangle", Width = 40, Height = 50, SplitCountY = 2, BorderMask = "b", BorderColor = Color.Black, FillColor = Color.White };
+            Assert.Equal(Color.Black.ToArgb(), new Shape().Draw(cfg, null).Image.GetPixel(20, 49).ToArgb());
+        }
     }
 }

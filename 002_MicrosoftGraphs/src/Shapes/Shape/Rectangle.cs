@@ -65,6 +65,7 @@ namespace Microsoft.Graphs.Shapes.Shape
 
             //竖线步长
             float _stepX = _cfg.Width / _cfg.SplitCountX;
+            _spcPen = GraphicsTool.CreatePen(_cfg.MarkBorderType, _color, 1);
             float _tempX = _x;//中间点
 
             // SplitCountX parts need SplitCountX-1 inner lines; a value of 1 draws none and 0
@@ -92,7 +93,7 @@ namespace Microsoft.Graphs.Shapes.Shape
 
             //横线步长
             float _stepY = _cfg.Height / _cfg.SplitCountY;
-            _spcPen = GraphicsTool.CreatePen(_cfg.BorderType, _color, 1);
+            _spcPen = GraphicsTool.CreatePen(_cfg.MarkBorderType, _color, 1);
             for (int i = 0; i < _cfg.SplitCountY - 1; i++)
             {
                 _y = _y + _stepY;
@@ -107,8 +108,8 @@ namespace Microsoft.Graphs.Shapes.Shape
                     }
                     if (!string.IsNullOrEmpty(_cfg.BorderMask) && _cfg.BorderMask.IndexOf("b") >= 0)
                     {
-                        // This lands one step below the last grid line, which is the bottom edge.
-                        _graphics.DrawLine(_spcPen, _x, _height2 + _stepY, _width2, _height2 + _stepY);
+                        // One step below the last grid line, less one pixel, is the bottom edge.
+                        _graphics.DrawLine(_spcPen, _x, _y + _stepY - 1, _width2, _y + _stepY - 1);
                     }
                 }
             }

@@ -88,14 +88,6 @@ namespace Microsoft.Graphs.Charts.Core.Main
         /// <param name="_cfg"></param>
         private void DrawCoordinateSystem(Graphics _g, ChartConfig _cfg)
         {
-            //区域
-            if (_cfg.CoordinateSystem.Areas != null)
-            {
-                // Area fills come first and their borders last, so the borders sit above the
-                // background and grid.
-                this.DrawAreas(_g, _cfg, false);
-            }
-
             //背景		
             if (_cfg.BackColor != Color.Empty)
             {
@@ -108,6 +100,14 @@ namespace Microsoft.Graphs.Charts.Core.Main
                 }
 
                 _g.FillRectangle(new SolidBrush(bkgColor), 0, 0, _cfg.CoordinateSystem.MaxX, _cfg.CoordinateSystem.MaxY);
+            }
+
+            //区域
+            if (_cfg.CoordinateSystem.Areas != null)
+            {
+                // Area fills come after the background and their borders last, so the borders
+                // sit above the fills and grid.
+                this.DrawAreas(_g, _cfg, false);
             }
 
             this.DrawAxisXY(_g, _cfg, "X");
