@@ -43,10 +43,12 @@ namespace Microsoft.Graphs.Shapes.Shape
             _graphics.FillRectangle(_brush, _x, _y, _width2, _height2);
 
             //画背景色
+            _brush.Dispose();
             _brush = new SolidBrush(_cfg.BackColor);
             _graphics.FillEllipse(_brush, _x, _y, _width2, _height2);
 
             //画边框
+            _brush.Dispose();
             _brush = new SolidBrush(_cfg.BorderColor);
             Pen _spcPen = new Pen(_brush, 1);
 
@@ -77,6 +79,7 @@ namespace Microsoft.Graphs.Shapes.Shape
                     // its first character centred in the border colour.
                     if (string.IsNullOrEmpty(_cfg.FillType) || _cfg.FillType == "fill")
                     {
+                        _brush.Dispose();
                         _brush = new SolidBrush(_cfg.FillColor);
                         _graphics.FillEllipse(_brush, _x, _y, _width2, _height2);
                     }
@@ -91,6 +94,7 @@ namespace Microsoft.Graphs.Shapes.Shape
                         float _offsetH = _width - _textSize.Height < 0 ? 0 : (_width - _textSize.Height) / 2;
 
                         _graphics.DrawString(_text, _font, _brush, _offsetW, _offsetH, StringFormat.GenericDefault);
+                        _font.Dispose();
                     }
                     break;
             }
@@ -99,9 +103,12 @@ namespace Microsoft.Graphs.Shapes.Shape
 
 
             _graphics.Dispose();
+            _brush.Dispose();
+            _spcPen.Dispose();
             if (!string.IsNullOrEmpty(_saveFileName))
             {
                 _image.Save(_saveFileName);
+                _image.Dispose();
                 _result.FileName = _saveFileName;
             }
             else

@@ -34,7 +34,8 @@ namespace Microsoft.Graphs.Shapes.Shape
             float _y = 0;
             float _width2 = _width - 1;
             float _height2 = _height - 1;
-            _graphics.FillRectangle(new SolidBrush(_cfg.FillColor), _x, _y, _width, _height);
+            using (Brush _fillBrush = new SolidBrush(_cfg.FillColor))
+                _graphics.FillRectangle(_fillBrush, _x, _y, _width, _height);
             // The border colour keeps its RGB but uses the configured alpha.
             Color _color = Color.FromArgb(_cfg.BoderTarnsparentValue, _cfg.BorderColor.R, _cfg.BorderColor.G, _cfg.BorderColor.B);
             Pen _spcPen = GraphicsTool.CreatePen(_cfg.BorderType, _color, 1);
@@ -65,6 +66,7 @@ namespace Microsoft.Graphs.Shapes.Shape
 
             //竖线步长
             float _stepX = _cfg.Width / _cfg.SplitCountX;
+            _spcPen.Dispose();
             _spcPen = GraphicsTool.CreatePen(_cfg.MarkBorderType, _color, 1);
             float _tempX = _x;//中间点
 
@@ -78,6 +80,7 @@ namespace Microsoft.Graphs.Shapes.Shape
                 //把终点调整细一些
                 if (i == _cfg.SplitCountX - 2)
                 {
+                    _spcPen.Dispose();
                     _spcPen = GraphicsTool.CreatePen("solid", _cfg.BorderColor, 1);
                     if (!string.IsNullOrEmpty(_cfg.BorderMask) && _cfg.BorderMask.IndexOf("l") >= 0)
                     {
@@ -93,6 +96,7 @@ namespace Microsoft.Graphs.Shapes.Shape
 
             //横线步长
             float _stepY = _cfg.Height / _cfg.SplitCountY;
+            _spcPen.Dispose();
             _spcPen = GraphicsTool.CreatePen(_cfg.MarkBorderType, _color, 1);
             for (int i = 0; i < _cfg.SplitCountY - 1; i++)
             {
@@ -101,6 +105,7 @@ namespace Microsoft.Graphs.Shapes.Shape
 
                 if (i == _cfg.SplitCountY - 2)
                 {
+                    _spcPen.Dispose();
                     _spcPen = GraphicsTool.CreatePen("solid", _cfg.BorderColor, 1);
                     if (!string.IsNullOrEmpty(_cfg.BorderMask) && _cfg.BorderMask.IndexOf("t") >= 0)
                     {
@@ -134,13 +139,17 @@ namespace Microsoft.Graphs.Shapes.Shape
 
                 _graphics.DrawString(_cfg.Text, _font, _brush, _offsetW,
                         _offsetH, StringFormat.GenericDefault);
+                _brush.Dispose();
+                _font.Dispose();
             }
 
             _graphics.Dispose();
+            _spcPen.Dispose();
 
             if (!string.IsNullOrEmpty(_saveFileName))
             {
                 _image.Save(_saveFileName);
+                _image.Dispose();
                 _result.FileName = _saveFileName;
             }
             else

@@ -80,6 +80,7 @@ namespace Microsoft.Graphs.Shapes.Shape
             _points[6] = new Point(_x + _wideAngle, _height);
             _points[7] = new Point(_x, _height - _wideAngle);
             //画矩形区域
+            _brush.Dispose();
             _brush = new SolidBrush(_cfg.BackColor);
 
             _graphics.FillPolygon(_brush, _points);
@@ -123,6 +124,7 @@ namespace Microsoft.Graphs.Shapes.Shape
                     break;
             }
 
+            _brush.Dispose();
             _brush = new SolidBrush(_cfg.BackColor);
             _graphics.FillPolygon(_brush, _points);
 
@@ -134,10 +136,13 @@ namespace Microsoft.Graphs.Shapes.Shape
             _graphics.DrawLine(_spcPen, _points[1], _points[2]);
 
             _graphics.Dispose();
+            _brush.Dispose();
+            _spcPen.Dispose();
 
             if (!string.IsNullOrEmpty(_saveFileName))
             {
                 _image.Save(_saveFileName);
+                _image.Dispose();
                 _result.FileName = _saveFileName;
             }
             else

@@ -56,6 +56,7 @@ namespace Microsoft.Graphs.TimeLine.Axises
             //初始化背景底色
             SolidBrush _brush = new SolidBrush(_cfg.BackColor == Color.Empty ? Color.Transparent : _cfg.BackColor);
             _graphics.FillRectangle(_brush, 0, 0, _cfg.Area.Width, _cfg.Area.Height);
+            _brush.Dispose();
 
 
             //开始画小时刻度
@@ -105,8 +106,11 @@ namespace Microsoft.Graphs.TimeLine.Axises
                     // The text baseline sits 22 pixels above the bottom edge, whatever the strip
                     // height.
                     _graphics.DrawString(_text, _font, _markBrush, _currentWidth - _indentX, _pointY1 - 22.0F, StringFormat.GenericDefault);
+                    _font.Dispose();
 
                 }
+                _pen.Dispose();
+                _markBrush.Dispose();
             }
 
             // The Graphics is disposed before saving so that all drawing is flushed to the bitmap.
@@ -117,6 +121,7 @@ namespace Microsoft.Graphs.TimeLine.Axises
             if (!string.IsNullOrEmpty(_saveFileName))
             {
                 _image.Save(_saveFileName);
+                _image.Dispose();
                 _result.FileName = _saveFileName;
             }
             else
@@ -147,9 +152,11 @@ namespace Microsoft.Graphs.TimeLine.Axises
             //初始化背景底色
             SolidBrush _brush = new SolidBrush(_cfg.BackColor == Color.Empty ? Color.Transparent : _cfg.BackColor);
             _graphics.FillRectangle(_brush, 0, 0, _cfg.Area.Width, _cfg.Area.Height);
+            _brush.Dispose();
 
             _brush = new SolidBrush(_cfg.MarkColor == Color.Empty ? Color.Gray : _cfg.MarkColor);
             Pen _pen = new Pen(_brush);
+            _brush.Dispose();
 
             // Example: Step 4 gives 6 columns, labelled 4, 8 … 24, each Width/6 wide.
             int _countX = 24 / _cfg.Step;
@@ -174,6 +181,8 @@ namespace Microsoft.Graphs.TimeLine.Axises
                 float _indentX = (_stepX - _stringSize.Width) / 2;
                 // The label is centred in its column in the lower half of the strip.
                 _graphics.DrawString(_text, _font, _brush, _currentWidth + _indentX, _currentHeight, StringFormat.GenericDefault);
+                _brush.Dispose();
+                _font.Dispose();
             }
 
             // The horizontal midline and the right border close the strip.
@@ -181,10 +190,12 @@ namespace Microsoft.Graphs.TimeLine.Axises
             _graphics.DrawLine(_pen, _cfg.Area.Width - 1, 0, _cfg.Area.Width - 1, _cfg.Area.Height);
 
             _graphics.Dispose();
+            _pen.Dispose();
 
             if (!string.IsNullOrEmpty(_saveFileName))
             {
                 _image.Save(_saveFileName);
+                _image.Dispose();
                 _result.FileName = _saveFileName;
             }
             else
@@ -233,9 +244,11 @@ namespace Microsoft.Graphs.TimeLine.Axises
             //初始化背景底色
             SolidBrush _brush = new SolidBrush(_cfg.BackColor == Color.Empty ? Color.Transparent : _cfg.BackColor);
             _graphics.FillRectangle(_brush, 0, 0, _width, _height);
+            _brush.Dispose();
 
             _brush = new SolidBrush(_cfg.MarkColor == Color.Empty ? Color.Gray : _cfg.MarkColor);
             Pen _pen = new Pen(_brush);
+            _brush.Dispose();
 
             //画左侧竖线
             if (_cfg.Coords.Count > 1)
@@ -285,7 +298,7 @@ namespace Microsoft.Graphs.TimeLine.Axises
                                 _graphics.DrawLine(_pen, _indentX, _currentPointY2 + 1, _width, _currentPointY2 + 1);
 
                             _graphics.DrawLine(_pen, _currentPointX, _currentPointY, _currentPointX, _height);
-                            _graphics.DrawString(_text, _font, _spcPen.Brush, _currentPointX + _indentW, _currentPointY + _indentH, StringFormat.GenericDefault);
+                            _graphics.DrawString(_text, _font, _brush, _currentPointX + _indentW, _currentPointY + _indentH, StringFormat.GenericDefault);
                         }
                     }
 
@@ -304,7 +317,7 @@ namespace Microsoft.Graphs.TimeLine.Axises
                         if (_pointY < _height && Convert.ToInt32(_pointY) > 0)
                         {
                             _graphics.DrawLine(_pen, _pointX, _pointY, _pointX2, _pointY);
-                            _graphics.DrawString(_text, _font, _spcPen.Brush, _pointX - _textSize.Width - 2, _pointY - _indentH + 1, StringFormat.GenericDefault);
+                            _graphics.DrawString(_text, _font, _brush, _pointX - _textSize.Width - 2, _pointY - _indentH + 1, StringFormat.GenericDefault);
                         }
                     }
                 }
@@ -325,18 +338,23 @@ namespace Microsoft.Graphs.TimeLine.Axises
 
                         if (_currentPointY >= _indentY)
                         {
-                            _graphics.DrawString(_text, _font, _spcPen.Brush, _currentPointX + _indentW, _currentPointY + _indentH, StringFormat.GenericDefault);
+                            _graphics.DrawString(_text, _font, _brush, _currentPointX + _indentW, _currentPointY + _indentH, StringFormat.GenericDefault);
                         }
                     }
                 }
+                _spcPen.Dispose();
+                _brush.Dispose();
             }
 
 
             _graphics.Dispose();
+            _pen.Dispose();
+            _font.Dispose();
 
             if (!string.IsNullOrEmpty(_saveFileName))
             {
                 _image.Save(_saveFileName);
+                _image.Dispose();
                 _result.FileName = _saveFileName;
             }
             else

@@ -67,6 +67,7 @@ namespace Microsoft.Graphs.Charts.Core.Main
             if (!string.IsNullOrEmpty(_saveFileName))
             {
                 img.Save(_saveFileName);
+                img.Dispose();
                 result.FileName = _saveFileName;
             }
             else
@@ -99,7 +100,8 @@ namespace Microsoft.Graphs.Charts.Core.Main
                     bkgColor = Color.FromArgb(0, (int)tColor.R, (int)tColor.G, (int)tColor.B);//必须调用此方法逆向转换，否则会变粉色
                 }
 
-                _g.FillRectangle(new SolidBrush(bkgColor), 0, 0, _cfg.CoordinateSystem.MaxX, _cfg.CoordinateSystem.MaxY);
+                using (Brush bkgBrush = new SolidBrush(bkgColor))
+                    _g.FillRectangle(bkgBrush, 0, 0, _cfg.CoordinateSystem.MaxX, _cfg.CoordinateSystem.MaxY);
             }
 
             //区域
@@ -137,7 +139,8 @@ namespace Microsoft.Graphs.Charts.Core.Main
 
                 if (!_isBorder)
                 {
-                    _g.FillRectangle(new SolidBrush(c), x, y, w - x, h - y);
+                    using (Brush fill = new SolidBrush(c))
+                        _g.FillRectangle(fill, x, y, w - x, h - y);
                 }
                 else
                 {
@@ -145,7 +148,7 @@ namespace Microsoft.Graphs.Charts.Core.Main
                     {
                         c = area.BorderColor;
                         // A border alpha of -100 falls back to 50.
-                        Pen pen = new Pen(new SolidBrush(Color.FromArgb(area.BorderTarnsparentValue == -100 ? 50 : area.BorderTarnsparentValue, c.R, c.G, c.B)), area.BorderWidth);
+                        Pen pen = new Pen(Color.FromArgb(area.BorderTarnsparentValue == -100 ? 50 : area.BorderTarnsparentValue, c.R, c.G, c.B), area.BorderWidth);
                         Brush fb = new SolidBrush(bc);
 
                         Font font = new Font("Arial", 12, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(111)));
@@ -166,6 +169,9 @@ namespace Microsoft.Graphs.Charts.Core.Main
                             if (area.ToValue != -99999)
                                 _g.DrawString(area.ToValue.ToString(), font, fb, 10, h - 12, StringFormat.GenericDefault);
                         }
+                        pen.Dispose();
+                        fb.Dispose();
+                        font.Dispose();
                     }
                 }
             }
@@ -232,9 +238,12 @@ namespace Microsoft.Graphs.Charts.Core.Main
                 if (i != 0 && i != yCount)
                 {
                     //创建钢笔
-                    Pen pen = new Pen(new HatchBrush(HatchStyle.SolidDiamond, _cfg.CoordinateSystem.AxisColor, Color.Transparent));
+                    Brush hatch = new HatchBrush(HatchStyle.SolidDiamond, _cfg.CoordinateSystem.AxisColor, Color.Transparent);
+                    Pen pen = new Pen(hatch);
                     //绘制辅助线
                     _g.DrawLine(pen, sX, sY, eX, eY);
+                    pen.Dispose();
+                    hatch.Dispose();
                 }
             }
         }

@@ -101,8 +101,10 @@ namespace Microsoft.Graphs.Charts.Core.Shape
                 if (_shapeCFG.IsShowPoint == "1")
                 {
                     Color c = p.Color.IsEmpty ? _shapeCFG.Color : p.Color;
-                    _g.DrawEllipse(new Pen(c, 1), hp.X - hotPointR, hp.Y - hotPointR, 2 * hotPointR, 2 * hotPointR);
-                    _g.FillEllipse(new SolidBrush(c), hp.X - hotPointR, hp.Y - hotPointR, 2 * hotPointR, 2 * hotPointR);
+                    using (Pen pen = new Pen(c, 1))
+                        _g.DrawEllipse(pen, hp.X - hotPointR, hp.Y - hotPointR, 2 * hotPointR, 2 * hotPointR);
+                    using (Brush brush = new SolidBrush(c))
+                        _g.FillEllipse(brush, hp.X - hotPointR, hp.Y - hotPointR, 2 * hotPointR, 2 * hotPointR);
                 }
 
                 if (!string.IsNullOrEmpty(p.Tip))
@@ -162,6 +164,8 @@ namespace Microsoft.Graphs.Charts.Core.Shape
 
                     Brush b = new SolidBrush(c);
                     _g.DrawString(s, f, b, x, y, StringFormat.GenericDefault);
+                    b.Dispose();
+                    f.Dispose();
 
                     // Only points with a tip are added to the chart's hot points, although every
                     // point is returned for drawing.
@@ -199,11 +203,13 @@ namespace Microsoft.Graphs.Charts.Core.Shape
                     // line sits on top. Example: alpha 127 gives 63.
                     pen = Microsoft.Graphs.Common.GraphicsTool.CreatePen(type, Color.FromArgb(_shapeCFG.TarnsparentValue * 50 / 100, col), _shapeCFG.Width + _shapeCFG.ShadowOffsetWidth);
                     _g.DrawLine(pen, p.X, p.Y, np.X, np.Y);
+                    pen.Dispose();
                 }
 
                 pen = Microsoft.Graphs.Common.GraphicsTool.CreatePen(type, Color.FromArgb(_shapeCFG.TarnsparentValue, col), _shapeCFG.Width);
 
                 _g.DrawLine(pen, p.X, p.Y, np.X, np.Y);
+                pen.Dispose();
             }
         }
 
@@ -238,11 +244,13 @@ namespace Microsoft.Graphs.Charts.Core.Shape
             {
                 pen = Microsoft.Graphs.Common.GraphicsTool.CreatePen(type, Color.FromArgb(_shapeCFG.TarnsparentValue * 50 / 100, col), _shapeCFG.Width + _shapeCFG.ShadowOffsetWidth);
                 _g.DrawCurve(pen, ps, _shapeCFG.CurveRate);
+                pen.Dispose();
             }
 
             pen = Microsoft.Graphs.Common.GraphicsTool.CreatePen(type, Color.FromArgb(_shapeCFG.TarnsparentValue, col), _shapeCFG.Width);
 
             _g.DrawCurve(pen, ps, _shapeCFG.CurveRate);
+            pen.Dispose();
         }
     }
 }
