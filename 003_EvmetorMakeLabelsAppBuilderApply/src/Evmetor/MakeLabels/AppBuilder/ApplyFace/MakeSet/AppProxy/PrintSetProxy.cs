@@ -67,7 +67,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeSet.AppProxy
             }
             finally
             {
-                conn.Dispose();
+                if (conn != null) conn.Dispose();
             }
             return returnData;
         }
@@ -85,6 +85,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeSet.AppProxy
             //读取数据
             List<PrintSetData> setDataList = Table.ConvertTableToList<PrintSetData>(
                 ComEntityBase.Select(sqlData.SQL, sqlData.Parameters, conn, false).Table, m_setMapping);
+            conn.Dispose();
             if (setDataList.Where(s => s.SetId != _exceptSetId).Select(s => s.SetName).Contains(_setName))
             {
                 result.ErrKey = "validate";
@@ -199,6 +200,10 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeSet.AppProxy
                         trans.Dispose();
                     }
                 }
+                else
+                {
+                    trans.Dispose();
+                }
             }
 
             return returnData;
@@ -280,9 +285,9 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeSet.AppProxy
             };
 
             long tmpId = NumericTool.GetId(10000000, AppCache.LoginData.UserId);
-            setData.SetId = tmpId + ComEntityBase.GetRecNum("select Count(SetId) from PrintSets", SystemConnection.GetSQLiteConnectionSQL()) + 1;
             using (DbConnection conn = SystemConnection.GetSQLiteConnectionSQL())
             {
+                setData.SetId = tmpId + ComEntityBase.GetRecNum("select Count(SetId) from PrintSets", conn) + 1;
                 // 删除过商品集后，计数得出的编号可能已被占用：占用时顺延
                 while (ComEntityBase.Select("select SetId from PrintSets where SetId = @SetId", new List<DbParameter>() { new SQLiteParameter("@SetId", setData.SetId) }, conn).Table.Rows.Count > 0) setData.SetId++;
             }
