@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Threading;
 using Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppModel;
 using Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppProxy;
 using Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeSet.AppProxy;
@@ -128,6 +130,34 @@ namespace MakeLabels.Tests
         }
 
         [Fact]
+        public void AnItemWithTwoBarcodesTakesOneOfTheTwentyPlaces()
+        {
+            using (TestDb db = TestDb.Create(true))
+            {
+                for (int i = 13; i <= 22; i++) db.Execute("insert into Items (Id, TenantId, Name, Code) values (@p0, 1, @p1, @p2)", i, "商品" + i, "100" + i);
+                db.Execute("insert into ItemMultcodes (Id, ItemId, Code) values (13, 1, '6901234560999')");
+                List<object> hits = new PrintItemProxy().SelectBySearchText(new PrintItemQuery() { SearchText = "100", SearchNum = 20 }).Data;
+                Assert.Equal(Enumerable.Range(10001, 20).Select(c => c.ToString()), hits.Cast<PrintSetDetailData>().Select(h => h.ItemCode));
+            }
+        }
+
+        [Fact]
+        public void SpecialPricesFollowTheClockNotTheStartOfTheProgram()
+        {
+            using (TestDb db = TestDb.Create(true))
+            {
+                PrintItemProxyBase items = new PrintItemProxy();
+                DateTime start = DateTime.Now;
+                while (DateTime.Now.ToString("HHmm") == start.ToString("HHmm")) Thread.Sleep(200);
+                // a special price of 10001 that ended in the minute the proxy was made
+                db.Execute("insert into PromotionWorkings (Id, ItemId, SpecialPrice, BeginDate, EndDate, BeginTime, EndTime) values (9, 1, 5.5, @p0, @p0, 0, @p1)",
+                    start.ToString("yyyy-MM-dd"), int.Parse(start.ToString("HHmm")));
+                Assert.Equal(0m, ((PrintSetDetailData)items.SelectBySearchText(new PrintItemQuery() { SearchText = "10001" }).Data[0]).SpecialPrice);
+                Assert.Equal(0m, Goods(items, SetNamed(new PrintSetProxy(), "上次使用商品集")).Single(g => g.ItemCode == "10001").SpecialPrice);
+            }
+        }
+
+        [Fact]
         public void AddedItemsAreStoredOncePerCodeAndLoadWithTheirPrices()
         {
             using (TestDb db = TestDb.Create(true))
@@ -175,6 +205,31 @@ namespace MakeLabels.Tests
                 items.Update(new List<object>() { milk });
                 Assert.Equal(9L, db.Scalar("select PrintCount from PrintSetDetails where ItemCode = '10006'"));
                 Assert.Equal("原味薯片", (string)db.Query("select ItemName from PrintSetDetails where ItemCode = '10001'").Rows[0][0]);
+            }
+        }
+
+        [Fact]
+        public void ACellEditThatCannotBeSavedReportsTheError()
+        {
+            using (TestDb db = TestDb.Create(true))
+            {
+                PrintItemProxyBase items = new PrintItemProxy();
+                PrintSetDetailData milk = Goods(items, SetNamed(new PrintSetProxy(), "上次使用商品集")).Single(g => g.ItemCode == "10006");
+                db.Execute("drop table PrintSetDetails");
+                Assert.StartsWith("update PrintDetail error", items.Update(new List<object>() { milk }).ErrMessage);
+            }
+        }
+
+        [Fact]
+        public void UpdatesWithNoRowsLeaveTheDatabaseWritable()
+        {
+            using (TestDb db = TestDb.Create(true))
+            {
+                PrintItemProxyBase items = new PrintItemProxy();
+                Assert.Equal("#1没有对应的明细数据", items.Update(null).ErrMessage);
+                Assert.Equal("#2没有对应的明细数据", items.Update(new List<object>()).ErrMessage);
+                new PrintSetProxy().Update(null, new List<object>());
+                Assert.Equal(3, db.Execute("update PrintSetDetails set PrintCount = 4"));
             }
         }
 

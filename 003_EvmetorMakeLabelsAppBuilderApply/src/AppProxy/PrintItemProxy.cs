@@ -21,12 +21,12 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppProxy
     {
         string m_setMapping = "";
         string m_itemMapping = "";
-        string m_itemSQL = PrintItemProxy.m_itemSQL_search;
+        string m_itemSQL => PrintItemProxy.m_itemSQL_search;
 
-        static DateTime dtNow = DateTime.Now;
+        static DateTime dtNow => DateTime.Now;
 
-        public static String m_itemSQL_search = string.Format(
-                @"select 
+        public static String m_itemSQL_search => string.Format(
+                @"select distinct
                                         Items.BrandId,
                                         Brands.Name as BrandName,
                                         Items.CategoryId as CategoryId,
@@ -270,18 +270,19 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppProxy
                     }
                     finally
                     {
-                        sqlResult.ErrMessage = string.Empty;
                         trans.Dispose();
                     }
                 }
                 else
                 {
                     sqlResult.ErrMessage = "#2没有对应的明细数据";
+                    trans.Dispose();
                 }
             }
             else
             {
                 sqlResult.ErrMessage = "#1没有对应的明细数据";
+                trans.Dispose();
             }
 
             return sqlResult;
