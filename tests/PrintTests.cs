@@ -275,6 +275,40 @@ namespace MakeLabels.Tests
         }
 
         [Fact]
+        public void PrinterSettingSavedWithNoPrinterChosenIsStoredWithoutOne()
+        {
+            using (TestDb db = TestDb.Create())
+            using (var frm = new WinModules.LabelBuilder.FrmPrintSetting.FrmPrintSetting() { Proxy = new LabelProxyBase() })
+            {
+                frm.Show();
+                Application.DoEvents();
+                ((ComboBox)IndexTests.Field(frm, "cbPrintName")).SelectedIndex = -1;
+                MethodInfo save = frm.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                DesignerTests.CloseModals(DialogResult.OK, () => save.Invoke(frm, new object[] { null, EventArgs.Empty }));
+                Assert.Equal("", new PrintSettingDao().Select(new PrintSettingQuery() { TenantId = 1, BranchId = 1, LabelType = 1 }).Data.Single().Content.PrintName);
+            }
+        }
+
+        [Fact]
+        public void PaperAndSetupListsWhoseLoadFailedStillOpenAndCancel()
+        {
+            using (TestDb db = TestDb.Create())
+            {
+                db.Execute("drop table Print_Setup; drop table Print_Paper");
+                foreach (Form frm in new Form[] { new WinModules.LabelBuilder.PrintBrowser.FrmSetupList(), new WinModules.LabelBuilder.PrintBrowser.FrmPaperList() })
+                {
+                    using (frm)
+                    {
+                        // the load's error box is closed with OK
+                        Assert.Single(DesignerTests.CloseModals(DialogResult.OK, () => frm.Show()));
+                        frm.GetType().GetMethod("Cancel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
+                        Assert.Equal(DialogResult.Cancel, frm.DialogResult);
+                    }
+                }
+            }
+        }
+
+        [Fact]
         public void SetupNameTakenInTheBranchIsFoundExceptForItself()
         {
             using (TestDb db = TestDb.Create())

@@ -250,7 +250,7 @@ namespace WinModules.LabelBuilder.FrmPrintSetting
                 TenantId = AppCache.LoginData.TenantId,
                 LabelType = this.LabelType,
             };
-            data.Content.PrintName = cbPrintName.SelectedValue.ToString();
+            data.Content.PrintName = Convert.ToString(cbPrintName.SelectedValue);
             data.Content.LabelModel = Convert.ToInt64(cbLabelModel.SelectedValue);
             data.Content.RowCount = Convert.ToInt32(txtRowCount.Value);
             data.Content.ColCount = Convert.ToInt32(txtColCount.Value);

@@ -24,8 +24,8 @@ namespace WinModules.LabelBuilder.PrintBrowser
             get;
         }
 
-        private List<PrintPaperData> m_initList = null;
-        private List<PrintPaperData> m_paperList = null;
+        private List<PrintPaperData> m_initList = new List<PrintPaperData>();
+        private List<PrintPaperData> m_paperList = new List<PrintPaperData>();
 
         public FrmPaperList()
         {

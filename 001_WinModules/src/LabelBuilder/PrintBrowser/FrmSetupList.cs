@@ -27,12 +27,12 @@ namespace WinModules.LabelBuilder.PrintBrowser
         /// <summary>
         /// 初始化打印设置列表
         /// </summary>
-        List<PrintSetupData> m_initList;
+        List<PrintSetupData> m_initList = new List<PrintSetupData>();
 
         /// <summary>
         /// 用于编辑
         /// </summary>
-        List<PrintSetupData> m_setupList;
+        List<PrintSetupData> m_setupList = new List<PrintSetupData>();
 
         #region init
         /// <summary>
