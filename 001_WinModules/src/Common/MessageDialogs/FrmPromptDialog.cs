@@ -118,6 +118,7 @@ namespace WinModules.Common.MessageDialogs
 
             sizef = g.MeasureString(this.lblNote.Text, this.lblNote.Font, this.pnlWork.Width);
             this.lblNote.Height = (int)sizef.Height + 10;
+            g.Dispose();
             if (string.IsNullOrEmpty(this.Note))
             {
                 this.lblNote.Visible = false;

@@ -110,9 +110,10 @@ namespace WinModules.LabelBuilder.PrintBrowser
 
         private void InitFace()
         {
-            // The panel stays hidden while its old preview is cleared and the new one is added,
+            // The panel stays hidden while its old preview is disposed and the new one is added,
             // and is shown again at the end.
             bannerWork.Visible = false;
+            if (this.innerBrowser != null) { this.innerBrowser.Dispose(); }
             bannerWork.Controls.Clear();
             PrintPreviewDialog newprintPreview = this.innerBrowser = new PrintPreviewDialog();
             newprintPreview.FormBorderStyle = FormBorderStyle.None;

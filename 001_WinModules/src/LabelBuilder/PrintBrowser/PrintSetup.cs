@@ -554,9 +554,11 @@ namespace WinModules.LabelBuilder.PrintBrowser
                 }
             }
             // A stored PaperWidth/PaperHeight of 0 means none was saved, so the label's own mm
-            // size is used.
-            this.txtPaperWidth.Value = label.PaperData.PaperWidth == 0 ? label.PaperData.mmWidth : label.PaperData.PaperWidth;
-            this.txtPaperHeight.Value = label.PaperData.PaperHeight == 0 ? label.PaperData.mmHeight : label.PaperData.PaperHeight;
+            // size is used. GetChangeLabelData stores the size turned by a quarter turn (index 1
+            // or 3 of PaperDegree), so it is turned back here.
+            bool isQuarterTurn = label.PaperData.PaperDegree == 1 || label.PaperData.PaperDegree == 3;
+            this.txtPaperWidth.Value = label.PaperData.PaperWidth == 0 ? label.PaperData.mmWidth : (isQuarterTurn ? label.PaperData.PaperHeight : label.PaperData.PaperWidth);
+            this.txtPaperHeight.Value = label.PaperData.PaperHeight == 0 ? label.PaperData.mmHeight : (isQuarterTurn ? label.PaperData.PaperWidth : label.PaperData.PaperHeight);
             // Each value is capped at the control's Maximum. A larger value would otherwise make
             // the NumericUpDown throw when assigned.
             this.txtLabelRowCount.Value = label.PaperData.PageRowCount > this.txtLabelRowCount.Maximum ? this.txtLabelRowCount.Maximum : label.PaperData.PageRowCount;
@@ -608,6 +610,7 @@ namespace WinModules.LabelBuilder.PrintBrowser
                     }
 
                     _form.ShowDialog();
+                    _form.Dispose();
 
                     InitPrinter();
 
@@ -854,8 +857,8 @@ namespace WinModules.LabelBuilder.PrintBrowser
             var roationDregree = this.cmbReverseAngle.SelectedItem != null ? int.Parse((this.cmbReverseAngle.SelectedItem as ComItemData).Value) : 0;
             if (roationDregree == 90 || roationDregree == 270)
             {
-                // The axes are swapped as in GetData, so the label stores the size before
-                // rotation.
+                // The axes are swapped as in GetData, so the label stores the size after
+                // rotation; SetLabel swaps it back.
                 labelData.PaperData.PaperWidth = (int)this.txtPaperHeight.Value;
                 labelData.PaperData.PaperHeight = (int)this.txtPaperWidth.Value;
             }
