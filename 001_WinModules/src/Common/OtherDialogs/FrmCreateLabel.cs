@@ -183,6 +183,7 @@ namespace WinModules.Common.OtherDialogs
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message, "系统错误", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                return false;
             }
             return true;
         }

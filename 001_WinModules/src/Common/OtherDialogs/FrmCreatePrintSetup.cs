@@ -160,6 +160,7 @@ namespace WinModules.Common.OtherDialogs
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
             }
             return true;
         }

@@ -154,6 +154,8 @@ namespace WinModules.Common.SelectDialogs.Order
         private void ClearFilter()
         {
             pageBar.PageIndex = 1;
+            this.txtSearch.TextBox.Text = "";
+            this.SelectData();
             this.SetEnabled();
         }
 
