@@ -444,6 +444,41 @@ namespace MakeLabels.Tests
         }
 
         [Fact]
+        public void DownloadAndSelect_PaintsEveryCardAndRefusesToSaveWithoutTheLocalList()
+        {
+            using (TestDb db = TestDb.Create())
+            using (FrmMain main = new FrmMain() { Proxy = new LabelProxy() })
+            {
+                for (int i = 0; i < 4; i++)
+                {
+                    new LabelDao().CloudLabelInsert(NewLabel("价签" + i), true, true);
+                }
+                Exception error = null;
+                System.Threading.ThreadExceptionEventHandler handler = (s, e) => error = error ?? e.Exception;
+                Application.ThreadException += handler;
+                using (var form = new WinModules.Common.OtherDialogs.FrmDownLoadAndSelectLaebl(main))
+                {
+                    form.Show();
+                    ((ListView)IndexTests.Field(form, "listviewLabels")).Refresh();
+                    Application.DoEvents();
+                }
+                Application.ThreadException -= handler;
+                Assert.Null(error);
+
+                // a local list that failed to load: the chosen cloud template is not saved blindly
+                db.Execute("alter table Print_Label rename to Print_Label_Away");
+                using (var form = new WinModules.Common.OtherDialogs.FrmDownLoadAndSelectLaebl(main))
+                {
+                    form.Show();
+                    db.Execute("alter table Print_Label_Away rename to Print_Label");
+                    MethodInfo confirm = form.GetType().GetMethod("frmList_afterConfirm", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Assert.Single(CloseModals(DialogResult.OK, () => confirm.Invoke(form, new object[] { null, new List<LabelData>() { NewLabel("云端价签") } })));
+                    Assert.Equal(0L, db.Scalar("select count(*) from Print_Label where LabelName = '云端价签'"));
+                }
+            }
+        }
+
+        [Fact]
         public void SavedTemplates_ReachTheHostAndComeBackNewestFirst()
         {
             using (TestDb db = TestDb.Create())

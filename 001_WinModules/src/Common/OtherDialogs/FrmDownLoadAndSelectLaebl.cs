@@ -100,8 +100,9 @@ namespace WinModules.Common.OtherDialogs
         {
             // The image list is assigned only to set the row height. With the designer width of
             // 756, each image is 252 × 252, so rows are about as tall as a column is wide and the
-            // cards come out roughly square.
-            img.ImageSize = new Size(listviewLabels.Width / 3, listviewLabels.Width / 3);
+            // cards come out roughly square. An ImageList takes at most 256, which a list scaled up
+            // past 768 would exceed, so the size is held there.
+            img.ImageSize = new Size(Math.Min(256, listviewLabels.Width / 3), Math.Min(256, listviewLabels.Width / 3));
             listviewLabels.SmallImageList = img;
             listviewLabels.FullRowSelect = true;
             listviewLabels.OwnerDraw = true;
@@ -127,7 +128,9 @@ namespace WinModules.Common.OtherDialogs
         /// </summary>
         public void DrawSubItems(object sender, DrawListViewSubItemEventArgs e)
         {
-            using (Graphics g = e.Graphics)
+            // The Graphics belongs to the list view's paint, which goes on to draw the other cells
+            // with it, so it is not disposed here.
+            Graphics g = e.Graphics;
             {
                 if (e.SubItem.Tag == null)
                     return;
@@ -151,17 +154,15 @@ namespace WinModules.Common.OtherDialogs
                 var cellBounds1 = new Rectangle(new Point(cellBounds.Left, cellBounds.Top + (cellBounds.Height - displaySize.Height) / 3), new Size(cellBounds.Width, displaySize.Height));
                 var cellBounds3 = new Rectangle(new Point(cellBounds.Left, cellBounds1.Top + cellBounds1.Height + _subItemRecPadding), new Size(cellBounds.Width, displaySize3.Height));
                 var cellBounds2 = new Rectangle(new Point(cellBounds.Left, cellBounds3.Top + cellBounds3.Height + _subItemRecPadding), new Size(cellBounds.Width, displaySize2.Height));
-                g.FillRectangle(new SolidBrush(bgcolor), cellBounds);
+                using (SolidBrush backBrush = new SolidBrush(bgcolor), foreBrush = new SolidBrush(_subItemForeColor))
+                using (StringFormat format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+                {
+                    g.FillRectangle(backBrush, cellBounds);
 
-                g.DrawString(display, _subItemNameFont, new SolidBrush(_subItemForeColor)
-                                   , cellBounds1, new StringFormat
-                                   { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center });
-                g.DrawString(display3, _subItemLabelSizeFont, new SolidBrush(_subItemForeColor)
-                                   , cellBounds3, new StringFormat
-                                   { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center });
-                g.DrawString(display2, _subItemTimeFont, new SolidBrush(_subItemForeColor)
-                   , cellBounds2, new StringFormat
-                   { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center });
+                    g.DrawString(display, _subItemNameFont, foreBrush, cellBounds1, format);
+                    g.DrawString(display3, _subItemLabelSizeFont, foreBrush, cellBounds3, format);
+                    g.DrawString(display2, _subItemTimeFont, foreBrush, cellBounds2, format);
+                }
             }
 
         }
@@ -188,6 +189,10 @@ namespace WinModules.Common.OtherDialogs
 
         private void ListViewMouseMove(object sender, MouseEventArgs e)
         {
+            // Cleared first, so a move off every card drops the old highlight; the repaint asked
+            // for here runs after the card under the mouse, if any, is recorded below.
+            _mouseMoveLabel = null;
+            listviewLabels.Invalidate();
             object obj_ = GetSubItemByLocation(new Point(e.X, e.Y));
             if (obj_ == null)
                 return;
@@ -272,6 +277,12 @@ namespace WinModules.Common.OtherDialogs
         {
             if (data == null || data.Count == 0)
                 return;
+            // Save tells updates from inserts by the local list, which a failed IniData leaves unset.
+            if (localLabels == null)
+            {
+                MessageBox.Show("获取本地模板失败,请稍后重试");
+                return;
+            }
             Save(data);
             ReloadData();
             MessageBox.Show("下载云端模板成功");
