@@ -108,6 +108,8 @@ namespace MakeLabels.Tests
             using (TestDb db = TestDb.Create())
             using (FrmMain frm = new FrmMain() { Proxy = new LabelProxy(), itemProxy = new PrintItemProxy(), IsOnlyShowCloseButton = true })
             {
+                // an editor may be switched off before it has loaded
+                using (LabelEditor editor = new LabelEditor(frm)) { editor.Enabled = false; }
                 frm.Show();
                 Application.DoEvents();
                 // what FrmCreateLabel hands back for 新建模板 ▸ 价格标签模板
@@ -124,6 +126,8 @@ namespace MakeLabels.Tests
                 Assert.Equal("固定文本", JsonTool.Deserialize<PaperData>((string)rows.Rows[0]["Content"]).ElementList.Single().Text);
                 Assert.False(frm.GetData().IsNew);
                 Assert.False(frm.labelEditor.designer.IsModify);
+                frm.labelEditor.ShowData(null);
+                Assert.Null(frm.labelEditor.GetData());
                 frm.Close();
             }
         }

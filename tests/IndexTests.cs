@@ -235,6 +235,10 @@ namespace MakeLabels.Tests
                     ((Button)Field(list, "btnSelectAll")).PerformClick();
                     Assert.All(Grid(index).Rows.Cast<DataGridViewRow>(), r => Assert.Equal(Color.Red, r.DefaultCellStyle.ForeColor));
                     Assert.Equal(3, ((List<object>)((PrintList)list).GetData(true)).Count);
+
+                    // a double-click on a row header ticks nothing
+                    Call(list, "dg_cellDoubleClick", Grid(index), new DataGridViewCellEventArgs(-1, 0));
+                    Assert.Equal(3, ((List<object>)((PrintList)list).GetData(true)).Count);
                 }
                 finally
                 {

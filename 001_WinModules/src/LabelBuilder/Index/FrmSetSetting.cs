@@ -82,6 +82,7 @@ namespace WinModules.LabelBuilder.Index
             {
                 e.Cancel = true;//如果点取消就不关闭父窗口
             }
+            frmclose.Dispose();
         }
 
         #endregion

@@ -190,7 +190,7 @@ namespace WinModules.LabelBuilder.Index
         /// </summary>
         private void dg_cellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && dg.Columns[e.ColumnIndex].ReadOnly)
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && dg.Columns[e.ColumnIndex].ReadOnly)
             {
                 dg.SwitchCellCheckStatus(e.RowIndex);
                 SetCellsForColor();
@@ -588,14 +588,14 @@ namespace WinModules.LabelBuilder.Index
         #region toolbar choose
 
         /// <summary>
-        /// Only the grid rows are cleared after the user confirms; the proxy is not called, so a
-        /// refresh brings the rows back.
+        /// Only the grid is emptied, by detaching its data source, after the user confirms; the
+        /// proxy is not called, so a refresh brings the rows back.
         /// </summary>
         private void ClearData()
         {
             if (MessageBox.Show("真的要【清除】吗？",
                 "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
-            { dg.Rows.Clear(); }
+            { dg.DataSource = null; }
         }
 
         private void Delete()
@@ -671,7 +671,7 @@ namespace WinModules.LabelBuilder.Index
             foreach (DataGridViewRow row in dg.Rows)
             {
                 row.DefaultCellStyle.ForeColor = row.DefaultCellStyle.SelectionForeColor
-                    = row.Cells[0].Value == checkCol.TrueValue ? Color.Red : Color.Black;
+                    = Equals(row.Cells[0].Value, checkCol.TrueValue) ? Color.Red : Color.Black;
             }
         }
 
@@ -686,7 +686,7 @@ namespace WinModules.LabelBuilder.Index
             foreach (DataGridViewRow row in dg.Rows)
             {
                 row.DefaultCellStyle.ForeColor = row.DefaultCellStyle.SelectionForeColor
-                    = row.Cells[0].Value == checkCol.TrueValue ? Color.Red : Color.Black;
+                    = Equals(row.Cells[0].Value, checkCol.TrueValue) ? Color.Red : Color.Black;
             }
         }
 

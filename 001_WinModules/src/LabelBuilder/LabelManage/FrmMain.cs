@@ -333,6 +333,7 @@ namespace WinModules.LabelBuilder.LabelManage
         {
             try
             {
+                foreach (Control c in pLabel.Controls.Cast<Control>().Concat(pSysLabel.Controls.Cast<Control>()).ToList()) { c.Dispose(); }
                 pLabel.Controls.Clear();
                 pSysLabel.Controls.Clear();
 
@@ -476,6 +477,7 @@ namespace WinModules.LabelBuilder.LabelManage
                 frmLabel.MenuStatistic += DownloadMenuStatistic;
             }
             frmLabel.ShowDialog();
+            frmLabel.Dispose();
             // Reloads both lists after the dialog closes so downloaded templates appear. No id is
             // passed, so the previous selection is not restored.
             InitLabelModel();

@@ -99,6 +99,7 @@ namespace WinModules.LabelBuilder.LabelManage
                 this.lblTitle.Text = showString + "...";
                 this.ttLabel.Active = true;
             }
+            graphics.Dispose();
         }
 
         private void LabelDownloadControl_Paint(object sender, PaintEventArgs e)

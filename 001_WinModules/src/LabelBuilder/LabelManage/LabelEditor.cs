@@ -139,8 +139,11 @@ namespace WinModules.LabelBuilder.LabelManage
             base.OnEnabledChanged(e);
 
             // The paper is shown only while the editor is enabled, so a disabled editor shows no
-            // label surface.
-            designer.paper.Visible = Enabled;
+            // label surface. Before OnLoad there is no designer, and InitFace hides its paper.
+            if (designer != null)
+            {
+                designer.paper.Visible = Enabled;
+            }
         }
         #endregion
         public void InitFace()
@@ -155,7 +158,7 @@ namespace WinModules.LabelBuilder.LabelManage
         public void ShowData(LabelData _labelData)
         {
             // The stored object is the one GetData later fills and returns, so the caller gets
-            // back the same instance with PaperData replaced.
+            // back the same instance with PaperData replaced, or null after ShowData(null).
             m_labelData = _labelData;
             var pd = _labelData?.PaperData;
             designer.ShowData(pd);
@@ -164,7 +167,10 @@ namespace WinModules.LabelBuilder.LabelManage
         public LabelData GetData()
         {
             var result = m_labelData;
-            result.PaperData = designer.GetData();
+            if (result != null)
+            {
+                result.PaperData = designer.GetData();
+            }
             return result;
         }
 
@@ -229,6 +235,7 @@ namespace WinModules.LabelBuilder.LabelManage
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
+            base.OnLoad(e);
             // CreateFace must run before SetEnabled, because SetEnabled reads the designer it
             // creates.
             CreateFace();
@@ -266,6 +273,7 @@ namespace WinModules.LabelBuilder.LabelManage
                 // dialog changes nothing.
                 frmMain.SyncProperyEditor();
             }
+            dd.Dispose();
         }
 
         /// <summary>

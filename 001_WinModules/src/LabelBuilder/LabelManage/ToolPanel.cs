@@ -267,6 +267,7 @@ namespace WinModules.LabelBuilder.LabelManage
                 fr.MenuStatistic += frmMain.DownloadMenuStatistic;
             }
             fr.ShowDialog();
+            fr.Dispose();
             // The template list is reloaded through InitLabelModel(0) whatever the dialog's
             // result.
             frmMain.InitLabelModel(0);
@@ -352,13 +353,13 @@ namespace WinModules.LabelBuilder.LabelManage
                 // The editor's current data is serialized, so unsaved changes are exported too.
                 string data = JsonTool.Serialize(frmMain.labelEditor.GetData());
                 string file = dialog.FileName;
-                // Example: "D:\tags\shelf.v2.txt" is cut at the first dot of the name and becomes
-                // "D:\tags\shelf.txt". "D:\tags\shelf" becomes "shelf.txt". A name starting with a
+                // Example: "D:\tags\shelf.v2.txt" loses only its last extension and stays
+                // "D:\tags\shelf.v2.txt". "D:\tags\shelf" becomes "shelf.txt". A name starting with a
                 // dot, such as ".tag", is kept whole and becomes ".tag.txt".
                 int nameStart = file.LastIndexOf("\\") + 1;
-                if (file.IndexOf(".", nameStart) > nameStart)
+                if (file.LastIndexOf(".") > nameStart)
                 {
-                    file = file.Substring(0, file.IndexOf(".", nameStart));
+                    file = file.Substring(0, file.LastIndexOf("."));
                 }
                 file += ".txt";
                 // The dialog's overwrite prompt covered the chosen name, which can differ from
@@ -396,10 +397,10 @@ namespace WinModules.LabelBuilder.LabelManage
                 string file = dialog.FileName;
                 int nameStart = file.LastIndexOf("\\") + 1;
                 // This is the same name rule as Export, so choosing "shelf.v2.txt" reads
-                // "shelf.txt" and reports a missing file if that file does not exist.
-                if (file.IndexOf(".", nameStart) > nameStart)
+                // "shelf.v2.txt".
+                if (file.LastIndexOf(".") > nameStart)
                 {
-                    file = file.Substring(0, file.IndexOf(".", nameStart));
+                    file = file.Substring(0, file.LastIndexOf("."));
                 }
                 file += ".txt";
                 if (!File.Exists(file))
