@@ -126,6 +126,20 @@ namespace MakeLabels.Tests
                 Assert.Equal("固定文本", JsonTool.Deserialize<PaperData>((string)rows.Rows[0]["Content"]).ElementList.Single().Text);
                 Assert.False(frm.GetData().IsNew);
                 Assert.False(frm.labelEditor.designer.IsModify);
+
+                // 导出模板 and 导入本地模板 to a name with two dots leave "shelf.txt" beside it alone
+                string dir = Path.Combine(Path.GetTempPath(), "designer-dots-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                File.WriteAllText(Path.Combine(dir, "shelf.txt"), "other");
+                MethodInfo export = frm.toolPanel.GetType().GetMethod("Export", BindingFlags.Instance | BindingFlags.NonPublic);
+                MethodInfo import = frm.toolPanel.GetType().GetMethod("Import", BindingFlags.Instance | BindingFlags.NonPublic);
+                AnswerFileDialog(Path.Combine(dir, "shelf.v2.txt"), () => export.Invoke(frm.toolPanel, null));
+                File.WriteAllText(Path.Combine(dir, "shelf.v2.txt"), File.ReadAllText(Path.Combine(dir, "shelf.v2.txt")).Replace("新价签", "两点价签"));
+                AnswerFileDialog(Path.Combine(dir, "shelf.v2.txt"), () => import.Invoke(frm.toolPanel, null));
+                Assert.Equal("other", File.ReadAllText(Path.Combine(dir, "shelf.txt")));
+                Assert.Equal("两点价签", frm.toolPanel.manager.CurrentLabel.LabelName);
+                Directory.Delete(dir, true);
+
                 frm.labelEditor.ShowData(null);
                 Assert.Null(frm.labelEditor.GetData());
                 frm.Close();
@@ -387,6 +401,27 @@ namespace MakeLabels.Tests
         /// one from a timer that ticks inside its modal loop: the first gets _answer, any later one Cancel.
         /// Returns the windows closed.
         /// </summary>
+        /// <summary>
+        /// Runs _action, typing _file into the file dialog it opens and pressing Save or Open.
+        /// </summary>
+        private static void AnswerFileDialog(string _file, Action _action)
+        {
+            using (Timer timer = new Timer() { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Controls.OfType<Label>().Any(l => l.Text == "File name:")).ToList())
+                    {
+                        timer.Stop();
+                        dialog.Controls.OfType<ComboBox>().First(c => c.Top == dialog.Controls.OfType<Label>().First(l => l.Text == "File name:").Top).Text = _file;
+                        dialog.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                    }
+                };
+                timer.Start();
+                _action();
+            }
+        }
+
         internal static List<Form> CloseModals(DialogResult _answer, Action _action)
         {
             List<Form> closed = new List<Form>();
