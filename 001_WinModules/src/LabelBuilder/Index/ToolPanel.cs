@@ -259,6 +259,9 @@ namespace WinModules.LabelBuilder.Index
                 fmIndex.WindowState = FormWindowState.Maximized;
                 fmIndex.ShowInTaskbar = false;
                 fmIndex.ShowDialog();
+                fmIndex.Dispose();
+                // The closed window had made itself the mask owner; the mask goes back to this one.
+                UIAssistorEx.MaskForm = frmIndex;
                 frmIndex.navigator.LoadData();
                 InitSetList();
                 return;
