@@ -3,7 +3,7 @@
 # with the shelf-label server stand-in listening on http://127.0.0.1:8090/ (type it in 设置 ▸ 电子价签设置 ▸ 服务地址).
 set -e
 cd "$(dirname "$0")/.."
-app=003_EvmetorMakeLabelsAppBuilderApply/bin/Release/net48
+app=Evmetor.MakeLabels.AppBuilder/bin/Release/net48
 [ -f "$app/Evmetor.MakeLabels.AppBuilder.exe" ] || dotnet build MakeLabels.sln -c Release -nologo -v:q
 mcs -out:"$app/ElectronicHost.exe" -r:System.Windows.Forms -r:"$app/Evmetor.MakeLabels.AppBuilder.exe" \
   -r:"$app/Microsoft.WinModules.dll" -r:"$app/Microsoft.WinControls.dll" scripts/ElectronicHost.cs

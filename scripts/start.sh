@@ -3,7 +3,7 @@
 # missing, starts the point-of-sale host stand-in, then starts the program (under Xvfb unless DISPLAY is set).
 set -e
 cd "$(dirname "$0")/.."
-app=003_EvmetorMakeLabelsAppBuilderApply/bin/Release/net48
+app=Evmetor.MakeLabels.AppBuilder/bin/Release/net48
 [ -f "$app/Evmetor.MakeLabels.AppBuilder.exe" ] || dotnet build MakeLabels.sln -c Release -nologo -v:q
 db="$app/Labels.db"
 if [ ! -f "$db" ]; then

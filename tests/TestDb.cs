@@ -1,5 +1,5 @@
 /*
- * TestDb: a fresh SQLite database for one test, made from 003's schema.sql (and sample.sql if asked),
+ * TestDb: a fresh SQLite database for one test, made from the program's schema.sql (and sample.sql if asked),
  * wired the way the program wires its own at start.
  *
  *   using (TestDb db = TestDb.Create(true))      // true: also load sample.sql (tenant 1, branch 1)
@@ -21,7 +21,7 @@
  * Query(sql, params values…) -> DataTable, Scalar(sql, …) -> long, Execute(sql, …) -> rows changed:
  *   plain SQL on the database; the values are bound to @p0, @p1, … in order.
  * Dispose(): puts back the ini that was there before (or removes it) and deletes the temp folder.
- * SchemaFile / SampleFile: the paths of 003's schema.sql and sample.sql that were used.
+ * SchemaFile / SampleFile: the paths of the program's schema.sql and sample.sql that were used.
  */
 using System;
 using System.Data;
@@ -145,7 +145,7 @@ namespace MakeLabels.Tests
         }
 
         /// <summary>
-        /// The file as copied beside the tests, else the one in 003's folder above them.
+        /// The file as copied beside the tests, else the one in the program's folder above them.
         /// </summary>
         private static string FindShipped(string _name)
         {
@@ -153,10 +153,10 @@ namespace MakeLabels.Tests
             if (File.Exists(beside)) return beside;
             for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
             {
-                string inRepo = Path.Combine(dir.FullName, "003_EvmetorMakeLabelsAppBuilderApply", _name);
+                string inRepo = Path.Combine(dir.FullName, "Evmetor.MakeLabels.AppBuilder", _name);
                 if (File.Exists(inRepo)) return inRepo;
             }
-            throw new FileNotFoundException("003's " + _name + " not found", _name);
+            throw new FileNotFoundException("the program's " + _name + " not found", _name);
         }
     }
 }
