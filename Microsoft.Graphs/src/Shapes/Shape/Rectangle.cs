@@ -37,7 +37,7 @@ namespace Microsoft.Graphs.Shapes.Shape
             using (Brush _fillBrush = new SolidBrush(_cfg.FillColor))
                 _graphics.FillRectangle(_fillBrush, _x, _y, _width, _height);
             // The border colour keeps its RGB but uses the configured alpha.
-            Color _color = Color.FromArgb(_cfg.BoderTarnsparentValue, _cfg.BorderColor.R, _cfg.BorderColor.G, _cfg.BorderColor.B);
+            Color _color = Color.FromArgb(_cfg.BorderTransparentValue, _cfg.BorderColor.R, _cfg.BorderColor.G, _cfg.BorderColor.B);
             Pen _spcPen = GraphicsTool.CreatePen(_cfg.BorderType, _color, 1);
 
             //画边框(四遍)

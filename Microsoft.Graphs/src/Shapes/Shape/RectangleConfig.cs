@@ -84,16 +84,16 @@ namespace Microsoft.Graphs.Shapes.Shape
         /// <summary>
         /// 边框透明度（0-完全透明，255-完全不透明）
         /// </summary>
-        private int m_boderTarnsparentValue = 80;
+        private int m_borderTransparentValue = 80;
 
         /// <summary>
         /// Alpha for the border and grid lines, 0 to 255; values outside that range make
         /// Color.FromArgb throw.
         /// </summary>
-        public int BoderTarnsparentValue
+        public int BorderTransparentValue
         {
-            get { return m_boderTarnsparentValue; }
-            set { m_boderTarnsparentValue = value; }
+            get { return m_borderTransparentValue; }
+            set { m_borderTransparentValue = value; }
         }
 
 

@@ -22,7 +22,7 @@ namespace Microsoft.Graphs.Charts.Core.Com
         /// <summary>
         /// Used as the border pen's alpha; -100 selects 50.
         /// </summary>
-        private int m_borderTarnsparentValue = -100; //边框透明度，-100置空；0-255范围内
+        private int m_borderTransparentValue = -100; //边框透明度，-100置空；0-255范围内
         private int m_borderWidth = 1;
 
         public AreaConfig()
@@ -137,12 +137,12 @@ namespace Microsoft.Graphs.Charts.Core.Com
         /// <summary>
         /// 边框透明度，-100置空；0-255范围内
         /// </summary>
-        public int BorderTarnsparentValue
+        public int BorderTransparentValue
         {
-            get { return m_borderTarnsparentValue; }
+            get { return m_borderTransparentValue; }
             set
             {
-                m_borderTarnsparentValue = value;
+                m_borderTransparentValue = value;
             }
         }
     }

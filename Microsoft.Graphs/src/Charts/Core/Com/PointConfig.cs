@@ -28,7 +28,7 @@ namespace Microsoft.Graphs.Charts.Core.Com
         /// <summary>
         /// Defaults to 128; nothing here limits it to a range.
         /// </summary>
-        private int m_tarnsparentValue = 128;
+        private int m_transparentValue = 128;
 
         public string GroupNo
         {
@@ -66,10 +66,10 @@ namespace Microsoft.Graphs.Charts.Core.Com
             set { m_color = value; }
         }
 
-        public int TarnsparentValue
+        public int TransparentValue
         {
-            get { return m_tarnsparentValue; }
-            set { m_tarnsparentValue = value; }
+            get { return m_transparentValue; }
+            set { m_transparentValue = value; }
         }
     }
 

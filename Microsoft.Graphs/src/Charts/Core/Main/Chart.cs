@@ -148,7 +148,7 @@ namespace Microsoft.Graphs.Charts.Core.Main
                     {
                         c = area.BorderColor;
                         // A border alpha of -100 falls back to 50.
-                        Pen pen = new Pen(Color.FromArgb(area.BorderTarnsparentValue == -100 ? 50 : area.BorderTarnsparentValue, c.R, c.G, c.B), area.BorderWidth);
+                        Pen pen = new Pen(Color.FromArgb(area.BorderTransparentValue == -100 ? 50 : area.BorderTransparentValue, c.R, c.G, c.B), area.BorderWidth);
                         Brush fb = new SolidBrush(bc);
 
                         Font font = new Font("Arial", 12, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(111)));

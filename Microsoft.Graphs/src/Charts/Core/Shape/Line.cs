@@ -201,12 +201,12 @@ namespace Microsoft.Graphs.Charts.Core.Shape
                 {
                     // The shadow is a wider stroke at half the line's alpha, drawn first so the
                     // line sits on top. Example: alpha 127 gives 63.
-                    pen = Microsoft.Graphs.Common.GraphicsTool.CreatePen(type, Color.FromArgb(_shapeCFG.TarnsparentValue * 50 / 100, col), _shapeCFG.Width + _shapeCFG.ShadowOffsetWidth);
+                    pen = Microsoft.Graphs.Common.GraphicsTool.CreatePen(type, Color.FromArgb(_shapeCFG.TransparentValue * 50 / 100, col), _shapeCFG.Width + _shapeCFG.ShadowOffsetWidth);
                     _g.DrawLine(pen, p.X, p.Y, np.X, np.Y);
                     pen.Dispose();
                 }
 
-                pen = Microsoft.Graphs.Common.GraphicsTool.CreatePen(type, Color.FromArgb(_shapeCFG.TarnsparentValue, col), _shapeCFG.Width);
+                pen = Microsoft.Graphs.Common.GraphicsTool.CreatePen(type, Color.FromArgb(_shapeCFG.TransparentValue, col), _shapeCFG.Width);
 
                 _g.DrawLine(pen, p.X, p.Y, np.X, np.Y);
                 pen.Dispose();
@@ -242,12 +242,12 @@ namespace Microsoft.Graphs.Charts.Core.Shape
             Pen pen = null;
             if (string.IsNullOrEmpty(_shapeCFG.IsDrawShadow) || _shapeCFG.IsDrawShadow == "1")
             {
-                pen = Microsoft.Graphs.Common.GraphicsTool.CreatePen(type, Color.FromArgb(_shapeCFG.TarnsparentValue * 50 / 100, col), _shapeCFG.Width + _shapeCFG.ShadowOffsetWidth);
+                pen = Microsoft.Graphs.Common.GraphicsTool.CreatePen(type, Color.FromArgb(_shapeCFG.TransparentValue * 50 / 100, col), _shapeCFG.Width + _shapeCFG.ShadowOffsetWidth);
                 _g.DrawCurve(pen, ps, _shapeCFG.CurveRate);
                 pen.Dispose();
             }
 
-            pen = Microsoft.Graphs.Common.GraphicsTool.CreatePen(type, Color.FromArgb(_shapeCFG.TarnsparentValue, col), _shapeCFG.Width);
+            pen = Microsoft.Graphs.Common.GraphicsTool.CreatePen(type, Color.FromArgb(_shapeCFG.TransparentValue, col), _shapeCFG.Width);
 
             _g.DrawCurve(pen, ps, _shapeCFG.CurveRate);
             pen.Dispose();

@@ -15,7 +15,7 @@ namespace Microsoft.Graphs.Charts.Core.Shape
         /// <summary>
         /// Alpha for the line, from 0 to 255; the shadow uses half of it.
         /// </summary>
-        private int m_tarnsparentValue = 128 - 1;
+        private int m_transparentValue = 128 - 1;
         /// <summary>
         /// DrawLines in ChartLines overrides this with the chart's PointR.
         /// </summary>
@@ -86,10 +86,10 @@ namespace Microsoft.Graphs.Charts.Core.Shape
         /// <summary>
         /// 透明值 
         /// </summary>
-        public int TarnsparentValue
+        public int TransparentValue
         {
-            get { return this.m_tarnsparentValue; }
-            set { this.m_tarnsparentValue = value; }
+            get { return this.m_transparentValue; }
+            set { this.m_transparentValue = value; }
         }
 
         /// <summary>
