@@ -15,7 +15,7 @@ namespace Microsoft.Graphs.Charts.Core.Shape
         /// <summary>
         /// Alpha for the line, from 0 to 255; the shadow uses half of it.
         /// </summary>
-        private int m_transparentValue = 128 - 1;
+        private int m_transparentValue = 127;
         /// <summary>
         /// DrawLines in ChartLines overrides this with the chart's PointR.
         /// </summary>
