@@ -15,7 +15,7 @@ namespace Microsoft.Graphs.Charts.Face.Com
         private float m_stepX;
         private float m_stepY;
         private Color m_axisColor = Color.SkyBlue;
-        private string m_charPath;
+        private string m_chartPath;
 
         public ChartParametersBase()
         { }
@@ -70,8 +70,8 @@ namespace Microsoft.Graphs.Charts.Face.Com
 
         public string ChartPath
         {
-            get { return m_charPath; }
-            set { m_charPath = value; }
+            get { return m_chartPath; }
+            set { m_chartPath = value; }
         }
     }
 }

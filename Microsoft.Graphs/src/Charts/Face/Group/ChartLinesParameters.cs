@@ -18,7 +18,7 @@ namespace Microsoft.Graphs.Charts.Face.Group
         /// <summary>
         /// Passed to ChartConfig.IsShowShape; "0" hides all lines.
         /// </summary>
-        private string m_isShowPoint = "1";
+        private string m_isShowShape = "1";
         private Color m_backColor = Color.Transparent;
         private List<CoreShape.LineConfig> m_lines = new List<CoreShape.LineConfig>();
         private List<CoreCom.AreaConfig> m_areas = new List<CoreCom.AreaConfig>();
@@ -41,8 +41,8 @@ namespace Microsoft.Graphs.Charts.Face.Group
 
         public string IsShowShape
         {
-            get { return m_isShowPoint; }
-            set { m_isShowPoint = value; }
+            get { return m_isShowShape; }
+            set { m_isShowShape = value; }
         }
 
         public Color BackColor
