@@ -85,7 +85,7 @@ namespace Microsoft.Graphs.Charts.Core.Com
         /// <summary>
         /// Vertical extent starts at 0 to 0 until set.
         /// </summary>
-        private int m_charStartY = 0, m_charEndY = 0;
+        private int m_chartStartY = 0, m_chartEndY = 0;
 
         /// <summary>
         /// Starts null; nothing here assigns a coordinate system.
@@ -100,16 +100,16 @@ namespace Microsoft.Graphs.Charts.Core.Com
             set { m_shapeType = value; }
         }
 
-        public int CharStartY
+        public int ChartStartY
         {
-            get { return m_charStartY; }
-            set { m_charStartY = value; }
+            get { return m_chartStartY; }
+            set { m_chartStartY = value; }
         }
 
-        public int CharEndY
+        public int ChartEndY
         {
-            get { return m_charEndY; }
-            set { m_charEndY = value; }
+            get { return m_chartEndY; }
+            set { m_chartEndY = value; }
         }
 
         public CoordinateSystem CoordinateSystem

@@ -51,11 +51,11 @@ namespace Microsoft.Graphs.Charts.Core.Shape
                 shapeCS = cfg;//使用全局坐标系统
             }
             float hotPointR = _shapeCFG.HotPointR;
-            int charStartY = _shapeCFG.CharStartY;
-            int charEndY = _shapeCFG.CharEndY;
-            // With CharEndY set, data is pushed down by the gap between the chart height and
-            // CharEndY. Example: MaxY 100, CharEndY 80 gives vp 20.
-            float vp = charEndY > 0 ? cfg.MaxY - charEndY : 0;//显示空白空间
+            int chartStartY = _shapeCFG.ChartStartY;
+            int chartEndY = _shapeCFG.ChartEndY;
+            // With ChartEndY set, data is pushed down by the gap between the chart height and
+            // ChartEndY. Example: MaxY 100, ChartEndY 80 gives vp 20.
+            float vp = chartEndY > 0 ? cfg.MaxY - chartEndY : 0;//显示空白空间
 
             float allWidth = 0;
             float scaleW = 0;
@@ -68,7 +68,7 @@ namespace Microsoft.Graphs.Charts.Core.Shape
             if (!_shapeCFG.IsProcessed)
             {
                 allWidth = cfg.MaxX - cfg.MinX;
-                float allHeight2 = (cfg.MaxY - cfg.MinY) - charStartY - charEndY;
+                float allHeight2 = (cfg.MaxY - cfg.MinY) - chartStartY - chartEndY;
                 scaleW = shapeCS.MaxX - shapeCS.MinX;
                 scaleH = shapeCS.MaxY - shapeCS.MinY;
                 // Pixels per unit. Example: 800 px wide and shape X from 0 to 10 gives 80.
