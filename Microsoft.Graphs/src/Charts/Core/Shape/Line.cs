@@ -68,12 +68,12 @@ namespace Microsoft.Graphs.Charts.Core.Shape
             if (!_shapeCFG.IsProcessed)
             {
                 allWidth = cfg.MaxX - cfg.MinX;
-                float allHeight2 = (cfg.MaxY - cfg.MinY) - chartStartY - chartEndY;
+                float allHeight = (cfg.MaxY - cfg.MinY) - chartStartY - chartEndY;
                 scaleW = shapeCS.MaxX - shapeCS.MinX;
                 scaleH = shapeCS.MaxY - shapeCS.MinY;
                 // Pixels per unit. Example: 800 px wide and shape X from 0 to 10 gives 80.
                 scaleW = allWidth / scaleW;
-                scaleH = allHeight2 / scaleH;
+                scaleH = allHeight / scaleH;
                 shapeMinX = shapeCS.MinX;
                 shapeMaxY = shapeCS.MaxY;
             }
