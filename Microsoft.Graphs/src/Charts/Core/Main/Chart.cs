@@ -97,7 +97,7 @@ namespace Microsoft.Graphs.Charts.Core.Main
                 if (_cfg.BackColor.Name.Equals("Transparent"))
                 {
                     var tColor = Color.White;
-                    bkgColor = Color.FromArgb(0, (int)tColor.R, (int)tColor.G, (int)tColor.B);//必须调用此方法逆向转换，否则会变粉色
+                    bkgColor = Color.FromArgb(0, tColor.R, tColor.G, tColor.B);//必须调用此方法逆向转换，否则会变粉色
                 }
 
                 using (Brush bkgBrush = new SolidBrush(bkgColor))
@@ -151,7 +151,7 @@ namespace Microsoft.Graphs.Charts.Core.Main
                         Pen pen = new Pen(Color.FromArgb(area.BorderTransparentValue == -100 ? 50 : area.BorderTransparentValue, c.R, c.G, c.B), area.BorderWidth);
                         Brush fb = new SolidBrush(bc);
 
-                        Font font = new Font("Arial", 12, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(111)));
+                        Font font = new Font("Arial", 12, FontStyle.Bold, GraphicsUnit.Pixel, 111);
                         if (!drawList.Contains(y))
                         {
                             _g.DrawLine(pen, x, y, w, y);

@@ -111,7 +111,7 @@ namespace Microsoft.Graphs.Charts.Core.Shape
                 {
                     Color c = p.Color.IsEmpty ? _shapeCFG.Color : p.Color;
                     string s = p.Tip;
-                    Font f = new Font("Arial", 10, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(134)));
+                    Font f = new Font("Arial", 10, FontStyle.Regular, GraphicsUnit.Pixel, 134);
                     float x = 0;
                     float y = 0;
                     switch (_shapeCFG.TipPosition)
