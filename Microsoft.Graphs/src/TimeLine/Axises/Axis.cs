@@ -173,8 +173,7 @@ namespace Microsoft.Graphs.TimeLine.Axises
                 _graphics.DrawLine(_pen, _pointX - 1 + _cfg.OffsetX, _currentHeight, _pointX - 1 + _cfg.OffsetX, _pointY1);
 
                 //写文字
-                FontStyle _style = FontStyle.Regular;
-                Font _font = new Font(_cfg.FontName, _cfg.FontSize, _style, GraphicsUnit.Pixel, 134);
+                Font _font = new Font(_cfg.FontName, _cfg.FontSize, FontStyle.Regular, GraphicsUnit.Pixel, 134);
                 _brush = new SolidBrush(_cfg.Color == Color.Empty ? Color.Gray : _cfg.Color);
                 string _text = ((_idx + 1) * _cfg.Step).ToString();
                 SizeF _stringSize = _graphics.MeasureString(_text, _font);

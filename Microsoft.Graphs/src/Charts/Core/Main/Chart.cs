@@ -250,13 +250,10 @@ namespace Microsoft.Graphs.Charts.Core.Main
 
         private void DrawShape(Graphics _g, Bitmap _img, Com.ShapeConfig _shapeCFG, List<Common.HotPointData> _points)
         {
-            Com.ShapeType st = _shapeCFG.ShapeType;
-            Main.ChartConfig tcfg = this.m_config;
-
-            switch (st)
+            switch (_shapeCFG.ShapeType)
             {
                 case Com.ShapeType.Line:
-                    Shape.Line.Draw(_g, _img, tcfg, _shapeCFG, _points);
+                    Shape.Line.Draw(_g, _img, this.m_config, _shapeCFG, _points);
                     break;
             }
         }

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 
-using Core = Microsoft.Graphs.Charts.Core;
 using CoreCom = Microsoft.Graphs.Charts.Core.Com;
 using CoreMain = Microsoft.Graphs.Charts.Core.Main;
 using CoreShape = Microsoft.Graphs.Charts.Core.Shape;
@@ -23,7 +22,6 @@ namespace Microsoft.Graphs.Charts.Face.Group
             int height = _parameters.Height;//图形高度
             float stepX = _parameters.StepX;//X轴的刻度步距
             float stepY = _parameters.StepY;//Y轴的刻度步距
-            float pointR = _parameters.PointR;
             Color axisColor = _parameters.AxisColor;
             // A GUID name keeps concurrent charts in the same folder from overwriting each other.
             string fileName = "chart_" + Guid.NewGuid().ToString().Replace("-", "") + ".png";
