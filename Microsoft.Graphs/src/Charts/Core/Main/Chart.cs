@@ -209,9 +209,9 @@ namespace Microsoft.Graphs.Charts.Core.Main
             }
 
             // Example: a range of 100 and a step of 25 gives 4 and draws lines at 25, 50 and 75.
-            float yCount = (end - start) / step;//需要划分的数量
+            float count = (end - start) / step;//需要划分的数量
 
-            for (int i = 0; i <= yCount; i++)
+            for (int i = 0; i <= count; i++)
             {
                 float sX = 0;
                 float sY = 0;
@@ -235,7 +235,7 @@ namespace Microsoft.Graphs.Charts.Core.Main
 
                 // The first and last positions are skipped, so no lines are drawn on the image
                 // border.
-                if (i != 0 && i != yCount)
+                if (i != 0 && i != count)
                 {
                     //创建钢笔
                     Brush hatch = new HatchBrush(HatchStyle.SolidDiamond, _cfg.CoordinateSystem.AxisColor, Color.Transparent);
