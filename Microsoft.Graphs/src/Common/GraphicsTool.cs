@@ -23,10 +23,7 @@ namespace Microsoft.Graphs.Common
                     // opaque red even though the parsed int has alpha 0.
                     _strColor = _strColor.Substring(1);
                     col = Color.FromArgb(Convert.ToInt32(_strColor, 16));
-                    int R = col.R;
-                    int G = col.G;
-                    int B = col.B;
-                    col = Color.FromArgb(R, G, B);
+                    col = Color.FromArgb(col.R, col.G, col.B);
                 }
                 else
                 {
@@ -60,8 +57,7 @@ namespace Microsoft.Graphs.Common
                     break;
                 case "dot":
                     // One unit on, two off, scaled by the pen width.
-                    float[] pattern = new float[] { 1, 2 };
-                    pen.DashPattern = pattern;
+                    pen.DashPattern = new float[] { 1, 2 };
                     break;
                 default:
                     pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
