@@ -64,7 +64,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppProxy
         {
             // Deletes the stored print-set details for SysParam.CurrentSetId first. This happens
             // for every group, including one that then yields an empty result.
-            PirntSetDetailService.DeleteBySetId(SysParam.CurrentSetId);
+            PrintSetDetailService.DeleteBySetId(SysParam.CurrentSetId);
             SQLResult<List<object>> result = new SQLResult<List<object>>();
             ImportSourceData sourceData = _para.SoruceData as ImportSourceData;
             ImportProvider provider = new ImportProvider();

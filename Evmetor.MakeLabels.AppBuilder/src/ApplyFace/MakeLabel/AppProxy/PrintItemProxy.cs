@@ -174,7 +174,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppProxy
                 printSetList = ComEntityBase.Select(sqlStatement.SQL, sqlStatement.Parameters, conn, false).Table.ConvertTableToList<PrintSetDetailData>(m_setMapping, null, null);
                 foreach (var setDetail in printSetList)
                 {
-                    PirntSetDetailService.ProcessData(setDetail);
+                    PrintSetDetailService.ProcessData(setDetail);
                 }
             }
             catch (Exception)
@@ -213,7 +213,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppProxy
             {
                 foreach (var setDetail in detailList)
                 {
-                    PirntSetDetailService.ProcessData(setDetail);
+                    PrintSetDetailService.ProcessData(setDetail);
                 }
                 //组装更新条件数据
                 long setId = detailList[0].SetId;

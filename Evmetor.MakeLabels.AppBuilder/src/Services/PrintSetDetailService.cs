@@ -8,7 +8,7 @@ namespace Evmetor.MakeLabels.AppBuilder.Services
     /// <summary>
     /// 打印集明细服务
     /// </summary>
-    public static class PirntSetDetailService
+    public static class PrintSetDetailService
     {
         /// <summary>
         /// Deletes every goods row of the set.
