@@ -112,7 +112,7 @@ namespace Evmetor.MakeLabels.AppBuilder
             try
             {
                 var dt =
-                    GConn.ExcuteSqlStr(
+                    GConn.ExecuteSqlStr(
                     string.Format(@"SELECT TenantId,
                                                BranchId,
                                                LabelId,

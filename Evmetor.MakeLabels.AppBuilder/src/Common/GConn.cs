@@ -43,7 +43,7 @@ namespace Evmetor.MakeLabels.AppBuilder.Common
         /// <summary>
         /// The rows of the query on the local database.
         /// </summary>
-        public static DataTable ExcuteSqlStr(string _sql)
+        public static DataTable ExecuteSqlStr(string _sql)
         {
             using (DbConnection conn = LocalDbHelper.Open())
             {
