@@ -56,7 +56,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppDataProvider
         private readonly string _MainWindowName = "登录-示例门店";
 
         //商品档案记录数sql
-        private string m_itemSQL02 = @"select 
+        private string m_itemCountSQL = @"select 
                                         COUNT(Items.Id) as count
                                      from Items
                                      left join Brands on Items.BrandId = Brands.Id
@@ -183,7 +183,6 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppDataProvider
         //从【商品档案】选择  
         public PaginationResult<List<object>> Select_Item(ImportSourceQuery _para, int _pageIndex, int _pageSize)
         {
-            BaseInfoProvider vipType = new BaseInfoProvider();
             PaginationResult<List<object>> ret = new PaginationResult<List<object>>()
             {
                 PageIndex = _pageIndex,
@@ -198,12 +197,12 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppDataProvider
                     // 获取查询的数据
                     List<ImportQuery> queryList = new ConfigQuery().GetConfigQuery(_para);
                     SQLStatementData query = GetItemSQL(queryList, conn, _pageIndex, _pageSize);
-                    SQLStatementData query1 = GetItemSQL(queryList, conn);
+                    SQLStatementData countQuery = GetItemSQL(queryList, conn);
                     DataTable table = ComEntityBase.Select(query.SQL, query.Parameters, conn).Table;
-                    DataTable table1 = ComEntityBase.Select(query1.SQL, query.Parameters, conn).Table;
+                    DataTable countTable = ComEntityBase.Select(countQuery.SQL, query.Parameters, conn).Table;
                     List<PrintSetDetailData> datalist = Microsoft.Common.Table.ConvertTableToList<PrintSetDetailData>(table, m_itemMapping, null, null);
                     ret.Data = Microsoft.Common.Entity.ConvertObjectToList<Object>(datalist);
-                    ret.RecNum = Convert.ToInt32(table1.Rows[0][0]);
+                    ret.RecNum = Convert.ToInt32(countTable.Rows[0][0]);
 
                 }
                 catch (Exception exc)
@@ -297,10 +296,10 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppDataProvider
             UserSendMessage userSendMessage = new UserSendMessage();
             if (userSendMessage.SendMessage(_MainWindowName, Common.UserSendMessage.SendMessageType.Order_Purchase, _param).Success)
             {
-                string strFilePath = ReadLocalTxt("Purchase.txt");
-                if (!string.IsNullOrEmpty(strFilePath))
+                string strFileText = ReadLocalTxt("Purchase.txt");
+                if (!string.IsNullOrEmpty(strFileText))
                 {
-                    var pageList = JsonConvert.DeserializeObject<Pages<PurchaseOrderData>>(strFilePath);
+                    var pageList = JsonConvert.DeserializeObject<Pages<PurchaseOrderData>>(strFileText);
                     ret.RecNum = pageList.TotalCount;
                     foreach (var item in pageList.Infos)
                     {
@@ -323,10 +322,10 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppDataProvider
             UserSendMessage userSendMessage = new UserSendMessage();
             if (userSendMessage.SendMessage(_MainWindowName, Common.UserSendMessage.SendMessageType.PurchaseDetail, _param).Success)
             {
-                string strFilePath = ReadLocalTxt("PurchaseDetail.txt");
-                if (!string.IsNullOrEmpty(strFilePath))
+                string strFileText = ReadLocalTxt("PurchaseDetail.txt");
+                if (!string.IsNullOrEmpty(strFileText))
                 {
-                    var pageList = JsonConvert.DeserializeObject<List<PrintSetDetailData>>(strFilePath);
+                    var pageList = JsonConvert.DeserializeObject<List<PrintSetDetailData>>(strFileText);
                     foreach (var item in pageList)
                     {
                         ret.Data.Add(item);
@@ -357,10 +356,10 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppDataProvider
             UserSendMessage userSendMessage = new UserSendMessage();
             if (userSendMessage.SendMessage(_MainWindowName, Common.UserSendMessage.SendMessageType.AdjustPrice, _param).Success)
             {
-                string strFilePath = ReadLocalTxt("AdjustPrice.txt");
-                if (!string.IsNullOrEmpty(strFilePath))
+                string strFileText = ReadLocalTxt("AdjustPrice.txt");
+                if (!string.IsNullOrEmpty(strFileText))
                 {
-                    var pageList = JsonConvert.DeserializeObject<Pages<PurchaseOrderData>>(strFilePath);
+                    var pageList = JsonConvert.DeserializeObject<Pages<PurchaseOrderData>>(strFileText);
                     ret.RecNum = pageList.TotalCount;
                     foreach (var item in pageList.Infos)
                     {
@@ -392,10 +391,10 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppDataProvider
             UserSendMessage userSendMessage = new UserSendMessage();
             if (userSendMessage.SendMessage(_MainWindowName, Common.UserSendMessage.SendMessageType.Gather, _param).Success)
             {
-                string strFilePath = ReadLocalTxt("Gather.txt");
-                if (!string.IsNullOrEmpty(strFilePath))
+                string strFileText = ReadLocalTxt("Gather.txt");
+                if (!string.IsNullOrEmpty(strFileText))
                 {
-                    var pageList = JsonConvert.DeserializeObject<Pages<GatherOrderModel>>(strFilePath);
+                    var pageList = JsonConvert.DeserializeObject<Pages<GatherOrderModel>>(strFileText);
                     ret.RecNum = pageList.count;
                     foreach (GatherOrderModel item in pageList.List)
                     {
@@ -420,10 +419,10 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppDataProvider
             UserSendMessage userSendMessage = new UserSendMessage();
             if (userSendMessage.SendMessage(_MainWindowName, Common.UserSendMessage.SendMessageType.AdjustPriceDetail, _param).Success)
             {
-                string strFilePath = ReadLocalTxt("AdjustPriceDetail.txt");
-                if (!string.IsNullOrEmpty(strFilePath))
+                string strFileText = ReadLocalTxt("AdjustPriceDetail.txt");
+                if (!string.IsNullOrEmpty(strFileText))
                 {
-                    var pageList = JsonConvert.DeserializeObject<List<PrintSetDetailData>>(strFilePath);
+                    var pageList = JsonConvert.DeserializeObject<List<PrintSetDetailData>>(strFileText);
                     foreach (var item in pageList)
                     {
                         ret.Data.Add(item);
@@ -446,10 +445,10 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppDataProvider
             UserSendMessage userSendMessage = new UserSendMessage();
             if (userSendMessage.SendMessage(_MainWindowName, Common.UserSendMessage.SendMessageType.GatherDetail, _param).Success)
             {
-                string strFilePath = ReadLocalTxt("GatherDetail.txt");
-                if (!string.IsNullOrEmpty(strFilePath))
+                string strFileText = ReadLocalTxt("GatherDetail.txt");
+                if (!string.IsNullOrEmpty(strFileText))
                 {
-                    var pageList = JsonConvert.DeserializeObject<GatherOrderDetailModel>(strFilePath);
+                    var pageList = JsonConvert.DeserializeObject<GatherOrderDetailModel>(strFileText);
                     foreach (var item in pageList.Detail.OrderBy(x => x.Id))
                     {
                         ret.Data.Add(item);
@@ -481,10 +480,10 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppDataProvider
             UserSendMessage userSendMessage = new UserSendMessage();
             if (userSendMessage.SendMessage(_MainWindowName, Common.UserSendMessage.SendMessageType.Promotion, _param).Success)
             {
-                string strFilePath = ReadLocalTxt("Promotion.txt");
-                if (!string.IsNullOrEmpty(strFilePath))
+                string strFileText = ReadLocalTxt("Promotion.txt");
+                if (!string.IsNullOrEmpty(strFileText))
                 {
-                    var pageList = JsonConvert.DeserializeObject<Pages<PromotionOrderData>>(strFilePath);
+                    var pageList = JsonConvert.DeserializeObject<Pages<PromotionOrderData>>(strFileText);
                     ret.RecNum = pageList.TotalCount;
                     foreach (var item in pageList.Infos)
                     {
@@ -508,10 +507,10 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppDataProvider
             UserSendMessage userSendMessage = new UserSendMessage();
             if (userSendMessage.SendMessage(_MainWindowName, Common.UserSendMessage.SendMessageType.PromotionDetail, _param).Success)
             {
-                string strFilePath = ReadLocalTxt("PromotionDetail.txt");
-                if (!string.IsNullOrEmpty(strFilePath))
+                string strFileText = ReadLocalTxt("PromotionDetail.txt");
+                if (!string.IsNullOrEmpty(strFileText))
                 {
-                    var pageList = JsonConvert.DeserializeObject<List<PrintSetDetailData>>(strFilePath);
+                    var pageList = JsonConvert.DeserializeObject<List<PrintSetDetailData>>(strFileText);
                     foreach (var item in pageList)
                     {
                         ret.Data.Add(item);
@@ -602,11 +601,11 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppDataProvider
                     }                
                 }
             }
-            string strWhere2 = strWhere.ToString();
-            if (strWhere2 != "")
-                strWhere2 = strWhere2.Substring(4);                   
+            string where = strWhere.ToString();
+            if (where != "")
+                where = where.Substring(4);                   
             
-            ret.Where = strWhere2;
+            ret.Where = where;
             return ret;
         }
 
@@ -619,7 +618,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppDataProvider
         private SQLStatementData GetItemSQL(List<ImportQuery> _queryList, DbConnection _conn)
         {
             // 取查询语句的主体
-            string strSQL = m_itemSQL02;
+            string strSQL = m_itemCountSQL;
 
             // 取主体的查询条件
             SQLFilterData filter = GetItemFilter(_queryList, _conn);
@@ -655,8 +654,8 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppDataProvider
                     using (StreamReader reader = new StreamReader(filePath, Encoding.UTF8))
                     {
                         var txtStr = reader.ReadToEnd();
-                        Byte[] byteArry = Encoding.UTF8.GetBytes(txtStr);
-                        txtStr = Encoding.UTF8.GetString(byteArry);
+                        Byte[] byteArray = Encoding.UTF8.GetBytes(txtStr);
+                        txtStr = Encoding.UTF8.GetString(byteArray);
                         return txtStr;
                     }                 
                 }
