@@ -290,7 +290,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppProxy
         private void SendLabelModelCloud(string data, int operateType)
         {
             //云端接收类型
-            SendMessageType sendMessageType = (SendMessageType)((operateType == 1) ? 10 : ((operateType == 2) ? 11 : 9));
+            SendMessageType sendMessageType = (operateType == 1) ? SendMessageType.Update : ((operateType == 2) ? SendMessageType.Delete : SendMessageType.Add);
             // The mapping above turns operate type 1 into 10, 2 into 11, and anything else,
             // including Insert's 0, into 9. This class only ever passes 0 or 1, so 11 is not
             // reached from here.
@@ -329,8 +329,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppProxy
                 var result=new UserSendMessage().SendMessage("登录-示例门店", SendMessageType.GetCloudLabel, Newtonsoft.Json.JsonConvert.SerializeObject(request));
                 if (result.Success)
                 {
-                    ImportProvider imporProvider = new ImportProvider();
-                    string cloudStr = imporProvider.ReadLocalTxt("CloudLabelInfo.txt");
+                    string cloudStr = new ImportProvider().ReadLocalTxt("CloudLabelInfo.txt");
                     if (!string.IsNullOrEmpty(cloudStr))
                     {
                         var model = JsonTool.Deserialize<LabelModelResponse>(cloudStr);
