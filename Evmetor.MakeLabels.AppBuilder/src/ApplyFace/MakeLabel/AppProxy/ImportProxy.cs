@@ -21,23 +21,20 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppProxy
 
         public override SQLResult<object> GetPresent(LabelBuilderGridStyleType _styleType, object _para = null)
         {
-            ImportProvider provider = new ImportProvider();
-            return provider.GetPresent(_styleType, _para);
+            return new ImportProvider().GetPresent(_styleType, _para);
         }
         public override SQLResult<List<object>> SelectImportSources()
         {
-            ImportProvider provider = new ImportProvider();
-            return provider.GetImportSources();
+            return new ImportProvider().GetImportSources();
         }
 
         /// <summary>
         /// The passed source data is not used, so the same navigator blocks come back whichever
         /// source is chosen.
         /// </summary>
-        public override SQLResult<List<NavigatorBlockData>> SelectNavigateSources(object _importSoureData)
+        public override SQLResult<List<NavigatorBlockData>> SelectNavigateSources(object _importSourceData)
         {
-            ImportProvider provider = new ImportProvider();
-            return provider.GetNavigateSources();
+            return new ImportProvider().GetNavigateSources();
         }
 
         public override PaginationResult<List<object>> SelectPage(ImportSourceQuery _para, int _pageIndex, int _pageSize, bool _isGetRecCount)
