@@ -110,7 +110,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeSet.AppProxy
             }
 
             //插入数据
-            var trans = (SQLiteTransaction)SystemConnection.GetSQLiteTransactionSQL();
+            var trans = SystemConnection.GetSQLiteTransactionSQL();
             try
             {
                 //插入打印集数据
@@ -221,7 +221,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeSet.AppProxy
                 string where  = string.Format("TenantId={0} and SetId={1}",setData.TenantId, setData.SetId);
                 ComEntityBase.Delete("PrintSets", where, trans);
                 ComEntityBase.Delete("PrintSetDetails", where, trans);
-                returnData.Data =(object)setData;
+                returnData.Data = setData;
 
                 trans.Commit();
             }
