@@ -526,8 +526,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppProxy
 
             foreach (PrintSetDetailData setDetailData in _setDetailList)
             {
-                DataRow drCompany = CreateSetDetailRow(setDetailData, _exFields, _conn, _trans, dt, _sourceData);
-                dt.Rows.Add(drCompany);
+                dt.Rows.Add(CreateSetDetailRow(setDetailData, _exFields, _conn, _trans, dt, _sourceData));
             }
 
             return dt;
