@@ -73,15 +73,15 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppDataProvider
             sqlResult.Data = new List<object>();
             for (int i = 0; i < 20; i++)
             {
-                string path = i.ToString();
+                string no = i.ToString();
                 ItemData model = new ItemData();
                 model.BrandId = 1;
                 model.BrandName = "361度";
                 model.ClassId = 11;
                 model.ClassName = "上衣";
                 model.ItemId = i;
-                model.ItemCode = Tool.ConvertToCode(path, 6);
-                model.ItemName = "运动T恤" + path.ToString();
+                model.ItemCode = Tool.ConvertToCode(no, 6);
+                model.ItemName = "运动T恤" + no;
                 model.SalePrice = new decimal(130);
                 model.MemberPrice = new decimal(1);
                 model.UnitName = "件";
