@@ -152,7 +152,7 @@ namespace WinModules.LabelBuilder.LabelManage
         #endregion
 
         #region 方法
-        public void SyncProperyEditor()
+        public void SyncPropertyEditor()
         {
             object obj = labelEditor.GetSelectedObjects();
             propertyEditor.RefreshData(obj, labelEditor.GetData().IsNew);

@@ -271,7 +271,7 @@ namespace WinModules.LabelBuilder.LabelManage
                 designer.SetBackgroundImage(fn);
                 // The host's property editor is synced only when a file was chosen; cancelling the
                 // dialog changes nothing.
-                frmMain.SyncProperyEditor();
+                frmMain.SyncPropertyEditor();
             }
             dd.Dispose();
         }
@@ -294,7 +294,7 @@ namespace WinModules.LabelBuilder.LabelManage
         {
             // The host's property editor is synced before the toolbar states are recomputed from
             // the current selection.
-            frmMain.SyncProperyEditor();
+            frmMain.SyncPropertyEditor();
             SetEnabled();
         }
         #endregion
