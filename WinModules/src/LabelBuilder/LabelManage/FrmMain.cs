@@ -398,7 +398,7 @@ namespace WinModules.LabelBuilder.LabelManage
                 lc.Width = this.areaLeft.Width;
 
                 lc.Dock = DockStyle.Top;
-                lc.IsShowBoder = true;
+                lc.IsShowBorder = true;
                 lc.BackColor = Color.White;
 
 

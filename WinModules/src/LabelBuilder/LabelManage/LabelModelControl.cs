@@ -39,7 +39,7 @@ namespace WinModules.LabelBuilder.LabelManage
         /// <summary>
         /// 显示底部分隔线
         /// </summary>
-        public bool IsShowBoder { get; set; }
+        public bool IsShowBorder { get; set; }
 
         public void LabelSelect()
         {
@@ -67,7 +67,7 @@ namespace WinModules.LabelBuilder.LabelManage
             {
                 e.Graphics.FillRectangle(brush, ClientRectangle);
             }
-            if (IsShowBoder)
+            if (IsShowBorder)
             {
                 using (Pen pen = new Pen(Color.FromArgb(227, 227, 227)))
                 {

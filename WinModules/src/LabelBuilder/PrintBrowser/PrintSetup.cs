@@ -944,7 +944,7 @@ namespace WinModules.LabelBuilder.PrintBrowser
                 _control.Select_Click = new EventHandler(labelContorl_Select);
                 _control.Width = pLabel.Width;
                 _control.Dock = DockStyle.Top;
-                _control.IsShowBoder = true;
+                _control.IsShowBorder = true;
                 pentTop += _control.Height;
 
                 pLabel.Controls.Add(_control);
