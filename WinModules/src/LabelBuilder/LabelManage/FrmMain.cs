@@ -154,8 +154,7 @@ namespace WinModules.LabelBuilder.LabelManage
         #region 方法
         public void SyncPropertyEditor()
         {
-            object obj = labelEditor.GetSelectedObjects();
-            propertyEditor.RefreshData(obj, labelEditor.GetData().IsNew);
+            propertyEditor.RefreshData(labelEditor.GetSelectedObjects(), labelEditor.GetData().IsNew);
             SetEnabled();
         }
 
@@ -337,22 +336,22 @@ namespace WinModules.LabelBuilder.LabelManage
                 pLabel.Controls.Clear();
                 pSysLabel.Controls.Clear();
 
-                LabelQuery LabelQuerys = new LabelQuery();
-                LabelQuerys.BranchId = AppCache.LoginData.BranchId;
-                LabelQuerys.TenantId = AppCache.LoginData.TenantId;
-                var labelQuery = Proxy.Select(LabelQuerys);
+                LabelQuery query = new LabelQuery();
+                query.BranchId = AppCache.LoginData.BranchId;
+                query.TenantId = AppCache.LoginData.TenantId;
+                var result = Proxy.Select(query);
 
                 // On a query error the form is hidden and nothing is loaded.
-                if (!string.IsNullOrEmpty(labelQuery.ErrMessage))
+                if (!string.IsNullOrEmpty(result.ErrMessage))
                 {
                     this.Visible = false;
-                    WinModules.Common.AssistTool.UIAssistorEx.ShowError(labelQuery);
+                    WinModules.Common.AssistTool.UIAssistorEx.ShowError(result);
                     return;
                 }
                 // Returns with both panels already cleared, so the lists stay empty. The LabelType
                 // filter runs only after this check, so a query that has rows but none of the
                 // wanted type shows empty panels without this note.
-                if (labelQuery.Data.Count == 0)
+                if (result.Data.Count == 0)
                 {
                     this.lblEmptyNote.BringToFront();
                     this.lblEmptyNote.Visible = true;
@@ -363,21 +362,21 @@ namespace WinModules.LabelBuilder.LabelManage
                     this.lblEmptyNote.Visible = false;
                 }
 
-                IEnumerable<LabelData> labelQuerys;
+                IEnumerable<LabelData> labels;
                 // -1 means no type filter, so every returned label is listed.
                 if (LabelType != -1)
                 {
-                    labelQuerys = labelQuery.Data.Where(x => x.PaperData.LabelType == LabelType);
+                    labels = result.Data.Where(x => x.PaperData.LabelType == LabelType);
                 }
                 else
                 {
-                    labelQuerys = labelQuery.Data;
+                    labels = result.Data;
                 }
 
                 // PaperData.Type 0 goes to the user panel and 1 to the system panel. Labels with
                 // any other Type are listed in neither.
-                this.contrlAdd(labelId, labelQuerys.Where(x => x.PaperData.Type == 0), pLabel);
-                this.contrlAdd(labelId, labelQuerys.Where(x => x.PaperData.Type == 1), pSysLabel);
+                this.AddLabelControls(labelId, labels.Where(x => x.PaperData.Type == 0), pLabel);
+                this.AddLabelControls(labelId, labels.Where(x => x.PaperData.Type == 1), pSysLabel);
             }
             catch (Exception ex)
             {
@@ -385,7 +384,7 @@ namespace WinModules.LabelBuilder.LabelManage
             }
         }
 
-        private void contrlAdd(long labelId, IEnumerable<LabelData> dataList, Panel p)
+        private void AddLabelControls(long labelId, IEnumerable<LabelData> dataList, Panel p)
         {
             int t = 0;
             foreach (LabelData item in dataList)
@@ -394,7 +393,7 @@ namespace WinModules.LabelBuilder.LabelManage
                 lc.Tag = item;
                 lc.LabelId = item.LabelId;
                 lc.Location = new Point(0, t);
-                lc.Select_Click = new System.EventHandler(labelContorl_Select);
+                lc.Select_Click = new System.EventHandler(labelControl_Select);
                 lc.Width = this.areaLeft.Width;
 
                 lc.Dock = DockStyle.Top;
@@ -412,12 +411,12 @@ namespace WinModules.LabelBuilder.LabelManage
                 // turn, and the last one wins the editor.
                 if (item.LabelId == labelId)
                 {
-                    labelContorl_Select(lc, null);
+                    labelControl_Select(lc, null);
                 }
             }
         }
 
-        private void labelContorl_Select(object sender, EventArgs e)
+        private void labelControl_Select(object sender, EventArgs e)
         {
             LabelModelControl lc = sender as LabelModelControl;
             LabelData obj = lc.Tag as LabelData;
