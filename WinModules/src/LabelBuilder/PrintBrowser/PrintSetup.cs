@@ -54,7 +54,7 @@ namespace WinModules.LabelBuilder.PrintBrowser
         /// <summary>
         /// 记录打印旋转变化的初始化值
         /// </summary>
-        private string _roationDregree = string.Empty;
+        private string _rotationDegree = string.Empty;
 
         /// <summary>
         /// 创建一个新的实例
@@ -85,9 +85,7 @@ namespace WinModules.LabelBuilder.PrintBrowser
 
 				// This reads through GetData, so checking for edits also writes the offsets and
 				// barcode format into the current label.
-				var curData = this.GetData();
-
-				var current = curData;
+				var current = this.GetData();
 				var initial = m_initData;
 
 				var ap = current.PaperSetupData;
@@ -186,16 +184,16 @@ namespace WinModules.LabelBuilder.PrintBrowser
             // The view's 90/270 swap and the stored ReverseAngle below both read this same combo;
             // while a label preview is open (PreviewLabelId > 0), rotation is forced to 0 in both
             // places.
-            var roationDregree = this.cmbReverseAngle.SelectedItem != null ? int.Parse((this.cmbReverseAngle.SelectedItem as ComItemData).Value) : 0;
+            var rotationDegree = this.cmbReverseAngle.SelectedItem != null ? int.Parse((this.cmbReverseAngle.SelectedItem as ComItemData).Value) : 0;
             if (this.frmMain.PreviewLabelId > 0)
             {
-                roationDregree = 0;
+                rotationDegree = 0;
             }
 
             // A quarter turn swaps the paper axes. For example, width 60 and height 40 at 90
             // degrees become Width 40 and Height 60 in the returned data. GetChangeLabelData
             // applies the same swap when it writes back to the label.
-            if (roationDregree == 90 || roationDregree == 270)
+            if (rotationDegree == 90 || rotationDegree == 270)
             {
                 data.PaperSetupData.Width = this.txtPaperHeight.Value;
                 data.PaperSetupData.Height = this.txtPaperWidth.Value;
@@ -304,10 +302,10 @@ namespace WinModules.LabelBuilder.PrintBrowser
                             // Label margins are stored scaled by PixelScale and are divided back
                             // here, replacing the margins held in the setup. For example, Top 30
                             // with PixelScale 10 becomes 3.
-                            _setupData.PaperSetupData.Margin.Top = (decimal)(label.PaperData.PaperMargin.Top / label.PaperData.PixelScale);
-                            _setupData.PaperSetupData.Margin.Left = (decimal)(label.PaperData.PaperMargin.Left / label.PaperData.PixelScale);
-                            _setupData.PaperSetupData.Margin.Right = (decimal)(label.PaperData.PaperMargin.Right / label.PaperData.PixelScale);
-                            _setupData.PaperSetupData.Margin.Bottom = (decimal)(label.PaperData.PaperMargin.Bottom / label.PaperData.PixelScale);
+                            _setupData.PaperSetupData.Margin.Top = label.PaperData.PaperMargin.Top / label.PaperData.PixelScale;
+                            _setupData.PaperSetupData.Margin.Left = label.PaperData.PaperMargin.Left / label.PaperData.PixelScale;
+                            _setupData.PaperSetupData.Margin.Right = label.PaperData.PaperMargin.Right / label.PaperData.PixelScale;
+                            _setupData.PaperSetupData.Margin.Bottom = label.PaperData.PaperMargin.Bottom / label.PaperData.PixelScale;
 
                             if (_printData != null)
                             {
@@ -370,12 +368,12 @@ namespace WinModules.LabelBuilder.PrintBrowser
                 foreach (ComItemData item in cmbReverseAngle.Items)
                 {
                     // The combo is matched by the value's string, for example "90".
-                    // _roationDregree is recorded so that selecting it here does not raise the
+                    // _rotationDegree is recorded so that selecting it here does not raise the
                     // change tip.
                     if (item.Value == _setupData.LabelSetupData.ReverseAngle.ToString())
                     {
                         cmbReverseAngle.SelectedItem = item;
-                        _roationDregree = item.Value;
+                        _rotationDegree = item.Value;
                     }
                 }
             }
@@ -449,24 +447,24 @@ namespace WinModules.LabelBuilder.PrintBrowser
             {
                 return;
             }
-            int barcodeRormat = -1;
+            int barcodeFormat = -1;
             if (_labelData.PaperData.ElementList != null)
             {
                 foreach (DesignerElementConfig element in _labelData.PaperData.ElementList)
                 {
                     if (element.PresentType == DesignerElementPresentType.BarCode)
                     {
-                        barcodeRormat = element.DefaultBarCodeFormat;
+                        barcodeFormat = element.DefaultBarCodeFormat;
                         break;
                     }
                 }
             }
-            if (barcodeRormat >= 0)
+            if (barcodeFormat >= 0)
             {
                 foreach (var item in cmbFormat.Items)
                 {
                     ComItemData comItemData = item as ComItemData;
-                    if (comItemData.Value == barcodeRormat.ToString())
+                    if (comItemData.Value == barcodeFormat.ToString())
                     {
                         cmbFormat.SelectedItem = comItemData;
                         return;
@@ -485,7 +483,7 @@ namespace WinModules.LabelBuilder.PrintBrowser
         private void InitFace()
         {
             this.SetBarcodeFormatSource();
-            this.SetRoationDregree();
+            this.SetRotationDegree();
 
             this.initLabelModel();
 
@@ -511,8 +509,8 @@ namespace WinModules.LabelBuilder.PrintBrowser
             FrmPaperList _dialog = new FrmPaperList();
             if (UIAssistorEx.ShowDialog(_dialog) == DialogResult.OK)
             {
-                this.txtPaperWidth.Value = (decimal)_dialog.Result.Width;
-                this.txtPaperHeight.Value = (decimal)_dialog.Result.Height;
+                this.txtPaperWidth.Value = _dialog.Result.Width;
+                this.txtPaperHeight.Value = _dialog.Result.Height;
             }
 
             this.ResetTip();
@@ -568,7 +566,7 @@ namespace WinModules.LabelBuilder.PrintBrowser
             // Integer division drops fractions. For example, 25 px at scale 10 gives 2 mm.
             int paperMarginLeft = label.PaperData.PaperMargin.Left / label.PaperData.PixelScale;
             int paperMarginTop = label.PaperData.PaperMargin.Top / label.PaperData.PixelScale;
-            int paperMarginRight = label.PaperData.PaperMargin.Right / label.PaperData.PixelScale; ;
+            int paperMarginRight = label.PaperData.PaperMargin.Right / label.PaperData.PixelScale;
             int paperMarginBottom = label.PaperData.PaperMargin.Bottom / label.PaperData.PixelScale;
             this.txtPaperMarginTop.Value = paperMarginTop > this.txtPaperMarginTop.Maximum ? this.txtPaperMarginTop.Maximum : paperMarginTop;
             this.txtPaperMarginBottom.Value = paperMarginBottom > this.txtPaperMarginBottom.Maximum ? this.txtPaperMarginBottom.Maximum : paperMarginBottom;
@@ -577,7 +575,7 @@ namespace WinModules.LabelBuilder.PrintBrowser
             this.txtLabelOffsetX.Value = label.PaperData.PaperOffsetX;
             this.txtLabelOffsetY.Value = label.PaperData.PaperOffsetY;
             // PaperDegree is an index into cmbReverseAngle, not an angle. It relies on the item
-            // order 0, 90, 180, 270 set in SetRoationDregree.
+            // order 0, 90, 180, 270 set in SetRotationDegree.
             this.cmbReverseAngle.SelectedIndex = label.PaperData.PaperDegree;
             // PaperBarcodeType is an index into cmbFormat. A value of 0 is treated as unset and
             // selects index 4, which is CODE_128 in the order of SetBarcodeFormatSource.
@@ -647,7 +645,7 @@ namespace WinModules.LabelBuilder.PrintBrowser
         {
             var data = this.frmMain.PrintList;
             this.frmMain.browser.Config = GetData();
-            var pd = this.frmMain.browser.CreateDocument(); ;
+            var pd = this.frmMain.browser.CreateDocument();
 
             pd.Mode = DocumentDisplayMode.Print;
             // The checks run in order: data present, data valid, then printer configured. The
@@ -787,7 +785,7 @@ namespace WinModules.LabelBuilder.PrintBrowser
         /// <summary>
         /// 初始化旋转度数
         /// </summary>
-        private void SetRoationDregree()
+        private void SetRotationDegree()
         {
             this.cmbReverseAngle.DisplayMember = "Text";
             this.cmbReverseAngle.ValueMember = "Value";
@@ -832,11 +830,11 @@ namespace WinModules.LabelBuilder.PrintBrowser
             // recorded value is then updated, so selecting the same angle again stays silent.
             if (this.cmbReverseAngle.Items.Count > 0)
             {
-                if ((this.cmbReverseAngle.SelectedItem as ComItemData).Value != _roationDregree)
+                if ((this.cmbReverseAngle.SelectedItem as ComItemData).Value != _rotationDegree)
                 {
                     ResetTip();
                 }
-                _roationDregree = (this.cmbReverseAngle.SelectedItem as ComItemData).Value;
+                _rotationDegree = (this.cmbReverseAngle.SelectedItem as ComItemData).Value;
             }
         }
 
@@ -854,8 +852,8 @@ namespace WinModules.LabelBuilder.PrintBrowser
 
         private LabelData GetChangeLabelData(LabelData labelData)
         {
-            var roationDregree = this.cmbReverseAngle.SelectedItem != null ? int.Parse((this.cmbReverseAngle.SelectedItem as ComItemData).Value) : 0;
-            if (roationDregree == 90 || roationDregree == 270)
+            var rotationDegree = this.cmbReverseAngle.SelectedItem != null ? int.Parse((this.cmbReverseAngle.SelectedItem as ComItemData).Value) : 0;
+            if (rotationDegree == 90 || rotationDegree == 270)
             {
                 // The axes are swapped as in GetData, so the label stores the size after
                 // rotation; SetLabel swaps it back.
@@ -933,25 +931,25 @@ namespace WinModules.LabelBuilder.PrintBrowser
             {
                 _datalist = _datalist.Where(x => x.PaperData.LabelType == this.frmMain.LabelType);
             }
-            int pentTop = 0;
+            int nextTop = 0;
             foreach (LabelData _data in _datalist)
             {
                 LabelModelControl _control = new LabelModelControl(_data.LabelName, string.Format("宽{0}mm*高{1}mm", _data.PaperData.mmWidth, _data.PaperData.mmHeight), true);
                 _control.Tag = _data;
                 _control.LabelId = _data.LabelId;
-                _control.Location = new Point(0, pentTop);
-                _control.Edit_Click = new EventHandler(labelContorl_Edit);
-                _control.Select_Click = new EventHandler(labelContorl_Select);
+                _control.Location = new Point(0, nextTop);
+                _control.Edit_Click = new EventHandler(labelControl_Edit);
+                _control.Select_Click = new EventHandler(labelControl_Select);
                 _control.Width = pLabel.Width;
                 _control.Dock = DockStyle.Top;
                 _control.IsShowBorder = true;
-                pentTop += _control.Height;
+                nextTop += _control.Height;
 
                 pLabel.Controls.Add(_control);
             }
         }
 
-        private void labelContorl_Edit(object sender, System.EventArgs e)
+        private void labelControl_Edit(object sender, System.EventArgs e)
         {
             LabelModelControl _labelControl = (sender as LabelModelControl);
             LabelManage.FrmMain _dialog = new LabelManage.FrmMain();
@@ -965,11 +963,11 @@ namespace WinModules.LabelBuilder.PrintBrowser
                 _labelControl.Tag = _dialog.Result;
                 // After an edit the updated label is reselected, so the sizes and the preview
                 // follow the edited template.
-                labelContorl_Select(sender, null);
+                labelControl_Select(sender, null);
             }
         }
 
-        private void labelContorl_Select(object sender, EventArgs e)
+        private void labelControl_Select(object sender, EventArgs e)
         {
             LabelData label = ((sender as LabelModelControl).Tag as LabelData);
             this.txtCurrentLabel.Text = label.LabelName;
@@ -1025,7 +1023,7 @@ namespace WinModules.LabelBuilder.PrintBrowser
 
             int paperMarginLeft = label.PaperData.PaperMargin.Left / label.PaperData.PixelScale;
             int paperMarginTop = label.PaperData.PaperMargin.Top / label.PaperData.PixelScale;
-            int paperMarginRight = label.PaperData.PaperMargin.Right / label.PaperData.PixelScale; ;
+            int paperMarginRight = label.PaperData.PaperMargin.Right / label.PaperData.PixelScale;
             int paperMarginBottom = label.PaperData.PaperMargin.Bottom / label.PaperData.PixelScale;
 
             this.txtPaperMarginTop.Value = paperMarginTop > this.txtPaperMarginTop.Maximum ? this.txtPaperMarginTop.Maximum : paperMarginTop;
@@ -1057,16 +1055,16 @@ namespace WinModules.LabelBuilder.PrintBrowser
             _query.LabelType = frmMain.LabelType;
             // When several settings match, only the first one returned is used. On an error
             // _printData keeps its earlier value.
-            SQLResult<List<PrintSettingData>> _reslut = new PrintSettingDao().Select(_query);
-            if (!String.IsNullOrEmpty(_reslut.ErrMessage))
+            SQLResult<List<PrintSettingData>> _result = new PrintSettingDao().Select(_query);
+            if (!String.IsNullOrEmpty(_result.ErrMessage))
             {
-                UIAssistorEx.ShowError(_reslut);
+                UIAssistorEx.ShowError(_result);
                 return;
             }
 
-            if (_reslut != null && _reslut.Data != null && _reslut.Data.Count > 0)
+            if (_result != null && _result.Data != null && _result.Data.Count > 0)
             {
-                this._printData = _reslut.Data.First();
+                this._printData = _result.Data.First();
             }
         }
         #endregion
