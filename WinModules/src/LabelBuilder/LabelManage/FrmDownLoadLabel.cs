@@ -308,13 +308,13 @@ namespace WinModules.LabelBuilder.LabelManage
             {
                 // This looks up a local copy with the same LabelId in the current tenant and
                 // branch.
-                var qurey = this.Proxy.Select(new LabelQuery()
+                var query = this.Proxy.Select(new LabelQuery()
                 {
                     BranchId = AppCache.LoginData.BranchId,
                     TenantId = AppCache.LoginData.TenantId,
                     LabelId = x.LabelId,
                 });
-                if (qurey.Data != null && qurey.Data.Count > 0)
+                if (query.Data != null && query.Data.Count > 0)
                 {
                     // Yes overwrites the existing local template. No keeps it and inserts the
                     // downloaded one as an additional template.

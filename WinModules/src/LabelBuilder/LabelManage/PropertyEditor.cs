@@ -66,10 +66,10 @@ namespace WinModules.LabelBuilder.LabelManage
             List<DesignerElementBase> elements = _object as List<DesignerElementBase>;
             // Only a List<DesignerElementBase> with two or more items counts as multiple. A
             // one-item list, any other object or null gives false and goes to the grid.
-            bool IsMutil = elements == null ? false : elements.Count > 1;
+            bool isMulti = elements == null ? false : elements.Count > 1;
             // RefreshEditor is named here by a string, so its name and the order of this array
             // (object, multiple flag, new flag) must match its signature.
-            UIAssistor.AsyncNotRepeatCall(this, this, "RefreshEditor", new object[] { _object, IsMutil, IsNew }, 150);
+            UIAssistor.AsyncNotRepeatCall(this, this, "RefreshEditor", new object[] { _object, isMulti, IsNew }, 150);
         }
 
 
@@ -91,13 +91,13 @@ namespace WinModules.LabelBuilder.LabelManage
         /// <summary>
         /// 更新显示
         /// </summary>
-        private void RefreshEditor(object _object, bool _isMutil, bool IsNew)
+        private void RefreshEditor(object _object, bool _isMulti, bool IsNew)
         {
             // With several elements selected, the grid is hidden and not refreshed, so it keeps
             // whatever object it held before.
-            editor.Visible = !_isMutil;
-            lblNote.Visible = _isMutil;
-            if (!_isMutil)
+            editor.Visible = !_isMulti;
+            lblNote.Visible = _isMulti;
+            if (!_isMulti)
             {
                 editor.RefreshData(_object, IsNew);
             }

@@ -127,12 +127,12 @@ namespace WinModules.LabelBuilder.LabelManage
             //模型
             bool canUse = CurrentLabel != null;
             // IsNew is read only when a label exists, so a null current label never reaches it.
-            bool _IsNew = canUse && label.IsNew;
+            bool isNew = canUse && label.IsNew;
             //数据
-            bool IsModity = frmMain.labelEditor != null && frmMain.labelEditor.designer.IsModify;
+            bool isModify = frmMain.labelEditor != null && frmMain.labelEditor.designer.IsModify;
             // Example: an unmodified stored template gives canSave false (browse mode). Any
             // designer change, or a template that has never been saved, gives true (pending mode).
-            bool canSave = (canUse && IsModity) || _IsNew;
+            bool canSave = (canUse && isModify) || isNew;
             tbbAdd.Enabled = false;
             tbbEdit.Enabled = canUse;
             tbbDelete.Enabled = false;
@@ -212,7 +212,6 @@ namespace WinModules.LabelBuilder.LabelManage
             if (frmMain.LabelType == -1 || frmMain.LabelType == 0)
             {
                 ToolStripMenuItem label = new ToolStripMenuItem();
-                label = new ToolStripMenuItem();
                 label.Name = "label";
                 label.Text = "条码标签模板";
                 label.Enabled = true;
