@@ -112,12 +112,11 @@ namespace WinModules.LabelBuilder.LabelManage
             // The button itself is the drag payload, so the element config travels with it in Tag.
             tsItem.Tag = ec;
 
-            var cbd = tsItem;
-            if (cbd != null)
+            if (tsItem != null)
             {
                 // DoDragDrop blocks until the drop completes or is cancelled. It runs on the
                 // button's toolbar: Mono's ToolStripItem.DoDragDrop returns without dragging.
-                cbd.Owner.DoDragDrop(cbd, DragDropEffects.Move | DragDropEffects.Copy);
+                tsItem.Owner.DoDragDrop(tsItem, DragDropEffects.Move | DragDropEffects.Copy);
             }
         }
 
@@ -160,8 +159,7 @@ namespace WinModules.LabelBuilder.LabelManage
             // The stored object is the one GetData later fills and returns, so the caller gets
             // back the same instance with PaperData replaced, or null after ShowData(null).
             m_labelData = _labelData;
-            var pd = _labelData?.PaperData;
-            designer.ShowData(pd);
+            designer.ShowData(_labelData?.PaperData);
             designer.paper.HideAnchors();
         }
         public LabelData GetData()
@@ -195,8 +193,7 @@ namespace WinModules.LabelBuilder.LabelManage
         /// </summary>
         public void SetEnabled()
         {
-            var dd = designer;
-            var elements = dd.GetSelectedElements();
+            var elements = designer.GetSelectedElements();
             tbbCopy.Enabled = false;
             tbbDelete.Enabled = false;
             tbbSetBackground.Enabled = false;
@@ -223,7 +220,7 @@ namespace WinModules.LabelBuilder.LabelManage
                 tbbAdjustHeight.Enabled = true;
                 tbbAdjustWidth.Enabled = true;
             }
-            if (elements.Count == 0 && dd.paper != null && dd.paper.IsFocused)
+            if (elements.Count == 0 && designer.paper != null && designer.paper.IsFocused)
             {
                 tbbSetBackground.Enabled = true;
             }
@@ -267,8 +264,7 @@ namespace WinModules.LabelBuilder.LabelManage
             dd.Filter = "(*.jpg,*.png,*.jpeg,*.bmp,*.gif)|*.jpg;*.png;*.jpeg;*.bmp;*.gif";
             if (dd.ShowDialog() == DialogResult.OK)
             {
-                var fn = dd.FileName;
-                designer.SetBackgroundImage(fn);
+                designer.SetBackgroundImage(dd.FileName);
                 // The host's property editor is synced only when a file was chosen; cancelling the
                 // dialog changes nothing.
                 frmMain.SyncPropertyEditor();

@@ -70,8 +70,7 @@ namespace WinModules.LabelBuilder.PrintBrowser
             try
             {
                 InitFace();
-                LabelPrintDocument doc = CreateDocument();
-                innerBrowser.Document = doc;
+                innerBrowser.Document = CreateDocument();
             }
             catch (Exception ex)
             {
@@ -93,8 +92,8 @@ namespace WinModules.LabelBuilder.PrintBrowser
             // Divides by 25.4 and multiplies by 100, treating Width as millimetres and giving the
             // hundredths of an inch PaperSize expects; for example 50 gives 196.85, truncated to
             // 196.
-            int width = (int)(new decimal(100, 0, 0, false, 0) * cfg.PaperSetupData.Width / new decimal(254, 0, 0, false, 1));
-            int height = (int)(new decimal(100, 0, 0, false, 0) * cfg.PaperSetupData.Height / new decimal(254, 0, 0, false, 1));
+            int width = (int)(100m * cfg.PaperSetupData.Width / 25.4m);
+            int height = (int)(100m * cfg.PaperSetupData.Height / 25.4m);
             PaperSize ps = new PaperSize("Custom Size 1", width, height);
             PageSettings pageSettings = _doc.DefaultPageSettings;
             pageSettings.PaperSize = ps;
