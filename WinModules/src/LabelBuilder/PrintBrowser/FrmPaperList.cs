@@ -442,7 +442,7 @@ namespace WinModules.LabelBuilder.PrintBrowser
             #region 构造表格列
 
             //名称
-            DataGridViewTextBoxColumn dgcVs = new DataGridViewTextBoxColumn(); ;
+            DataGridViewTextBoxColumn dgcVs = new DataGridViewTextBoxColumn();
             dgcVs.Name = "PaperName";
             dgcVs.HeaderText = "名称";
             dgcVs.MinimumWidth = 100;

@@ -213,7 +213,7 @@ namespace WinModules.LabelBuilder.PrintBrowser
             return false;
         }
 
-        #region 窗口步骤2数据读写处理
+        #region 数据读写处理
 
         /// <summary>
         /// 根据模块代码加载纸张
