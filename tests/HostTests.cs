@@ -68,7 +68,7 @@ namespace MakeLabels.Tests
             {
                 sandbox.StartHost(db.TxtPath);
                 ImportSourceQuery query = new ImportSourceQuery();
-                query.SoruceData = new ImportSourceData { Group = "order", Key = "import-order-purchase" };
+                query.SourceData = new ImportSourceData { Group = "order", Key = "import-order-purchase" };
                 query.FilterList.Add(new FilterFieldData { FieldName = "OrderNo", FieldValue = "PI20261201001" });
 
                 PaginationResult<List<object>> page = new ImportProxy().SelectPage(query, 1, 20, true);
@@ -87,7 +87,7 @@ namespace MakeLabels.Tests
             using (new HostSandbox())
             {
                 ImportSourceQuery query = new ImportSourceQuery();
-                query.SoruceData = new ImportSourceData { Group = "order", Key = "import-order-purchase" };
+                query.SourceData = new ImportSourceData { Group = "order", Key = "import-order-purchase" };
                 query.FilterList.Add(new FilterFieldData { FieldName = "OrderNo", FieldValue = "" });
 
                 PaginationResult<List<object>> page = new ImportProxy().SelectPage(query, 1, 20, true);

@@ -48,7 +48,7 @@ namespace MakeLabels.Tests
             using (TestDb db = TestDb.Create())
             {
                 FillArchive(db);
-                ImportSourceQuery query = new ImportSourceQuery() { SoruceData = ArchiveSource() };
+                ImportSourceQuery query = new ImportSourceQuery() { SourceData = ArchiveSource() };
 
                 PaginationResult<List<object>> first = new ImportProxy().SelectPage(query, 1, 50, true);
                 PaginationResult<List<object>> last = new ImportProxy().SelectPage(query, 3, 50, true);

@@ -228,7 +228,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppDataProvider
         public PaginationResult<List<object>> Select_Order(ImportSourceQuery _para, int _pageIndex, int _pageSize)
         {
             PaginationResult<List<object>> ret = null;
-            ImportSourceData sourceData = _para.SoruceData as ImportSourceData;
+            ImportSourceData sourceData = _para.SourceData as ImportSourceData;
             switch (sourceData.Key)
             {
                 case "import-order-purchase":
@@ -255,7 +255,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppDataProvider
         public SQLResult<List<object>> Select_OrderDetail(ImportSourceQuery _para)
         {
             SQLResult<List<object>> ret = null;
-            ImportSourceData sourceData = _para.SoruceData as ImportSourceData;
+            ImportSourceData sourceData = _para.SourceData as ImportSourceData;
             switch (sourceData.Key)
             {
                 case "import-order-purchase":

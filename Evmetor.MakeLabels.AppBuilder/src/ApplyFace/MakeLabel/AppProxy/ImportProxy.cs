@@ -34,7 +34,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppProxy
         /// The passed source data is not used, so the same navigator blocks come back whichever
         /// source is chosen.
         /// </summary>
-        public override SQLResult<List<NavigatorBlockData>> SelectNavigateSources(object _importSoureData)
+        public override SQLResult<List<NavigatorBlockData>> SelectNavigateSources(object _importSourceData)
         {
             ImportProvider provider = new ImportProvider();
             return provider.GetNavigateSources();
@@ -43,7 +43,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppProxy
         public override PaginationResult<List<object>> SelectPage(ImportSourceQuery _para, int _pageIndex, int _pageSize, bool _isGetRecCount)
         {
             PaginationResult<List<object>> result = new PaginationResult<List<object>>();
-            ImportSourceData sourceData = _para.SoruceData as ImportSourceData;
+            ImportSourceData sourceData = _para.SourceData as ImportSourceData;
             ImportProvider provider = new ImportProvider();
             // A group other than "item" or "order" leaves the empty result created above, so the
             // grid gets no rows rather than an error.
@@ -66,7 +66,7 @@ namespace Evmetor.MakeLabels.AppBuilder.ApplyFace.MakeLabel.AppProxy
             // for every group, including one that then yields an empty result.
             PirntSetDetailService.DeleteBySetId(SysParam.CurrentSetId);
             SQLResult<List<object>> result = new SQLResult<List<object>>();
-            ImportSourceData sourceData = _para.SoruceData as ImportSourceData;
+            ImportSourceData sourceData = _para.SourceData as ImportSourceData;
             ImportProvider provider = new ImportProvider();
             switch (sourceData.Group)
             {

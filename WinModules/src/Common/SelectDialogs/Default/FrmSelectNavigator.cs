@@ -278,7 +278,7 @@ namespace WinModules.Common.SelectDialogs.Default
         void SelectData()
         {
             var query = new ImportSourceQuery();
-            query.SoruceData = RequestData;
+            query.SourceData = RequestData;
             query.OptionData = OptionData;
             query.FilterList = rich.GetFilter();
 
@@ -304,7 +304,7 @@ namespace WinModules.Common.SelectDialogs.Default
         {
             var q = new ImportSourceQuery();
 
-            q.SoruceData = RequestData;
+            q.SourceData = RequestData;
             q.OptionData = OptionData;
 
             FilterItemData filter = new FilterItemData();

@@ -175,7 +175,7 @@ namespace WinModules.Common.SelectDialogs.Order
         {
             ImportSourceQuery _query = new ImportSourceQuery();
             _query.OptionData = this.OptionData;
-            _query.SoruceData = this.RequestData;
+            _query.SourceData = this.RequestData;
             _query.FilterList.Add(new FilterFieldData { FieldName = "OrderNo", FieldValue = this.txtSearch.TextBox.Text.Trim() });
 
             // Rows that fit the grid body give the page size; integer division drops a partial
@@ -210,7 +210,7 @@ namespace WinModules.Common.SelectDialogs.Order
         private List<Object> SelectResult()
         {
             ImportSourceQuery _query = new ImportSourceQuery();
-            _query.SoruceData = this.RequestData;
+            _query.SourceData = this.RequestData;
             // The bound row object itself is sent so the server can resolve the full order details
             // from it.
             _query.Tag = dg.CurrentRow.DataBoundItem;

@@ -35,7 +35,7 @@ namespace WinModules.LabelBuilder.AppFace.Child.ImportSource
         /// <summary>
         /// 导航块
         /// </summary>
-        public virtual SQLResult<List<NavigatorBlockData>> SelectNavigateSources(object _importSoureData)
+        public virtual SQLResult<List<NavigatorBlockData>> SelectNavigateSources(object _importSourceData)
         {
             return new SQLResult<List<NavigatorBlockData>>();
         }

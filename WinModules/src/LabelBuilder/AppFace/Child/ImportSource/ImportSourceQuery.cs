@@ -7,7 +7,7 @@ namespace WinModules.LabelBuilder.AppFace.Child.ImportSource
     /// </summary>
     public class ImportSourceQuery
     {
-        public object SoruceData { get; set; }
+        public object SourceData { get; set; }
 
         public object OptionData { get; set; }
 
