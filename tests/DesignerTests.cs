@@ -495,7 +495,7 @@ namespace MakeLabels.Tests
                 Exception error = null;
                 System.Threading.ThreadExceptionEventHandler handler = (s, e) => error = error ?? e.Exception;
                 Application.ThreadException += handler;
-                using (var form = new WinModules.Common.OtherDialogs.FrmDownLoadAndSelectLaebl(main))
+                using (var form = new WinModules.Common.OtherDialogs.FrmDownLoadAndSelectLabel(main))
                 {
                     form.Show();
                     ((ListView)IndexTests.Field(form, "listviewLabels")).Refresh();
@@ -506,7 +506,7 @@ namespace MakeLabels.Tests
 
                 // a local list that failed to load: the chosen cloud template is not saved blindly
                 db.Execute("alter table Print_Label rename to Print_Label_Away");
-                using (var form = new WinModules.Common.OtherDialogs.FrmDownLoadAndSelectLaebl(main))
+                using (var form = new WinModules.Common.OtherDialogs.FrmDownLoadAndSelectLabel(main))
                 {
                     form.Show();
                     db.Execute("alter table Print_Label_Away rename to Print_Label");

@@ -1,5 +1,5 @@
 /*
- * Chooser of the cloud templates that FrmDownLoadAndSelectLaebl fetched (its cloudLabels): one
+ * Chooser of the cloud templates that FrmDownLoadAndSelectLabel fetched (its cloudLabels): one
  * ticked line per template, shown by the Present's DisplayName property and its update time.
  * "确定" hands the ticked templates as a List<LabelData> to AfterConfirm and closes with OK.
  */
@@ -18,9 +18,9 @@ namespace WinModules.Common.OtherDialogs
     /// </summary>
     public class FrmChooseLabels : Form
     {
-        private FrmDownLoadAndSelectLaebl owner;
+        private FrmDownLoadAndSelectLabel owner;
 
-        public FrmChooseLabels(FrmDownLoadAndSelectLaebl _owner)
+        public FrmChooseLabels(FrmDownLoadAndSelectLabel _owner)
         {
             owner = _owner;
             InitializeComponent();

@@ -4,7 +4,7 @@ namespace WinModules.Common.OtherDialogs
     using System.Windows.Forms;
     using Microsoft.WinControls.Default.Buttons;
 
-    partial class FrmDownLoadAndSelectLaebl
+    partial class FrmDownLoadAndSelectLabel
     {
         private System.ComponentModel.IContainer components = null;
         private ButtonEx btnDownLoad;
@@ -116,15 +116,15 @@ namespace WinModules.Common.OtherDialogs
             this.listviewLabels.TabIndex = 25;
             this.listviewLabels.UseCompatibleStateImageBehavior = false;
             // 
-            // FrmDownLoadAndSelectLaebl
+            // FrmDownLoadAndSelectLabel
             // 
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(784, 565);
             this.IsShowCloseButton = true;
-            this.Name = "FrmDownLoadAndSelectLaebl";
-            this.Text = "FrmDownLoadAndSelectLaebl";
-            this.Load += new System.EventHandler(this.FrmDownLoadAndSelectLaebl_Load);
+            this.Name = "FrmDownLoadAndSelectLabel";
+            this.Text = "FrmDownLoadAndSelectLabel";
+            this.Load += new System.EventHandler(this.FrmDownLoadAndSelectLabel_Load);
             this.contentPanel.ResumeLayout(false);
             this.contentPanel.PerformLayout();
             this.ResumeLayout(false);

@@ -16,14 +16,14 @@ namespace WinModules.Common.OtherDialogs
     using WinModules.LabelBuilder.LabelManage;
     using Microsoft.WinControls.AppFace.Environment;
 
-    public partial class FrmDownLoadAndSelectLaebl : FlatMaskBase
+    public partial class FrmDownLoadAndSelectLabel : FlatMaskBase
     {
         FrmMain frmMain;
         public List<LabelData> cloudLabels;
         List<LabelData> localLabels;
         private LabelData _mouseMoveLabel = null;
 
-        public FrmDownLoadAndSelectLaebl(FrmMain _frmMain)
+        public FrmDownLoadAndSelectLabel(FrmMain _frmMain)
         {
             InitializeComponent();
             this.frmMain = _frmMain;
@@ -113,7 +113,7 @@ namespace WinModules.Common.OtherDialogs
             AddColumnHeader();
         }
 
-        private void FrmDownLoadAndSelectLaebl_Load(object sender, EventArgs e)
+        private void FrmDownLoadAndSelectLabel_Load(object sender, EventArgs e)
         {
             // Columns and owner drawing must be set up before IniData binds rows, otherwise the
             // rows would have no columns to draw into.
