@@ -76,7 +76,7 @@ namespace WinModules.Common.OtherDialogs
 
             // When cloud download is not allowed, the list moves up into the button's place and
             // grows by the button's height, so no empty band is left.
-            if (!frmMain._IsCanDownLoadCloundLabel)
+            if (!frmMain._IsCanDownLoadCloudLabel)
             {
                 this.btnDownLoad.Visible = false;
                 listviewLabels.Location = new Point(listviewLabels.Location.X, btnDownLoad.Location.Y);

@@ -57,7 +57,7 @@ namespace WinModules.LabelBuilder.Index
         /// 判断是否可在云端下载标签，true：可下载；false：不可下载   
         /// 如果条码打印出现问题，提示客户 插件无法更新时可设置为 false；
         /// </summary>       
-        public bool _IsCanDownLoadCloundLabel = true;
+        public bool _IsCanDownLoadCloudLabel = true;
         #endregion
 
         #region Public

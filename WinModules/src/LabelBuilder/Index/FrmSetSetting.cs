@@ -20,7 +20,7 @@ namespace WinModules.LabelBuilder.Index
 
         #region 成员变量
 
-        public bool _IsCanDownLoadCloundLabel =true;
+        public bool _IsCanDownLoadCloudLabel =true;
 
         private LabelBuilderConfigData m_config = new LabelBuilderConfigData();
 

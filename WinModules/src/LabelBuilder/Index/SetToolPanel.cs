@@ -309,7 +309,7 @@ namespace WinModules.LabelBuilder.Index {
             f.Tag = this.frmIndex.GetParent();
             f.IsOnlyShowCloseButton = true;
             // The label manager is given the owner's setting for cloud label download.
-            f._IsCanDownLoadCloundLabel = frmIndex._IsCanDownLoadCloundLabel;
+            f._IsCanDownLoadCloudLabel = frmIndex._IsCanDownLoadCloudLabel;
             UIAssistorEx.ShowDialog(f, this.ParentForm);
         }
         /// <summary>

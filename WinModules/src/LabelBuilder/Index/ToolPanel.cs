@@ -253,7 +253,7 @@ namespace WinModules.LabelBuilder.Index
                 // arguments 1, -1, false that shares this host's Config. Once it closes, the
                 // navigator is reloaded and the dropdown rebuilt so any new sets appear.
                 FrmIndex fmIndex = new FrmIndex(1, -1, false);
-                fmIndex._IsCanDownLoadCloundLabel = frmIndex._IsCanDownLoadCloundLabel;
+                fmIndex._IsCanDownLoadCloudLabel = frmIndex._IsCanDownLoadCloudLabel;
                 fmIndex.Config = frmIndex.Config;
                 fmIndex.FormBorderStyle = FormBorderStyle.None;
                 fmIndex.WindowState = FormWindowState.Maximized;
@@ -515,7 +515,7 @@ namespace WinModules.LabelBuilder.Index
                 frm.DownloadMenuStatistic += frmIndex.DownloadMenuStatistic;
             if (frmIndex.OpenDesignMenuStatistic != null)
                 frm.OpenMenuStatistic += frmIndex.OpenDesignMenuStatistic;
-            frm._IsCanDownLoadCloundLabel = frmIndex._IsCanDownLoadCloundLabel;
+            frm._IsCanDownLoadCloudLabel = frmIndex._IsCanDownLoadCloudLabel;
             frm.LabelType = frmIndex.LabelType;
             UIAssistorEx.ShowDialog(frm, this.ParentForm);
         }

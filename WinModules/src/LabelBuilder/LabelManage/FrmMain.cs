@@ -21,7 +21,7 @@ namespace WinModules.LabelBuilder.LabelManage
 {
     public partial class FrmMain : FlatDefaultBase
     {
-        public bool _IsCanDownLoadCloundLabel = true;
+        public bool _IsCanDownLoadCloudLabel = true;
         public int LabelType = -1;
         public FrmMain()
         {
