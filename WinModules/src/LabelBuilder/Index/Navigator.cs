@@ -35,7 +35,7 @@ namespace WinModules.LabelBuilder.Index
         /// if the owner's Config later holds a different one.
         /// </summary>
         private PrintSetProxyBase m_setProxy;
-        private PrintSetPresentData m_setPresentonfig;
+        private PrintSetPresentData m_setPresentConfig;
 
         private System.ComponentModel.IContainer components = null;
         private Panel hd;
@@ -54,10 +54,10 @@ namespace WinModules.LabelBuilder.Index
             InitializeComponent();
         }
 
-        public PrintSetPresentData SetPresentonfig
+        public PrintSetPresentData SetPresentConfig
         {
-            get { return m_setPresentonfig; }
-            set { m_setPresentonfig = value; }
+            get { return m_setPresentConfig; }
+            set { m_setPresentConfig = value; }
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace WinModules.LabelBuilder.Index
         {
             // Relies on the display settings already being loaded, because SetDisplayName is read
             // from them.
-            PrintSetPresentData present_data = m_setPresentonfig;
+            PrintSetPresentData present_data = m_setPresentConfig;
 
             TreeNode tn = new TreeNode();
             tn.Text = Entity.GetValue<string>(_data, present_data.SetDisplayName);
@@ -139,7 +139,7 @@ namespace WinModules.LabelBuilder.Index
 
         public void UpdateNode(object _data)
         {
-            PrintSetPresentData present_data = m_setPresentonfig;
+            PrintSetPresentData present_data = m_setPresentConfig;
 
             // Requires a selected node; the edited set replaces both its text and its Tag.
             tree.SelectedNode.Text = Entity.GetValue<string>(_data, present_data.SetDisplayName);
@@ -180,7 +180,7 @@ namespace WinModules.LabelBuilder.Index
 
             if (set != null)
             {
-                return Entity.GetValue<string>(set, m_setPresentonfig.SetPrimaryName);
+                return Entity.GetValue<string>(set, m_setPresentConfig.SetPrimaryName);
             }
 
             // Returns an empty string, not null, when nothing is selected.
@@ -199,9 +199,9 @@ namespace WinModules.LabelBuilder.Index
 
         private void SelectPresent()
         {
-            // Settings that a caller assigned through SetPresentonfig are kept, and no query is
+            // Settings that a caller assigned through SetPresentConfig are kept, and no query is
             // made.
-            if (m_setPresentonfig != null)
+            if (m_setPresentConfig != null)
             {
                 return;
             }
@@ -215,12 +215,12 @@ namespace WinModules.LabelBuilder.Index
                 return;
             }
 
-            m_setPresentonfig = result.Data;
+            m_setPresentConfig = result.Data;
         }
 
         private void CreateNodes(List<object> _list)
         {
-            PrintSetPresentData present_data = m_setPresentonfig;
+            PrintSetPresentData present_data = m_setPresentConfig;
 
             foreach (object data in _list)
             {

@@ -100,7 +100,7 @@ namespace WinModules.LabelBuilder.Index {
 
         //---------------------基础配置--------------------------
         protected PrintSetPresentData SetPresentConfig {
-            get { return this.frmIndex.navigator.SetPresentonfig; }
+            get { return this.frmIndex.navigator.SetPresentConfig; }
         }
         protected PrintSetProxyBase SetProxy {
             get { return this.frmIndex.Config.PrintSetProxy; }

@@ -56,7 +56,7 @@ namespace WinModules.LabelBuilder.Index
         /// Both properties read through frmIndex on every access, so they reflect whatever
         /// configuration the host holds at that moment.
         /// </summary>
-        protected WinModules.LabelBuilder.AppFace.Child.CollectSet.PrintSetPresentData SetPresentConfig { get { return frmIndex.navigator.SetPresentonfig; } }
+        protected WinModules.LabelBuilder.AppFace.Child.CollectSet.PrintSetPresentData SetPresentConfig { get { return frmIndex.navigator.SetPresentConfig; } }
         protected WinModules.LabelBuilder.AppFace.Child.CollectSet.PrintSetProxyBase SetProxy { get { return frmIndex.Config.PrintSetProxy; } }
 
         /// <summary>
