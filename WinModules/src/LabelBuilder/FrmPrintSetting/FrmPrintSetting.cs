@@ -23,7 +23,7 @@ namespace WinModules.LabelBuilder.FrmPrintSetting
         public LabelProxyBase Proxy { get; set; }
         private PrintSettingDao _SettingDao = new PrintSettingDao();
         private bool IsExist = false;
-        public bool IsShowSingelType = false;
+        public bool IsShowSingleType = false;
         public int LabelType = (int)LabelTypeEnum.Price;
         public FrmPrintSetting()
         {
@@ -44,7 +44,7 @@ namespace WinModules.LabelBuilder.FrmPrintSetting
 
         private void FrmDownLoadLabel_Load(object sender, EventArgs e)
         {
-            if (IsShowSingelType)
+            if (IsShowSingleType)
             {
                 if (LabelType == (int)LabelTypeEnum.Price)//单货架
                 {

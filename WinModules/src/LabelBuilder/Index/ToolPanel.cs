@@ -324,9 +324,9 @@ namespace WinModules.LabelBuilder.Index
                     FrmPrintSetting.FrmPrintSetting frmPrintSetting = new FrmPrintSetting.FrmPrintSetting();
                     frmPrintSetting.Proxy = frmIndex.Config.LabelProxy;
                     if (this.frmIndex.LabelType != -1) frmPrintSetting.LabelType = frmIndex.LabelType;
-                    // Only this menu path sets IsShowSingelType; the toolbar tbbPrintSetting path
+                    // Only this menu path sets IsShowSingleType; the toolbar tbbPrintSetting path
                     // leaves it at its default.
-                    frmPrintSetting.IsShowSingelType = true;
+                    frmPrintSetting.IsShowSingleType = true;
                     frmPrintSetting.ShowDialog();
                     break;
                 case "ElectronicSetting":
