@@ -508,7 +508,7 @@ namespace WinModules.LabelBuilder.FrmPrintSetting
             this.TitleFont = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold);
             this.TitleForeColor = System.Drawing.Color.White;
             this.TitleHeight = 58;
-            this.Load += new System.EventHandler(this.FrmDownLoadLabel_Load);
+            this.Load += new System.EventHandler(this.FrmPrintSetting_Load);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FrmPrintSetting_KeyUp);
             this.baseHeadPanel.ResumeLayout(false);
             this.baseBodyPanel.ResumeLayout(false);

@@ -42,7 +42,7 @@ namespace WinModules.LabelBuilder.FrmPrintSetting
             TabActive(btnLabel);
         }
 
-        private void FrmDownLoadLabel_Load(object sender, EventArgs e)
+        private void FrmPrintSetting_Load(object sender, EventArgs e)
         {
             if (IsShowSingleType)
             {
