@@ -325,7 +325,7 @@ namespace WinModules.LabelBuilder.Index
             this.areaRight.ArcAnchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.areaRight.ArrowDockStyle = ((Microsoft.WinControls.Common.ArrowDockStyle)(0));
+            this.areaRight.ArrowDockStyle = Microsoft.WinControls.Common.ArrowDockStyle.None;
             this.areaRight.ArrowHeight = 0;
             this.areaRight.ArrowOffset = 50;
             this.areaRight.ArrowWidth = 0;
@@ -334,7 +334,7 @@ namespace WinModules.LabelBuilder.Index
             this.areaRight.BottomBorderIndent = 0;
             this.areaRight.Controls.Add(this.areaList);
             this.areaRight.Controls.Add(this.status);
-            this.areaRight.CustomBoderStyle = ((Microsoft.WinControls.Default.CustomBorderStyle)(1));
+            this.areaRight.CustomBoderStyle = Microsoft.WinControls.Default.CustomBorderStyle.None;
             this.areaRight.Dock = System.Windows.Forms.DockStyle.Fill;
             this.areaRight.HeaderBackColor = System.Drawing.Color.Empty;
             this.areaRight.HeaderBottomLineColor = System.Drawing.Color.Empty;
@@ -357,7 +357,7 @@ namespace WinModules.LabelBuilder.Index
             this.areaRight.Radius = 0;
             this.areaRight.RightBorderIndent = 0;
             this.areaRight.ShadowColor = System.Drawing.Color.Empty;
-            this.areaRight.ShadowDirection = ((Microsoft.WinControls.Default.ShadowDirection)(0));
+            this.areaRight.ShadowDirection = Microsoft.WinControls.Default.ShadowDirection.None;
             this.areaRight.ShadowWidth = 0;
             this.areaRight.Size = new System.Drawing.Size(886, 648);
             this.areaRight.TabIndex = 2;
@@ -365,14 +365,14 @@ namespace WinModules.LabelBuilder.Index
             // areaList
             // 
             this.areaList.ArcAnchor = System.Windows.Forms.AnchorStyles.None;
-            this.areaList.ArrowDockStyle = ((Microsoft.WinControls.Common.ArrowDockStyle)(0));
+            this.areaList.ArrowDockStyle = Microsoft.WinControls.Common.ArrowDockStyle.None;
             this.areaList.ArrowHeight = 0;
             this.areaList.ArrowOffset = 50;
             this.areaList.ArrowWidth = 0;
             this.areaList.BackColor = System.Drawing.Color.White;
             this.areaList.BorderColor = System.Drawing.Color.White;
             this.areaList.BottomBorderIndent = 0;
-            this.areaList.CustomBoderStyle = ((Microsoft.WinControls.Default.CustomBorderStyle)(1));
+            this.areaList.CustomBoderStyle = Microsoft.WinControls.Default.CustomBorderStyle.None;
             this.areaList.Dock = System.Windows.Forms.DockStyle.Fill;
             this.areaList.HeaderBackColor = System.Drawing.Color.Empty;
             this.areaList.HeaderBottomLineColor = System.Drawing.Color.Empty;
@@ -394,7 +394,7 @@ namespace WinModules.LabelBuilder.Index
             this.areaList.Radius = 0;
             this.areaList.RightBorderIndent = 0;
             this.areaList.ShadowColor = System.Drawing.Color.Empty;
-            this.areaList.ShadowDirection = ((Microsoft.WinControls.Default.ShadowDirection)(0));
+            this.areaList.ShadowDirection = Microsoft.WinControls.Default.ShadowDirection.None;
             this.areaList.ShadowWidth = 0;
             this.areaList.Size = new System.Drawing.Size(884, 616);
             this.areaList.TabIndex = 3;
@@ -421,14 +421,14 @@ namespace WinModules.LabelBuilder.Index
             this.areaLeft.ArcAnchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.areaLeft.ArrowDockStyle = ((Microsoft.WinControls.Common.ArrowDockStyle)(0));
+            this.areaLeft.ArrowDockStyle = Microsoft.WinControls.Common.ArrowDockStyle.None;
             this.areaLeft.ArrowHeight = 0;
             this.areaLeft.ArrowOffset = 50;
             this.areaLeft.ArrowWidth = 0;
             this.areaLeft.BackColor = System.Drawing.Color.White;
             this.areaLeft.BorderColor = System.Drawing.Color.Silver;
             this.areaLeft.BottomBorderIndent = 0;
-            this.areaLeft.CustomBoderStyle = ((Microsoft.WinControls.Default.CustomBorderStyle)(1));
+            this.areaLeft.CustomBoderStyle = Microsoft.WinControls.Default.CustomBorderStyle.None;
             this.areaLeft.Dock = System.Windows.Forms.DockStyle.Left;
             this.areaLeft.HeaderBackColor = System.Drawing.Color.Empty;
             this.areaLeft.HeaderBottomLineColor = System.Drawing.Color.Empty;
@@ -451,7 +451,7 @@ namespace WinModules.LabelBuilder.Index
             this.areaLeft.Radius = 0;
             this.areaLeft.RightBorderIndent = 0;
             this.areaLeft.ShadowColor = System.Drawing.Color.Empty;
-            this.areaLeft.ShadowDirection = ((Microsoft.WinControls.Default.ShadowDirection)(0));
+            this.areaLeft.ShadowDirection = Microsoft.WinControls.Default.ShadowDirection.None;
             this.areaLeft.ShadowWidth = 0;
             this.areaLeft.Size = new System.Drawing.Size(180, 648);
             this.areaLeft.TabIndex = 0;
@@ -469,7 +469,7 @@ namespace WinModules.LabelBuilder.Index
             // bannerTitle
             // 
             this.bannerTitle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(106)))), ((int)(((byte)(154)))));
-            this.bannerTitle.CloseButtonStyle = ((Microsoft.WinControls.Default.CloseButtonStyle)(1));
+            this.bannerTitle.CloseButtonStyle = Microsoft.WinControls.Default.CloseButtonStyle.CloseOnly;
             this.bannerTitle.Controls.Add(this.lblTitle);
             this.bannerTitle.Dock = System.Windows.Forms.DockStyle.Top;
             this.bannerTitle.Location = new System.Drawing.Point(1, 1);
@@ -492,12 +492,12 @@ namespace WinModules.LabelBuilder.Index
             this.lblTitle.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lblTitle.ForeColor = System.Drawing.Color.White;
             this.lblTitle.Format = null;
-            this.lblTitle.Index = ((byte)(0));
+            this.lblTitle.Index = 0;
             this.lblTitle.IsCanMoveForm = true;
             this.lblTitle.Location = new System.Drawing.Point(8, 15);
             this.lblTitle.Name = "lblTitle";
             this.lblTitle.Size = new System.Drawing.Size(170, 22);
-            this.lblTitle.TabIndex = ((byte)(0));
+            this.lblTitle.TabIndex = 0;
             this.lblTitle.Text = "示例条码价签工具";
             this.lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblTitle.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SystemDefault;
