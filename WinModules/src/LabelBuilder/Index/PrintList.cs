@@ -259,7 +259,7 @@ namespace WinModules.LabelBuilder.Index
         /// If both the node passed in and the remembered node are null, nothing is loaded and the
         /// grid keeps its current rows.
         /// </summary>
-        public void LoadData(TreeNode _node, bool isCheckLastOnt = false)
+        public void LoadData(TreeNode _node, bool isCheckLastOne = false)
         {
             if (_node == null) { _node = m_curNode; }
             m_curNode = _node;
@@ -281,7 +281,7 @@ namespace WinModules.LabelBuilder.Index
 
             // A search add ticks only the newest row and scrolls to it; every other reload ticks
             // all rows.
-            if (isCheckLastOnt)
+            if (isCheckLastOne)
             {
                 SelectLastOne();
             }
