@@ -175,7 +175,7 @@ namespace WinModules.Common.AssistTool
             return ShowYesNo(MaskForm, _prompt, "", _width, _height, _offsetTop, _font, _promptAlign, _noteAlign, _indent);
         }
 
-        public static DialogResult ShowYesNoWidthOffset(string _prompt, string _note = "", int _offsetTop = 0, Font _font = null, ContentAlignment _promptAlign = ContentAlignment.MiddleCenter, ContentAlignment _noteAlign = ContentAlignment.MiddleCenter, int _indent = 0)
+        public static DialogResult ShowYesNoWithOffset(string _prompt, string _note = "", int _offsetTop = 0, Font _font = null, ContentAlignment _promptAlign = ContentAlignment.MiddleCenter, ContentAlignment _noteAlign = ContentAlignment.MiddleCenter, int _indent = 0)
         {
             return ShowYesNo(MaskForm, _prompt, _note, 0, 0, _offsetTop, _font, _promptAlign, _noteAlign, _indent);
         }
