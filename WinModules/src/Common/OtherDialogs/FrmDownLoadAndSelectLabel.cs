@@ -30,7 +30,7 @@ namespace WinModules.Common.OtherDialogs
         }
         private ImageList img = new ImageList();
 
-        private Color _subItemBakColor = Color.FromArgb(242, 242, 242);
+        private Color _subItemBackColor = Color.FromArgb(242, 242, 242);
 
         private Color _subItemForeColor = Color.Black;
 
@@ -135,7 +135,7 @@ namespace WinModules.Common.OtherDialogs
                 if (e.SubItem.Tag == null)
                     return;
                 var item = e.SubItem.Tag as LabelData;
-                var bgcolor = _subItemBakColor;
+                var bgcolor = _subItemBackColor;
                 if (_mouseMoveLabel != null && e.SubItem.Tag.Equals(_mouseMoveLabel))
                     bgcolor = _subItemSelectColor;
                 string display = item.LabelName;
