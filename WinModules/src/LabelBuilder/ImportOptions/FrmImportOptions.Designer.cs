@@ -16,8 +16,8 @@ namespace WinModules.LabelBuilder.ImportOptions
         private System.Windows.Forms.RadioButton rbtReferOrganType_branch;
         private System.Windows.Forms.DateTimePicker txtReferDate;
         private System.Windows.Forms.Label lblTitle;
-        private System.Windows.Forms.Label lblNotLine02;
-        private System.Windows.Forms.Label lblNotLine01;
+        private System.Windows.Forms.Label lblNoteLine02;
+        private System.Windows.Forms.Label lblNoteLine01;
         private System.Windows.Forms.Label lblNote;
         private System.Windows.Forms.Panel blkPrice_dataPanel;
 
@@ -53,8 +53,8 @@ namespace WinModules.LabelBuilder.ImportOptions
             this.blkPrice_dataPanel = new System.Windows.Forms.Panel();
             this.lblTitle = new System.Windows.Forms.Label();
             this.lblNote = new System.Windows.Forms.Label();
-            this.lblNotLine01 = new System.Windows.Forms.Label();
-            this.lblNotLine02 = new System.Windows.Forms.Label();
+            this.lblNoteLine01 = new System.Windows.Forms.Label();
+            this.lblNoteLine02 = new System.Windows.Forms.Label();
             this.contentPanel.SuspendLayout();
             this.blkPrice.SuspendLayout();
             this.blkPrice_dataPanel.SuspendLayout();
@@ -63,8 +63,8 @@ namespace WinModules.LabelBuilder.ImportOptions
             // contentPanel
             // 
             this.contentPanel.BorderColor = System.Drawing.Color.Empty;
-            this.contentPanel.Controls.Add(this.lblNotLine02);
-            this.contentPanel.Controls.Add(this.lblNotLine01);
+            this.contentPanel.Controls.Add(this.lblNoteLine02);
+            this.contentPanel.Controls.Add(this.lblNoteLine01);
             this.contentPanel.Controls.Add(this.lblNote);
             this.contentPanel.Controls.Add(this.lblTitle);
             this.contentPanel.Controls.Add(this.blkPrice);
@@ -76,8 +76,8 @@ namespace WinModules.LabelBuilder.ImportOptions
             this.contentPanel.Controls.SetChildIndex(this.blkPrice, 0);
             this.contentPanel.Controls.SetChildIndex(this.lblTitle, 0);
             this.contentPanel.Controls.SetChildIndex(this.lblNote, 0);
-            this.contentPanel.Controls.SetChildIndex(this.lblNotLine01, 0);
-            this.contentPanel.Controls.SetChildIndex(this.lblNotLine02, 0);
+            this.contentPanel.Controls.SetChildIndex(this.lblNoteLine01, 0);
+            this.contentPanel.Controls.SetChildIndex(this.lblNoteLine02, 0);
             // 
             // btnConfirm
             // 
@@ -310,25 +310,25 @@ namespace WinModules.LabelBuilder.ImportOptions
             this.lblNote.TabIndex = 32;
             this.lblNote.Text = "说明：";
             // 
-            // lblNotLine01
+            // lblNoteLine01
             // 
-            this.lblNotLine01.AutoSize = true;
-            this.lblNotLine01.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.lblNotLine01.Location = new System.Drawing.Point(23, 276);
-            this.lblNotLine01.Name = "lblNotLine01";
-            this.lblNotLine01.Size = new System.Drawing.Size(311, 12);
-            this.lblNotLine01.TabIndex = 33;
-            this.lblNotLine01.Text = "1. 正常情况下【导入商品】带有默认的价格，不需要设置";
+            this.lblNoteLine01.AutoSize = true;
+            this.lblNoteLine01.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblNoteLine01.Location = new System.Drawing.Point(23, 276);
+            this.lblNoteLine01.Name = "lblNoteLine01";
+            this.lblNoteLine01.Size = new System.Drawing.Size(311, 12);
+            this.lblNoteLine01.TabIndex = 33;
+            this.lblNoteLine01.Text = "1. 正常情况下【导入商品】带有默认的价格，不需要设置";
             // 
-            // lblNotLine02
+            // lblNoteLine02
             // 
-            this.lblNotLine02.AutoSize = true;
-            this.lblNotLine02.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.lblNotLine02.Location = new System.Drawing.Point(23, 303);
-            this.lblNotLine02.Name = "lblNotLine02";
-            this.lblNotLine02.Size = new System.Drawing.Size(299, 12);
-            this.lblNotLine02.TabIndex = 34;
-            this.lblNotLine02.Text = "2. 如果需要打印经【促销计算】产生的价格，需要设置";
+            this.lblNoteLine02.AutoSize = true;
+            this.lblNoteLine02.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblNoteLine02.Location = new System.Drawing.Point(23, 303);
+            this.lblNoteLine02.Name = "lblNoteLine02";
+            this.lblNoteLine02.Size = new System.Drawing.Size(299, 12);
+            this.lblNoteLine02.TabIndex = 34;
+            this.lblNoteLine02.Text = "2. 如果需要打印经【促销计算】产生的价格，需要设置";
             // 
             // FrmImportOptions
             // 
