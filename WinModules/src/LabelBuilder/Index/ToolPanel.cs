@@ -462,12 +462,12 @@ namespace WinModules.LabelBuilder.Index
             dialog.txtInput.Text = frmIndex.navigator.tree.SelectedNode.Text;
             if (UIAssistor.ShowMaskDialog(this.ParentForm, dialog, PanelDockStyle.Full, 0) != DialogResult.OK)
                 return;
-            object resultType = frmIndex.navigator.tree.SelectedNode.Tag;
+            object setData = frmIndex.navigator.tree.SelectedNode.Tag;
             // The new display name is written onto the object returned by Serial.Copy, and the
             // tree node is updated only from the data Update returns on success.
-            resultType = Serial.Copy(resultType);
-            Entity.SetProperty(resultType, SetPresentConfig.SetDisplayName, dialog.Result);
-            SQLResult<object> result = SetProxy.Update(resultType);
+            setData = Serial.Copy(setData);
+            Entity.SetProperty(setData, SetPresentConfig.SetDisplayName, dialog.Result);
+            SQLResult<object> result = SetProxy.Update(setData);
             if (!string.IsNullOrEmpty(result.ErrMessage))
             {
                 UIAssistorEx.ShowError(result);
