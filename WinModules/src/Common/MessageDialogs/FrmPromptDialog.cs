@@ -91,8 +91,7 @@ namespace WinModules.Common.MessageDialogs
         {
             // Only btnCancel is wired to this handler here; any other sender name leaves
             // DialogResult unchanged.
-            var name = (sender as Control).Name;
-            switch (name)
+            switch ((sender as Control).Name)
             {
                 case "btnConfirm":
                     this.DialogResult = DialogResult.OK;

@@ -53,8 +53,7 @@ namespace WinModules.Common.OtherDialogs
         {
             // Dispatch is by control Name, so renaming a button in the designer silently stops its
             // handling.
-            string name = (sender as System.Windows.Forms.Button).Name;
-            switch (name)
+            switch ((sender as System.Windows.Forms.Button).Name)
             {
                 case "btnConfirm":
                     this.Confirm();

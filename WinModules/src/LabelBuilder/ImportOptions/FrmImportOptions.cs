@@ -36,8 +36,7 @@ namespace WinModules.LabelBuilder.ImportOptions
 
         private void buttons_click(object sender, EventArgs e)
         {
-            string _name = (sender as Button).Name;
-            switch (_name)
+            switch ((sender as Button).Name)
             {
                 case "btnConfirm":
                     Confirm();

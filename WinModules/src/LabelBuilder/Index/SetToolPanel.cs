@@ -72,9 +72,8 @@ namespace WinModules.LabelBuilder.Index {
             SetEnabled();
         }
         private void importSource_click(object sender, EventArgs e) {
-            ToolStripItem _sender = (sender as ToolStripItem);
             // Tag holds the ImportSourceData attached to the item in CreateImportMenuItems.
-            ImportSourceData _sourceData = _sender.Tag as ImportSourceData;
+            ImportSourceData _sourceData = (sender as ToolStripItem).Tag as ImportSourceData;
             // Only the "order" group opens the order selection dialog. Every other group,
             // including an empty one, uses the general navigator dialog.
             if (_sourceData.Group == "order") {

@@ -176,8 +176,7 @@ namespace WinModules.Common.SelectDialogs.Default
         /// </summary>
         void CreateFace()
         {
-            var evCheckChanged = new EventHandler(rich_dataChanged);
-            RichSelect robj = this.rich = new RichSelect(evCheckChanged);
+            RichSelect robj = this.rich = new RichSelect(new EventHandler(rich_dataChanged));
             robj.Visible = false;
             robj.StructBlockStyle = this.StructBlockStyle;
             robj.Dock = DockStyle.Fill;
