@@ -70,9 +70,9 @@ namespace WinModules.Common.OtherDialogs
         public Label lblTitle;
         private ListView listviewLabels;
 
-        private void IniFace()
+        private void InitFace()
         {
-            IniListView();
+            InitListView();
 
             // When cloud download is not allowed, the list moves up into the button's place and
             // grows by the button's height, so no empty band is left.
@@ -84,7 +84,7 @@ namespace WinModules.Common.OtherDialogs
             }
         }
 
-        private void IniData()
+        private void InitData()
         {
             var result = frmMain.Proxy.Select(new LabelQuery { BranchId = AppCache.LoginData.BranchId, TenantId = AppCache.LoginData.TenantId });
             if (result != null && string.IsNullOrEmpty(result.ErrMessage))
@@ -96,7 +96,7 @@ namespace WinModules.Common.OtherDialogs
             }
         }
 
-        private void IniListView()
+        private void InitListView()
         {
             // The image list is assigned only to set the row height. With the designer width of
             // 756, each image is 252 × 252, so rows are about as tall as a column is wide and the
@@ -115,10 +115,10 @@ namespace WinModules.Common.OtherDialogs
 
         private void FrmDownLoadAndSelectLabel_Load(object sender, EventArgs e)
         {
-            // Columns and owner drawing must be set up before IniData binds rows, otherwise the
+            // Columns and owner drawing must be set up before InitData binds rows, otherwise the
             // rows would have no columns to draw into.
-            IniFace();
-            IniData();
+            InitFace();
+            InitData();
         }
 
         /// <summary>
@@ -277,7 +277,7 @@ namespace WinModules.Common.OtherDialogs
         {
             if (data == null || data.Count == 0)
                 return;
-            // Save tells updates from inserts by the local list, which a failed IniData leaves unset.
+            // Save tells updates from inserts by the local list, which a failed InitData leaves unset.
             if (localLabels == null)
             {
                 MessageBox.Show("获取本地模板失败,请稍后重试");
@@ -291,7 +291,7 @@ namespace WinModules.Common.OtherDialogs
         /// <summary>
         /// A template whose LabelId already appears among the local labels is updated; any other
         /// template is inserted as a new local copy. Matching uses the local list from the most
-        /// recent IniData.
+        /// recent InitData.
         /// </summary>
         private void Save(List<LabelData> data)
         {
@@ -306,7 +306,7 @@ namespace WinModules.Common.OtherDialogs
 
         private void ReloadData()
         {
-            IniData();
+            InitData();
         }
     }
 }
