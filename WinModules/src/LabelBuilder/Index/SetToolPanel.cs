@@ -72,9 +72,8 @@ namespace WinModules.LabelBuilder.Index {
             SetEnabled();
         }
         private void importSource_click(object sender, EventArgs e) {
-            ToolStripItem _sender = (sender as ToolStripItem);
             // Tag holds the ImportSourceData attached to the item in CreateImportMenuItems.
-            ImportSourceData _sourceData = _sender.Tag as ImportSourceData;
+            ImportSourceData _sourceData = (sender as ToolStripItem).Tag as ImportSourceData;
             // Only the "order" group opens the order selection dialog. Every other group,
             // including an empty one, uses the general navigator dialog.
             if (_sourceData.Group == "order") {
@@ -100,7 +99,7 @@ namespace WinModules.LabelBuilder.Index {
 
         //---------------------基础配置--------------------------
         protected PrintSetPresentData SetPresentConfig {
-            get { return this.frmIndex.navigator.SetPresentonfig; }
+            get { return this.frmIndex.navigator.SetPresentConfig; }
         }
         protected PrintSetProxyBase SetProxy {
             get { return this.frmIndex.Config.PrintSetProxy; }
@@ -309,7 +308,7 @@ namespace WinModules.LabelBuilder.Index {
             f.Tag = this.frmIndex.GetParent();
             f.IsOnlyShowCloseButton = true;
             // The label manager is given the owner's setting for cloud label download.
-            f._IsCanDownLoadCloundLabel = frmIndex._IsCanDownLoadCloundLabel;
+            f._IsCanDownLoadCloudLabel = frmIndex._IsCanDownLoadCloudLabel;
             UIAssistorEx.ShowDialog(f, this.ParentForm);
         }
         /// <summary>

@@ -56,7 +56,7 @@ namespace WinModules.LabelBuilder.Index
         /// Both properties read through frmIndex on every access, so they reflect whatever
         /// configuration the host holds at that moment.
         /// </summary>
-        protected WinModules.LabelBuilder.AppFace.Child.CollectSet.PrintSetPresentData SetPresentConfig { get { return frmIndex.navigator.SetPresentonfig; } }
+        protected WinModules.LabelBuilder.AppFace.Child.CollectSet.PrintSetPresentData SetPresentConfig { get { return frmIndex.navigator.SetPresentConfig; } }
         protected WinModules.LabelBuilder.AppFace.Child.CollectSet.PrintSetProxyBase SetProxy { get { return frmIndex.Config.PrintSetProxy; } }
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace WinModules.LabelBuilder.Index
                 // arguments 1, -1, false that shares this host's Config. Once it closes, the
                 // navigator is reloaded and the dropdown rebuilt so any new sets appear.
                 FrmIndex fmIndex = new FrmIndex(1, -1, false);
-                fmIndex._IsCanDownLoadCloundLabel = frmIndex._IsCanDownLoadCloundLabel;
+                fmIndex._IsCanDownLoadCloudLabel = frmIndex._IsCanDownLoadCloudLabel;
                 fmIndex.Config = frmIndex.Config;
                 fmIndex.FormBorderStyle = FormBorderStyle.None;
                 fmIndex.WindowState = FormWindowState.Maximized;
@@ -324,9 +324,9 @@ namespace WinModules.LabelBuilder.Index
                     FrmPrintSetting.FrmPrintSetting frmPrintSetting = new FrmPrintSetting.FrmPrintSetting();
                     frmPrintSetting.Proxy = frmIndex.Config.LabelProxy;
                     if (this.frmIndex.LabelType != -1) frmPrintSetting.LabelType = frmIndex.LabelType;
-                    // Only this menu path sets IsShowSingelType; the toolbar tbbPrintSetting path
+                    // Only this menu path sets IsShowSingleType; the toolbar tbbPrintSetting path
                     // leaves it at its default.
-                    frmPrintSetting.IsShowSingelType = true;
+                    frmPrintSetting.IsShowSingleType = true;
                     frmPrintSetting.ShowDialog();
                     break;
                 case "ElectronicSetting":
@@ -462,12 +462,12 @@ namespace WinModules.LabelBuilder.Index
             dialog.txtInput.Text = frmIndex.navigator.tree.SelectedNode.Text;
             if (UIAssistor.ShowMaskDialog(this.ParentForm, dialog, PanelDockStyle.Full, 0) != DialogResult.OK)
                 return;
-            object resultType = frmIndex.navigator.tree.SelectedNode.Tag;
+            object setData = frmIndex.navigator.tree.SelectedNode.Tag;
             // The new display name is written onto the object returned by Serial.Copy, and the
             // tree node is updated only from the data Update returns on success.
-            resultType = Serial.Copy(resultType);
-            Entity.SetProperty(resultType, SetPresentConfig.SetDisplayName, dialog.Result);
-            SQLResult<object> result = SetProxy.Update(resultType);
+            setData = Serial.Copy(setData);
+            Entity.SetProperty(setData, SetPresentConfig.SetDisplayName, dialog.Result);
+            SQLResult<object> result = SetProxy.Update(setData);
             if (!string.IsNullOrEmpty(result.ErrMessage))
             {
                 UIAssistorEx.ShowError(result);
@@ -515,7 +515,7 @@ namespace WinModules.LabelBuilder.Index
                 frm.DownloadMenuStatistic += frmIndex.DownloadMenuStatistic;
             if (frmIndex.OpenDesignMenuStatistic != null)
                 frm.OpenMenuStatistic += frmIndex.OpenDesignMenuStatistic;
-            frm._IsCanDownLoadCloundLabel = frmIndex._IsCanDownLoadCloundLabel;
+            frm._IsCanDownLoadCloudLabel = frmIndex._IsCanDownLoadCloudLabel;
             frm.LabelType = frmIndex.LabelType;
             UIAssistorEx.ShowDialog(frm, this.ParentForm);
         }

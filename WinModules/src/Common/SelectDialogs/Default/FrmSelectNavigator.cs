@@ -176,8 +176,7 @@ namespace WinModules.Common.SelectDialogs.Default
         /// </summary>
         void CreateFace()
         {
-            var evCheckChanged = new EventHandler(rich_dataChanged);
-            RichSelect robj = this.rich = new RichSelect(evCheckChanged);
+            RichSelect robj = this.rich = new RichSelect(new EventHandler(rich_dataChanged));
             robj.Visible = false;
             robj.StructBlockStyle = this.StructBlockStyle;
             robj.Dock = DockStyle.Fill;
@@ -278,7 +277,7 @@ namespace WinModules.Common.SelectDialogs.Default
         void SelectData()
         {
             var query = new ImportSourceQuery();
-            query.SoruceData = RequestData;
+            query.SourceData = RequestData;
             query.OptionData = OptionData;
             query.FilterList = rich.GetFilter();
 
@@ -304,7 +303,7 @@ namespace WinModules.Common.SelectDialogs.Default
         {
             var q = new ImportSourceQuery();
 
-            q.SoruceData = RequestData;
+            q.SourceData = RequestData;
             q.OptionData = OptionData;
 
             FilterItemData filter = new FilterItemData();

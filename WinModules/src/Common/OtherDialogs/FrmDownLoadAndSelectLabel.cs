@@ -16,21 +16,21 @@ namespace WinModules.Common.OtherDialogs
     using WinModules.LabelBuilder.LabelManage;
     using Microsoft.WinControls.AppFace.Environment;
 
-    public partial class FrmDownLoadAndSelectLaebl : FlatMaskBase
+    public partial class FrmDownLoadAndSelectLabel : FlatMaskBase
     {
         FrmMain frmMain;
         public List<LabelData> cloudLabels;
         List<LabelData> localLabels;
         private LabelData _mouseMoveLabel = null;
 
-        public FrmDownLoadAndSelectLaebl(FrmMain _frmMain)
+        public FrmDownLoadAndSelectLabel(FrmMain _frmMain)
         {
             InitializeComponent();
             this.frmMain = _frmMain;
         }
         private ImageList img = new ImageList();
 
-        private Color _subItemBakColor = Color.FromArgb(242, 242, 242);
+        private Color _subItemBackColor = Color.FromArgb(242, 242, 242);
 
         private Color _subItemForeColor = Color.Black;
 
@@ -70,13 +70,13 @@ namespace WinModules.Common.OtherDialogs
         public Label lblTitle;
         private ListView listviewLabels;
 
-        private void IniFace()
+        private void InitFace()
         {
-            IniListView();
+            InitListView();
 
             // When cloud download is not allowed, the list moves up into the button's place and
             // grows by the button's height, so no empty band is left.
-            if (!frmMain._IsCanDownLoadCloundLabel)
+            if (!frmMain._IsCanDownLoadCloudLabel)
             {
                 this.btnDownLoad.Visible = false;
                 listviewLabels.Location = new Point(listviewLabels.Location.X, btnDownLoad.Location.Y);
@@ -84,7 +84,7 @@ namespace WinModules.Common.OtherDialogs
             }
         }
 
-        private void IniData()
+        private void InitData()
         {
             var result = frmMain.Proxy.Select(new LabelQuery { BranchId = AppCache.LoginData.BranchId, TenantId = AppCache.LoginData.TenantId });
             if (result != null && string.IsNullOrEmpty(result.ErrMessage))
@@ -96,7 +96,7 @@ namespace WinModules.Common.OtherDialogs
             }
         }
 
-        private void IniListView()
+        private void InitListView()
         {
             // The image list is assigned only to set the row height. With the designer width of
             // 756, each image is 252 × 252, so rows are about as tall as a column is wide and the
@@ -113,12 +113,12 @@ namespace WinModules.Common.OtherDialogs
             AddColumnHeader();
         }
 
-        private void FrmDownLoadAndSelectLaebl_Load(object sender, EventArgs e)
+        private void FrmDownLoadAndSelectLabel_Load(object sender, EventArgs e)
         {
-            // Columns and owner drawing must be set up before IniData binds rows, otherwise the
+            // Columns and owner drawing must be set up before InitData binds rows, otherwise the
             // rows would have no columns to draw into.
-            IniFace();
-            IniData();
+            InitFace();
+            InitData();
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace WinModules.Common.OtherDialogs
                 if (e.SubItem.Tag == null)
                     return;
                 var item = e.SubItem.Tag as LabelData;
-                var bgcolor = _subItemBakColor;
+                var bgcolor = _subItemBackColor;
                 if (_mouseMoveLabel != null && e.SubItem.Tag.Equals(_mouseMoveLabel))
                     bgcolor = _subItemSelectColor;
                 string display = item.LabelName;
@@ -277,7 +277,7 @@ namespace WinModules.Common.OtherDialogs
         {
             if (data == null || data.Count == 0)
                 return;
-            // Save tells updates from inserts by the local list, which a failed IniData leaves unset.
+            // Save tells updates from inserts by the local list, which a failed InitData leaves unset.
             if (localLabels == null)
             {
                 MessageBox.Show("获取本地模板失败,请稍后重试");
@@ -291,7 +291,7 @@ namespace WinModules.Common.OtherDialogs
         /// <summary>
         /// A template whose LabelId already appears among the local labels is updated; any other
         /// template is inserted as a new local copy. Matching uses the local list from the most
-        /// recent IniData.
+        /// recent InitData.
         /// </summary>
         private void Save(List<LabelData> data)
         {
@@ -306,7 +306,7 @@ namespace WinModules.Common.OtherDialogs
 
         private void ReloadData()
         {
-            IniData();
+            InitData();
         }
     }
 }
