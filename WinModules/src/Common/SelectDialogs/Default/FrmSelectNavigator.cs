@@ -60,7 +60,7 @@ namespace WinModules.Common.SelectDialogs.Default
         /// </summary>
         int _pageSize = 50;
 
-        #region construtor
+        #region constructor
         public FrmSelectNavigator()
         {
             InitializeComponent();
