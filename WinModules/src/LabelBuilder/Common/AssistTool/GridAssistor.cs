@@ -62,7 +62,6 @@ namespace WinModules.LabelBuilder.Common.AssistTool
             _dg.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             _dg.DefaultCellStyle.ForeColor = Color.Black;
             _dg.CellBorderStyle = DataGridViewCellBorderStyle.Single;
-            _dg.DefaultCellStyle.ForeColor = Color.Black;
             #endregion
 
             if (_present != null)
